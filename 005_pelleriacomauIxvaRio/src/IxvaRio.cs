@@ -2,9 +2,9 @@ using System.Windows.Forms;
 using System;
 using System.ComponentModel;
 
-namespace pelleria.com.au.IxvaRio
+namespace pelleria.com.au.PELLERIADateTimeTextBox
 {
-	public class IxvaRio : System.Windows.Forms.TextBox
+	public class PELLERIADateTimeTextBox : System.Windows.Forms.TextBox
 	{
 		private string strRetValue;
 		public enum DateFormat:int {
@@ -18,13 +18,13 @@ namespace pelleria.com.au.IxvaRio
 		DateFormat _format;
 		bool bReturn=true;
 
-		public IxvaRio()
+		public PELLERIADateTimeTextBox()
 		{
 			InitializeComponent();
 			_format=DateFormat.ShortDate;
  		}
 
-		public IxvaRio(DateFormat intFormat)
+		public PELLERIADateTimeTextBox(DateFormat intFormat)
 		{
 			InitializeComponent();
 			_format=intFormat;

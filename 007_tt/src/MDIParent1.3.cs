@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;
 using pelleria.com.au;
+using NorvoVio = pelleria.com.au.NorvoVio;
 using pelleria.com.au.globals;
 using pelleria.com.au.utilities;
 using tt.BLL;

@@ -1,0 +1,7 @@
+#!/bin/sh
+# Builds everything and runs the tests (WinForms under Xvfb, net48 through Mono).
+set -e
+cd "$(dirname "$0")"
+./db.sh
+export MONO_IOMAP=all LANG=en_AU.UTF-8 LC_ALL=en_AU.UTF-8
+xvfb-run -a dotnet test tests/tests.csproj "$@"

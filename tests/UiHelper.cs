@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace tt.Tests
+{
+    /// <summary>
+    /// Runs code that opens modal windows (message boxes, dialogs) and answers each window as it
+    /// appears, the way a user at the screen would.
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>
+        /// Runs action; every window that opens meanwhile is handed to answer, which acts on it
+        /// (fills it in, presses a button) and returns true once it has dealt with it. The texts of
+        /// the windows seen are returned in order.
+        /// </summary>
+        public static List<string> Run(Action action, Func<Form, bool> answer)
+        {
+            List<string> seen = new List<string>();
+            HashSet<Form> done = new HashSet<Form>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!form.Visible || done.Contains(form))
+                        continue;
+                    seen.Add(form.Text + ": " + Text(form));
+                    done.Add(form);
+                    if (!answer(form))
+                        done.Remove(form);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return seen;
+        }
+
+        /// <summary>All the texts shown in a window, joined.</summary>
+        public static string Text(Control control)
+        {
+            // Mono's message box draws its text instead of showing it in a label.
+            System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (message != null)
+                return message.GetValue(control) + " " + string.Join(" ", control.Controls.Cast<Control>().Select(c => c.Text));
+            return string.Join(" ", control.Controls.Cast<Control>().Select(c => c.Text + " " + Text(c)).Where(s => s.Trim().Length > 0));
+        }
+
+        /// <summary>Presses the button with the given text (OK, Yes, No, Cancel, ...).</summary>
+        public static bool Press(Form form, string strButton)
+        {
+            Button button = Find<Button>(form, b => b.Text.Replace("&", "") == strButton);
+            if (button == null)
+                return false;
+            button.PerformClick();
+            return true;
+        }
+
+        public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control c in parent.Controls)
+            {
+                T t = c as T;
+                if (t != null && match(t))
+                    return t;
+                T inner = Find(c, match);
+                if (inner != null)
+                    return inner;
+            }
+            return null;
+        }
+
+        public static T Named<T>(Control parent, string strName) where T : Control
+        {
+            return Find<T>(parent, c => c.Name == strName);
+        }
+    }
+}
