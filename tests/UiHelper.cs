@@ -23,6 +23,7 @@ namespace tt.Tests
         {
             List<string> seen = new List<string>();
             HashSet<Form> done = new HashSet<Form>();
+            HashSet<Form> recorded = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
@@ -30,7 +31,8 @@ namespace tt.Tests
                 {
                     if (!form.Visible || done.Contains(form))
                         continue;
-                    seen.Add(form.Text + ": " + Text(form));
+                    if (recorded.Add(form))
+                        seen.Add(form.Text + ": " + Text(form));
                     done.Add(form);
                     if (!answer(form))
                         done.Remove(form);
@@ -49,14 +51,14 @@ namespace tt.Tests
             return seen;
         }
 
-        /// <summary>All the texts shown in a window, joined.</summary>
+        /// <summary>All the texts a window shows, joined.</summary>
         public static string Text(Control control)
         {
             // Mono's message box draws its text instead of showing it in a label.
             System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             if (message != null)
                 return message.GetValue(control) + " " + string.Join(" ", control.Controls.Cast<Control>().Select(c => c.Text));
-            return string.Join(" ", control.Controls.Cast<Control>().Select(c => c.Text + " " + Text(c)).Where(s => s.Trim().Length > 0));
+            return string.Join(" ", control.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Text + " " + Text(c)).Where(s => s.Trim().Length > 0));
         }
 
         /// <summary>Presses the button with the given text (OK, Yes, No, Cancel, ...).</summary>

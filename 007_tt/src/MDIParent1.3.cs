@@ -425,6 +425,16 @@ namespace tt
                             AppSettings.alValues.Add(nvpNameValuePair);
                         }
 
+                        if (AppSettings.GetValueByKey("IPAddressHost") == "Not Found")
+                        {
+                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+
+                            nvpNameValuePair.strName = "IPAddressHost";
+                            nvpNameValuePair.strValue = "8.8.8.8";
+
+                            AppSettings.alValues.Add(nvpNameValuePair);
+                        }
+
                         if (AppSettings.Save(ref strErrorString) == false)
                         {
                             MessageBox.Show("Error Saving Appsettings - " + strErrorString);
@@ -529,11 +539,11 @@ namespace tt
 
 						BLLdbUtilities.GetLocationByLocationID(Globals.gblLocationID);
                        
-                        //  Get's IP Address used as PC name on transactions
+                        //  Get's IP Address used as PC name on transactions (the address routed to the IPAddressHost setting)
                         string strHostName = "";
                         using(System.Net.Sockets.Socket socket = new System.Net.Sockets.Socket(System.Net.Sockets.AddressFamily.InterNetwork, System.Net.Sockets.SocketType.Dgram, System.Net.Sockets.ProtocolType.IP))
                         {
-                            socket.Connect("8.8.8.8", 65530);
+                            socket.Connect(AppSettings.GetValueByKey("IPAddressHost"), 65530);
                             System.Net.IPEndPoint endPoint = socket.LocalEndPoint as System.Net.IPEndPoint;
                             strHostName = endPoint.Address.ToString();
                         }

@@ -27,13 +27,10 @@ namespace tt
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
-    public class dlgAdminLogin : Form { }
     public class dlgBarcodeTaskDownload : Form { }
     public class dlgBarcodesetup1 : Form { }
-    public class dlgDataBackup : Form { }
     public class dlgEquipmentExport : Form { }
     public class dlgGetQuantity : Form { }
-    public class dlgLogin : Form { }
     public class dlgMissingOrStolen : Form { }
     public class dlgPrintConsumableBarcodes : Form { }
     public class dlgPrintConsumableIssues : Form { }
@@ -108,10 +105,6 @@ namespace tt
     {
         public frmrptScanErrors(DataTable dt) { }
     }
-    public class dlgEquipmentMaintenanceDue : Form
-    {
-        public dlgEquipmentMaintenanceDue(DateTime dtDueDate) { }
-    }
     public class dlgShowEquipmentsetIssuesAndReturns : Form
     {
         public dlgShowEquipmentsetIssuesAndReturns(int intEquipmentSetID, string strName) { }
@@ -119,10 +112,6 @@ namespace tt
     public class dlgrptJobSummary : Form
     {
         public dlgrptJobSummary(bool bConsumables) { }
-    }
-    public class Splash : Form
-    {
-        public Splash(bool bLoading) { }
     }
     public class MyTcpListener4 : Form
     {
@@ -155,10 +144,6 @@ namespace tt
         public bool ProcessScanData(ArrayList arTransactions, ref string strError) { throw new NotImplementedException(); }
     }
     public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
-    public partial class clsUpdateDatebase
-    {
-        public bool UpdateDatabase(Version vDb, string strCurrentVersion, ref string strError, dBType dbType) { throw new NotImplementedException(); }
-    }
 }
 
 namespace pelleria.com.au.Excel

@@ -52,7 +52,7 @@ namespace pelleria.com.au.utilities
 
         public static string GetFixedCommonAppDataPath(string strCurrentPath)
         {
-            int intLastSlashPosition = strCurrentPath.LastIndexOf("\\");
+            int intLastSlashPosition = strCurrentPath.LastIndexOfAny(new char[] { '\\', '/' });
             if (intLastSlashPosition < 1)
             {
                 return string.Empty;
