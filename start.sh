@@ -21,6 +21,6 @@ if [ ! -f "$SETTINGS/ToolTrakka.config" ]; then
         echo '</ArrayOfAnyType>'
     } >"$SETTINGS/ToolTrakka.config"
 fi
-export MONO_IOMAP=all LANG=en_AU.UTF-8
+export MONO_IOMAP=all LANG=en_AU.UTF-8 MONO_WINFORMS_XIM_STYLE=disabled
 cd 007_tt/bin/Debug/net48
 exec mono tt.exe "$@"

@@ -3,5 +3,5 @@
 set -e
 cd "$(dirname "$0")"
 ./db.sh
-export MONO_IOMAP=all LANG=en_AU.UTF-8 LC_ALL=en_AU.UTF-8
+export MONO_IOMAP=all LANG=en_AU.UTF-8 LC_ALL=en_AU.UTF-8 MONO_WINFORMS_XIM_STYLE=disabled
 xvfb-run -a dotnet test tests/tests.csproj "$@"
