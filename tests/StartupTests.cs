@@ -89,7 +89,7 @@ namespace tt.Tests
         public void MaintenanceReminderListsTheEquipmentPastItsDueDate()
         {
             TestDb db = new TestDb();
-            db.WriteSettings("ShowMaintenanceDueDateReminders", "True");
+            db.WriteSettings();
             db.Execute("INSERT INTO tblEquipment (EquipmentID, Location, BassID, BrandName, ModelNo, StatusID, NextDueDate) VALUES (1, 1, 'B1', 'Makita', 'Drill', 1, @p0)", DateTime.Today.AddDays(-3));
             db.Execute("INSERT INTO tblEquipment (EquipmentID, Location, BassID, BrandName, ModelNo, StatusID, NextDueDate) VALUES (2, 1, 'B2', 'Bosch', 'Saw', 1, @p0)", DateTime.Today.AddDays(30));
             List<string> seen = new List<string>();

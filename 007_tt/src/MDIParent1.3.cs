@@ -515,7 +515,7 @@ namespace tt
                         Globals.gblintConsumablePOCurrentNumber = Convert.ToInt32(AppSettings.GetValueByKey("ConsumablePOCurrentNumber"));
                         Globals.gblstrClothingPOPrefix = AppSettings.GetValueByKey("ClothingPOPrefix");
                         Globals.gblintClothingPOCurrentNumber = Convert.ToInt32(AppSettings.GetValueByKey("ClothingPOCurrentNumber"));
-                        Globals.gblbShowMaintenanceDueDateReminders = (AppSettings.GetValueByKey("ShowMaintenanceDueDateReminders") == "True") ? true : false;
+                        Globals.gblbShowMaintenanceDueDateReminders = (AppSettings.GetValueByKey("ShowMaintenanceDueDateReminders").ToUpper() == "TRUE") ? true : false;
 
 						Globals.gblstrBarcodeHeader = AppSettings.GetValueByKey("BarcodeHeader");
 
