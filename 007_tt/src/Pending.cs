@@ -7,20 +7,15 @@ using System.Windows.Forms;
 
 namespace tt
 {
-    public class frmBusinessUnits : Form { }
-    public class frmCategories : Form { }
     public class frmClothingList : Form { }
-    public class frmConsumableCategories : Form { }
     public class frmConsumableList : Form { }
     public class frmContainersList : Form { }
     public class frmContractorList : Form { }
-    public class frmDepartments1 : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmEmployeesList : Form { }
     public class frmEquipmentList3 : Form { }
     public class frmJobsList : Form { }
     public class frmScanSerial : Form { }
-    public class frmStatuses : Form { }
     public class frmSuppliersList : Form { }
     public class frmUsers : Form { }
     public class frmSetup : Form { }
@@ -64,15 +59,6 @@ namespace tt
     {
         public frmConsumablePurchasesList(bool bShowPrinted) { }
     }
-    public class frmEquipmentSetsModal : Form
-    {
-        public frmEquipmentSetsModal(tt.BLL.BLLEquipmentSets equipmentSets, int intID) { }
-        public int intNewID { get { throw new NotImplementedException(); } }
-    }
-    public class frmRptEquipmentStatusForm : Form
-    {
-        public frmRptEquipmentStatusForm(DataTable dt, string strHeading, string strFilter) { }
-    }
     public class frmrptEquipmentByCategory : Form
     {
         public frmrptEquipmentByCategory(int intCategoryID, string strCategory, int intSubCategoryID, string strSubCategory, int intBusinessUnitID, string strBusinessUnit) { }
@@ -105,10 +91,6 @@ namespace tt
     {
         public frmrptScanErrors(DataTable dt) { }
     }
-    public class dlgShowEquipmentsetIssuesAndReturns : Form
-    {
-        public dlgShowEquipmentsetIssuesAndReturns(int intEquipmentSetID, string strName) { }
-    }
     public class dlgrptJobSummary : Form
     {
         public dlgrptJobSummary(bool bConsumables) { }
@@ -132,11 +114,6 @@ namespace tt
         public dlgrptEquipmentByTestAndTag1() { }
         public bool bradAll { get { throw new NotImplementedException(); } }
         public DateTime dtDueDate { get { throw new NotImplementedException(); } }
-    }
-    public class dlgSearch : Form
-    {
-        public dlgSearch() { }
-        public class ItemFound { }
     }
     public class clsScanAuditProcessing
     {

@@ -57,6 +57,10 @@ namespace tt
             dvEquipmentFiltered.Sort = "EquipmentSetID";
 
             bsEquipmentSets.DataSource = dvEquipmentFiltered;
+            // Mono's grid maps its columns to the data only when its DataSource is set, so it is
+            // set again now that the binding source has its list.
+            dataGridView1.DataSource = null;
+            dataGridView1.DataSource = bsEquipmentSets;
             // SetMenus disables edit, delete, find and detail actions when the view is empty.
             SetMenus(dvEquipmentFiltered);
 

@@ -58,6 +58,10 @@ namespace tt
                 dataGridView1.AllowUserToDeleteRows = false;
                 dataGridView1.Enabled = false;
             }
+            // Mono's grid maps its columns to the data only when its DataSource is set, so it is
+            // set again, last, now that the binding source has its list.
+            dataGridView1.DataSource = null;
+            dataGridView1.DataSource = bsLocations;
         }
 
         private void frmLocations_FormClosing(object sender, FormClosingEventArgs e)

@@ -353,6 +353,10 @@ namespace tt
                 dvEquipmentFiltered.RowFilter = strFilter;
             }
             bindingSource1.DataSource = dvEquipmentFiltered;
+            // Mono's grid maps its columns to the data only when its DataSource is set, so it is
+            // set again whenever the binding source gets its list.
+            dataGridView1.DataSource = null;
+            dataGridView1.DataSource = bindingSource1;
             dataGridView1.Refresh();
         }
 
@@ -391,10 +395,9 @@ namespace tt
             string strVar;
             frmRptEquipmentStatusForm frm;
 
-            // This uses SelectedText, the highlighted part of the combo's edit text, not
-            // SelectedItem. Whichever of these it yields decides the report title and the heading
-            // passed to the report.
-            switch (toolStripcboView.ComboBox.SelectedText.ToUpper())
+            // The view's text (not SelectedText, which is empty once the combo loses its
+            // highlight) decides the report title and the heading passed to the report.
+            switch (toolStripcboView.ComboBox.Text.ToUpper())
             {
                 case "ALLOCATED":
                     strVar = "All Allocated Items";
@@ -415,7 +418,7 @@ namespace tt
 
             // ToTable copies only the rows that pass the current RowFilter and sort, so the report
             // matches the grid.
-            frm = new frmRptEquipmentStatusForm(dvEquipmentFiltered.ToTable(), toolStripcboView.ComboBox.SelectedText,strVar);
+            frm = new frmRptEquipmentStatusForm(dvEquipmentFiltered.ToTable(), toolStripcboView.ComboBox.Text,strVar);
             frm.Show();
         }
 

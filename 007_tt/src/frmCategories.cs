@@ -1,0 +1,204 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Security.Principal;
+using pelleria.com.au.globals;
+using pelleria.com.au.utilities;
+using tt.BLL;
+
+namespace tt
+{
+    /// <summary>
+    /// Lists the equipment categories of the current location with the sub-categories of the
+    /// selected one (the dataset's Cat_SubCat relation), for adding, renaming and deleting; the
+    /// changes are saved through BLLCategories as the form closes.
+    /// </summary>
+    public partial class frmCategories : Form
+    {
+        private MDIParent1 frm = new MDIParent1();
+        /// <summary>
+        /// Column 1 is CategoryDesc, since column 0 holds the hidden CategoryID.
+        /// </summary>
+        private int intSearchColumnIndex = 1;
+        private BLLCategories ca;
+        private string strError;
+
+        public frmCategories()
+        {
+            InitializeComponent();
+        }
+
+        private void frmCategories_Load(object sender, EventArgs e)
+        {
+            frm.UserSettings.ReadFormSettings(this);
+            ca = new BLLCategories(ref strError);
+            // New categories are numbered -1, -2, ... until they are saved, so that the
+            // sub-categories added under them stay with them.
+            DataColumn dcCategoryID = ca.dsCat.Tables["GetCategories"].Columns["CategoryID"];
+            dcCategoryID.AutoIncrement = true;
+            dcCategoryID.AutoIncrementSeed = -1;
+            dcCategoryID.AutoIncrementStep = -1;
+            bsCategories.DataSource = ca.dvCategories;
+            bsSubCategories.DataSource = bsCategories;
+            bsSubCategories.DataMember = "Cat_SubCat";
+            // The grids are bound once their binding sources have data, so that their columns find
+            // their fields.
+            dataGridView1.DataSource = bsCategories;
+            dataGridView2.DataSource = bsSubCategories;
+            // User type 1 may view but not edit.
+            if (Globals.gblintCurrentUserType == 1)
+            {
+                dataGridView1.ReadOnly = true;
+                dataGridView2.ReadOnly = true;
+                toolStripButtonAdd.Enabled = false;
+                toolStripButtonAddSubCategory.Enabled = false;
+                toolStripButtonDelete.Enabled = false;
+                toolStripButtonDeleteSubCategory.Enabled = false;
+            }
+        }
+
+        private void frmCategories_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            SaveCategories();
+            frm.UserSettings.WriteFormSettings(this);
+            frm.UserSettings.Persist();
+        }
+
+        private void SaveCategories()
+        {
+            string strUser = WindowsIdentity.GetCurrent().Name;
+            // The rows being edited are committed first, so their changes are saved too.
+            bsSubCategories.EndEdit();
+            bsCategories.EndEdit();
+            DataTable dtCategories = ca.dsCat.Tables["GetCategories"];
+            DataRow[] drNew = dtCategories.Select("", "", DataViewRowState.Added);
+            ca.UpdateCategories(strUser);
+            if (drNew.Length > 0)
+            {
+                // UpdateCategories numbers the new categories in turn above the highest ID. Those
+                // IDs, read back, replace the temporary ones, and the relation carries them on to
+                // the new sub-categories before these are saved.
+                int[] intNewIDs = new BLLCategories(ref strError).dvCategories.Cast<DataRowView>().Select(r => (int)r["CategoryID"])
+                    .Where(id => dtCategories.Select("CategoryID = " + id).Length == 0).OrderBy(id => id).ToArray();
+                for (int i = 0; i < drNew.Length && i < intNewIDs.Length; i++)
+                {
+                    drNew[i]["CategoryID"] = intNewIDs[i];
+                }
+            }
+            ca.UpdateSubCategories(strUser);
+        }
+
+        private void toolStripButtonAdd_Click(object sender, EventArgs e)
+        {
+            AddRow(dataGridView1, ca.dsCat.Tables["GetCategories"].NewRow(), "CategoryDesc");
+        }
+
+        private void toolStripButtonAddSubCategory_Click(object sender, EventArgs e)
+        {
+            DataRowView drv = (DataRowView)bsCategories.Current;
+            if (drv == null)
+            {
+                return;
+            }
+            DataRow dr = ca.dsCat.Tables["GetSubCategories"].NewRow();
+            dr["CategoryID"] = drv["CategoryID"];
+            AddRow(dataGridView2, dr, "SubCategoryDesc");
+        }
+
+        /// <summary>
+        /// Adds the row to its table and puts its name in edit. (The grids' own row for adding is
+        /// off: under Mono, committing it throws.)
+        /// </summary>
+        private void AddRow(DataGridView dgv, DataRow dr, string strColumn)
+        {
+            dr.Table.Rows.Add(dr);
+            dgv.CurrentCell = dgv.Rows[dgv.Rows.Count - 1].Cells[strColumn];
+            dgv.BeginEdit(true);
+        }
+
+        private void toolStripbtnDelete_Click(object sender, EventArgs e)
+        {
+            DeleteCurrent(bsCategories, "CategoryID", "category");
+        }
+
+        private void toolStripButtonDeleteSubCategory_Click(object sender, EventArgs e)
+        {
+            DeleteCurrent(bsSubCategories, "SubCategoryID", "sub-category");
+        }
+
+        /// <summary>
+        /// Removes the current category or sub-category unless equipment still uses it; the
+        /// delete is saved as the form closes.
+        /// </summary>
+        private void DeleteCurrent(BindingSource bs, string strIDColumn, string strItem)
+        {
+            DataRowView drv = (DataRowView)bs.Current;
+            if (drv == null)
+            {
+                return;
+            }
+            int intID = drv[strIDColumn] as int? ?? 0;
+            if (intID > 0)
+            {
+                int intCount = strIDColumn == "CategoryID" ? BLLdbUtilities.GetCountOfEquipmentByCategoryID(intID) : BLLdbUtilities.GetCountOfEquipmentBySubCategoryID(intID);
+                if (intCount > 0)
+                {
+                    PELLERIAUtilities.beep();
+                    MessageBox.Show("You cannot delete this " + strItem + ". It is used by " + intCount + " item(s) of equipment", "Deletion Prohibited", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+            }
+            PELLERIAUtilities.beep();
+            if (MessageBox.Show("Are You sure you want to delete this item?", "Confirm", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+            {
+                bs.RemoveCurrent();
+            }
+        }
+
+        private void toolStripButtonFind_Click(object sender, EventArgs e)
+        {
+            bool blnWrappedAround = false;
+            if (toolStriptxtFind.Text.Length == 0)
+            {
+                PELLERIAUtilities.beep();
+                MessageBox.Show("You must enter a value to search for...", "Search Term Required", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (!PELLERIAUtilities.DataGridViewFind(bsCategories, dataGridView1, intSearchColumnIndex, toolStriptxtFind.Text, toolStripchkExact.isChecked, ref blnWrappedAround))
+            {
+                bsCategories.Position = 0;
+                MessageBox.Show("Sorry but this value was not found", "Not found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            toolStripbtnFindAgain.Enabled = !blnWrappedAround;
+        }
+
+        private void toolStripbtnFindAgain_Click(object sender, EventArgs e)
+        {
+            bool blnWrappedAround = false;
+            if (!PELLERIAUtilities.DataGridViewFindAgain(bsCategories, dataGridView1, intSearchColumnIndex, toolStriptxtFind.Text, toolStripchkExact.isChecked, ref blnWrappedAround))
+            {
+                bsCategories.Position = 0;
+                MessageBox.Show("Sorry but this value was not found", "Not found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            toolStripbtnFindAgain.Enabled = !blnWrappedAround;
+        }
+
+        private void toolStriptxtFind_TextChanged(object sender, EventArgs e)
+        {
+            toolStripbtnFindAgain.Enabled = false;
+        }
+
+        private void dataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
+        {
+            // Categories and sub-categories need a name.
+            DataGridView dgv = (DataGridView)sender;
+            if (dgv.Columns[e.ColumnIndex].Name.EndsWith("CategoryDesc") && string.IsNullOrEmpty(e.FormattedValue.ToString()))
+            {
+                PELLERIAUtilities.beep();
+                MessageBox.Show("You cannot leave this value blank!", "Invalid Data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                e.Cancel = true;
+            }
+        }
+    }
+}

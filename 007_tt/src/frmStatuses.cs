@@ -1,0 +1,78 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using pelleria.com.au.utilities;
+using tt.BLL;
+
+namespace tt
+{
+    /// <summary>
+    /// Lists the equipment statuses that BLLCombos loads. No BLL class saves statuses, so the list
+    /// is read-only.
+    /// </summary>
+    public partial class frmStatuses : Form
+    {
+        private MDIParent1 frm = new MDIParent1();
+        /// <summary>
+        /// Column 1 is StatusDesc, since column 0 holds the hidden StatusID.
+        /// </summary>
+        private int intSearchColumnIndex = 1;
+        private BLLCombos combos;
+        private string strError;
+
+        public frmStatuses()
+        {
+            InitializeComponent();
+        }
+
+        private void frmStatuses_Load(object sender, EventArgs e)
+        {
+            frm.UserSettings.ReadFormSettings(this);
+            combos = new BLLCombos(ref strError, false);
+            combos.LoadStatuses();
+            bsStatuses.DataSource = combos.statusesComboTable.DefaultView;
+            // The grid is bound once its binding source has data, so that its columns find their
+            // fields.
+            dataGridView1.DataSource = bsStatuses;
+        }
+
+        private void frmStatuses_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            frm.UserSettings.WriteFormSettings(this);
+            frm.UserSettings.Persist();
+        }
+
+        private void toolStripButtonFind_Click(object sender, EventArgs e)
+        {
+            bool blnWrappedAround = false;
+            if (toolStriptxtFind.Text.Length == 0)
+            {
+                PELLERIAUtilities.beep();
+                MessageBox.Show("You must enter a value to search for...", "Search Term Required", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
+            if (!PELLERIAUtilities.DataGridViewFind(bsStatuses, dataGridView1, intSearchColumnIndex, toolStriptxtFind.Text, toolStripchkExact.isChecked, ref blnWrappedAround))
+            {
+                bsStatuses.Position = 0;
+                MessageBox.Show("Sorry but this value was not found", "Not found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            toolStripbtnFindAgain.Enabled = !blnWrappedAround;
+        }
+
+        private void toolStripbtnFindAgain_Click(object sender, EventArgs e)
+        {
+            bool blnWrappedAround = false;
+            if (!PELLERIAUtilities.DataGridViewFindAgain(bsStatuses, dataGridView1, intSearchColumnIndex, toolStriptxtFind.Text, toolStripchkExact.isChecked, ref blnWrappedAround))
+            {
+                bsStatuses.Position = 0;
+                MessageBox.Show("Sorry but this value was not found", "Not found", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            toolStripbtnFindAgain.Enabled = !blnWrappedAround;
+        }
+
+        private void toolStriptxtFind_TextChanged(object sender, EventArgs e)
+        {
+            toolStripbtnFindAgain.Enabled = false;
+        }
+    }
+}
