@@ -202,9 +202,11 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             BindingSource bs = Field<BindingSource>(form, "bsEquipmentSets");
             DataGridView grid = Field<DataGridView>(form, "dataGridView1");
             Assert.Equal(2, Rows(form));
+            Assert.Equal("Power Tools Drills", grid.Rows[0].Cells["Category"].Value + " " + grid.Rows[0].Cells["SubCategory"].Value);
             ToolStripComboBox categories = Field<ToolStripComboBox>(form, "toolStripcboCategories");
             categories.ComboBox.SelectedValue = 2;
             Assert.Equal(1, Rows(form));
+            Assert.Equal("Hand Tools", grid.Rows[0].Cells["Category"].Value);
             categories.ComboBox.SelectedValue = 1;
             Field<ToolStripComboBox>(form, "toolStripcboSubCategories").ComboBox.SelectedValue = 1;
             Assert.Equal(1, Rows(form));

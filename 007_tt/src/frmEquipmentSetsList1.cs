@@ -61,6 +61,10 @@ namespace tt
             // set again now that the binding source has its list.
             dataGridView1.DataSource = null;
             dataGridView1.DataSource = bsEquipmentSets;
+            // Mono raises no RowsAdded for the rows a binding makes, so their Category and
+            // SubCategory texts are filled in now and after each change of the list.
+            bsEquipmentSets.ListChanged += delegate { dataGridView1_RowsAdded_1(dataGridView1, new DataGridViewRowsAddedEventArgs(0, dataGridView1.Rows.Count)); };
+            dataGridView1_RowsAdded_1(dataGridView1, new DataGridViewRowsAddedEventArgs(0, dataGridView1.Rows.Count));
             // SetMenus disables edit, delete, find and detail actions when the view is empty.
             SetMenus(dvEquipmentFiltered);
 
