@@ -188,6 +188,8 @@ namespace tt
             // 
             this.toolStriptxtFind.Name = "toolStriptxtFind";
             this.toolStriptxtFind.Size = new System.Drawing.Size(76, 25);
+            // Mono sizes a tool strip text box to its text, so an empty one keeps this width.
+            this.toolStriptxtFind.TextBox.MinimumSize = new System.Drawing.Size(76, 0);
             this.toolStriptxtFind.TextChanged += new System.EventHandler(this.toolStriptxtFind_TextChanged);
             // 
             // toolStripbtnFind
