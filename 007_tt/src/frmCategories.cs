@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using System.Security.Principal;
 using pelleria.com.au.globals;
@@ -71,21 +70,7 @@ namespace tt
             // The rows being edited are committed first, so their changes are saved too.
             bsSubCategories.EndEdit();
             bsCategories.EndEdit();
-            DataTable dtCategories = ca.dsCat.Tables["GetCategories"];
-            DataRow[] drNew = dtCategories.Select("", "", DataViewRowState.Added);
             ca.UpdateCategories(strUser);
-            if (drNew.Length > 0)
-            {
-                // UpdateCategories numbers the new categories in turn above the highest ID. Those
-                // IDs, read back, replace the temporary ones, and the relation carries them on to
-                // the new sub-categories before these are saved.
-                int[] intNewIDs = new BLLCategories(ref strError).dvCategories.Cast<DataRowView>().Select(r => (int)r["CategoryID"])
-                    .Where(id => dtCategories.Select("CategoryID = " + id).Length == 0).OrderBy(id => id).ToArray();
-                for (int i = 0; i < drNew.Length && i < intNewIDs.Length; i++)
-                {
-                    drNew[i]["CategoryID"] = intNewIDs[i];
-                }
-            }
             ca.UpdateSubCategories(strUser);
         }
 

@@ -144,6 +144,9 @@ namespace tt.BLL
                         }
                     }
                     intLastCatID++;
+                    // The new ID goes back into the row, and the Cat_SubCat relation passes it on to
+                    // the sub-categories added under it before they are saved.
+                    dtCategories.Rows[i]["CategoryID"] = intLastCatID;
                     cmd.CommandText = "InsertCategory";
 
                     // The one command is reused for every row and procedure, so the parameters
