@@ -58,14 +58,9 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             Ui.Run(() => main.Close(), f => Ui.Press(f, "No") || Ui.Press(f, "OK"));
         }
 
-        private static T Field<T>(Form form, string strName) where T : class
-        {
-            return TestDb.Item<T>(form, strName);
-        }
-
         private static int Rows(Form form)
         {
-            return Field<DataGridView>(form, "dataGridView1").Rows.Count;
+            return TestDb.Item<DataGridView>(form, "dataGridView1").Rows.Count;
         }
 
         /// <summary>Chooses an entry of a tool strip combo the way a user's pick is committed.</summary>
@@ -100,10 +95,10 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             TestDb db = new TestDb();
             db.Execute("INSERT INTO tblLocations (LocationID, LocationName, Barcode) VALUES (2, 'Site A', 2), (3, 'Site B', 3), (4, 'Workshop', 4)");
             MDIParent1 main = Start(db, "Advance", "True");
-            Click(Field<ToolStripMenuItem>(main, "locationsToolStripMenuItem"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "locationsToolStripMenuItem"));
             frmLocations form = main.MdiChildren.OfType<frmLocations>().Single();
-            BindingSource bs = Field<BindingSource>(form, "bsLocations");
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            BindingSource bs = TestDb.Item<BindingSource>(form, "bsLocations");
+            DataGridView grid = TestDb.Item<DataGridView>(form, "dataGridView1");
             Assert.Equal(4, bs.Count);
             Assert.True(grid.Enabled && grid.AllowUserToAddRows);
             // Added and renamed in the view the grid edits (Mono's grid throws when it commits a
@@ -113,23 +108,23 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             added.EndEdit();
             ((DataRowView)bs[1]).Row["LocationName"] = "Site Alpha";
 
-            Field<ToolStripTextBox>(form, "toolStriptxtFind").Text = "site";
-            Click(Field<ToolStripButton>(form, "toolStripButtonFind"));
+            TestDb.Item<ToolStripTextBox>(form, "toolStriptxtFind").Text = "site";
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripButtonFind"));
             Assert.Equal("Site Alpha", ((DataRowView)bs.Current)["LocationName"]);
-            Click(Field<ToolStripButton>(form, "toolStripbtnFindAgain"));
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnFindAgain"));
             Assert.Equal("Site B", ((DataRowView)bs.Current)["LocationName"]);
 
             grid.ClearSelection();
             grid.Rows[bs.Position].Selected = true;
-            List<string> seen = Click(Field<ToolStripButton>(form, "toolStripBTNDefault"));
+            List<string> seen = Click(TestDb.Item<ToolStripButton>(form, "toolStripBTNDefault"));
             Assert.Contains(seen, s => s.Contains("has been set as the default"));
             Assert.Equal(3, Globals.gblLocationID);
 
             bs.Position = 0;
-            seen = Click(Field<ToolStripButton>(form, "toolStripButtonDelete"));
+            seen = Click(TestDb.Item<ToolStripButton>(form, "toolStripButtonDelete"));
             Assert.Contains(seen, s => s.StartsWith("Deletion Prohibited"));
             bs.Position = 3;
-            seen = Click(Field<ToolStripButton>(form, "toolStripButtonDelete"));
+            seen = Click(TestDb.Item<ToolStripButton>(form, "toolStripButtonDelete"));
             Assert.Contains(seen, s => s.Contains("Are You sure"));
             form.Close();
 
@@ -146,11 +141,11 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
         {
             TestDb db = new TestDb();
             MDIParent1 main = Start(db);
-            Click(Field<ToolStripMenuItem>(main, "equipmentStatusToolStripMenuItem"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "equipmentStatusToolStripMenuItem"));
             frmViewStatus3 form = main.MdiChildren.OfType<frmViewStatus3>().Single();
-            ToolStripComboBox view = Field<ToolStripComboBox>(form, "toolStripcboView");
-            ToolStripComboBox destination = Field<ToolStripComboBox>(form, "toolStripcboDestinations");
-            ToolStripCheckBox onlyEquipment = Field<ToolStripCheckBox>(form, "toolStripCheckBox2");
+            ToolStripComboBox view = TestDb.Item<ToolStripComboBox>(form, "toolStripcboView");
+            ToolStripComboBox destination = TestDb.Item<ToolStripComboBox>(form, "toolStripcboDestinations");
+            ToolStripCheckBox onlyEquipment = TestDb.Item<ToolStripCheckBox>(form, "toolStripCheckBox2");
 
             // By Employee: all employees' items, then equipment only, then Ann's and Bob's.
             onlyEquipment.isChecked = false;
@@ -161,11 +156,11 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             Assert.Equal(0, Rows(form));
             destination.ComboBox.SelectedValue = 1;
             Assert.Equal(2, Rows(form));
-            Field<ToolStripComboBox>(form, "toolStripcboCategories").ComboBox.SelectedValue = 1;
-            Field<ToolStripComboBox>(form, "toolStripcboSubCategories").ComboBox.SelectedValue = 2;
+            TestDb.Item<ToolStripComboBox>(form, "toolStripcboCategories").ComboBox.SelectedValue = 1;
+            TestDb.Item<ToolStripComboBox>(form, "toolStripcboSubCategories").ComboBox.SelectedValue = 2;
             Assert.Equal(1, Rows(form));
-            Assert.Equal("Bosch Saw", Field<DataGridView>(form, "dataGridView1").Rows[0].Cells["ItemName"].Value);
-            Field<ToolStripComboBox>(form, "toolStripcboCategories").ComboBox.SelectedValue = 0;
+            Assert.Equal("Bosch Saw", TestDb.Item<DataGridView>(form, "dataGridView1").Rows[0].Cells["ItemName"].Value);
+            TestDb.Item<ToolStripComboBox>(form, "toolStripcboCategories").ComboBox.SelectedValue = 0;
 
             foreach (var expected in new[] { Tuple.Create("By Job", 1, "J100 - Bridge"), Tuple.Create("By Container", 1, "C1 - Van"),
                 Tuple.Create("By Contractor", 1, "Acme"), Tuple.Create("Current", 6, "Ann Lee"), Tuple.Create("Due for Maint./Calib.", 1, "In Store"),
@@ -173,7 +168,7 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             {
                 Pick(view, expected.Item1);
                 Assert.Equal(expected.Item2, Rows(form));
-                Assert.Contains(Field<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Destination"].Value == expected.Item3);
+                Assert.Contains(TestDb.Item<DataGridView>(form, "dataGridView1").Rows.Cast<DataGridViewRow>(), r => (string)r.Cells["Destination"].Value == expected.Item3);
             }
 
             Pick(view, "By Employee");
@@ -181,13 +176,13 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
 
             Pick(view, "Unallocated");
             view.ComboBox.Select(0, 0);
-            Click(Field<ToolStripMenuItem>(form, "printToolStripMenuItem"));
+            Click(TestDb.Item<ToolStripMenuItem>(form, "printToolStripMenuItem"));
             frmRptEquipmentStatusForm report = Application.OpenForms.OfType<frmRptEquipmentStatusForm>().Single();
             Assert.Equal("Equipment Status - All Unallocated Items", report.Text);
             Assert.Equal("Dewalt Grinder", Ui.Named<DataGridView>(report, "grid").Rows[0].Cells["ItemName"].Value);
             report.Close();
 
-            Click(Field<ToolStripButton>(main, "toolStripButtonViewStatus1"));
+            Click(TestDb.Item<ToolStripButton>(main, "toolStripButtonViewStatus1"));
             Assert.Equal(2, main.MdiChildren.OfType<frmViewStatus3>().Count());
             Close(main);
         }
@@ -197,23 +192,23 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
         {
             TestDb db = new TestDb();
             MDIParent1 main = Start(db);
-            Click(Field<ToolStripMenuItem>(main, "equipmentsetsToolStripMenuItem2"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "equipmentsetsToolStripMenuItem2"));
             frmEquipmentSetsList1 form = main.MdiChildren.OfType<frmEquipmentSetsList1>().Single();
-            BindingSource bs = Field<BindingSource>(form, "bsEquipmentSets");
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            BindingSource bs = TestDb.Item<BindingSource>(form, "bsEquipmentSets");
+            DataGridView grid = TestDb.Item<DataGridView>(form, "dataGridView1");
             Assert.Equal(2, Rows(form));
             Assert.Equal("Power Tools Drills", grid.Rows[0].Cells["Category"].Value + " " + grid.Rows[0].Cells["SubCategory"].Value);
-            ToolStripComboBox categories = Field<ToolStripComboBox>(form, "toolStripcboCategories");
+            ToolStripComboBox categories = TestDb.Item<ToolStripComboBox>(form, "toolStripcboCategories");
             categories.ComboBox.SelectedValue = 2;
             Assert.Equal(1, Rows(form));
             Assert.Equal("Hand Tools", grid.Rows[0].Cells["Category"].Value);
             categories.ComboBox.SelectedValue = 1;
-            Field<ToolStripComboBox>(form, "toolStripcboSubCategories").ComboBox.SelectedValue = 1;
+            TestDb.Item<ToolStripComboBox>(form, "toolStripcboSubCategories").ComboBox.SelectedValue = 1;
             Assert.Equal(1, Rows(form));
             categories.ComboBox.SelectedValue = 0;
             Assert.Equal(2, Rows(form));
 
-            Click(Field<ToolStripButton>(form, "toolStripbtnCreate"), f =>
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnCreate"), f =>
             {
                 if (!(f is frmEquipmentSetsModal)) return Ui.Press(f, "OK");
                 Ui.Named<TextBox>(f, "txtBrandName").Text = "Trestle";
@@ -228,7 +223,7 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
                 Query(db, "SELECT BrandName, ModelNo, CategoryID, QtyInStock, HireRate, BusinessUnitID FROM tblEquipmentSets WHERE EquipmentSetID = 3").Single());
 
             bs.Position = 1;
-            Click(Field<ToolStripButton>(form, "toolStripbtnEdit"), f =>
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnEdit"), f =>
             {
                 if (!(f is frmEquipmentSetsModal)) return Ui.Press(f, "OK");
                 Assert.Equal("Step 6", Ui.Named<TextBox>(f, "txtModelNo").Text);
@@ -238,19 +233,19 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             Assert.Equal("Step 8", db.Scalar("SELECT ModelNo FROM tblEquipmentSets WHERE EquipmentSetID = 2"));
 
             bs.Position = 1;
-            List<string> seen = Click(Field<ToolStripButton>(form, "toolStripbtnDelete"));
+            List<string> seen = Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnDelete"));
             Assert.Contains(seen, s => s.Contains("Are You sure"));
             Assert.Equal(2, Rows(form));
             Assert.NotNull(db.Scalar("SELECT DeletedDate FROM tblEquipmentSets WHERE EquipmentSetID = 2"));
 
             grid.CurrentCell = grid.Rows[0].Cells["BrandName"];
-            Field<ToolStripTextBox>(form, "toolStriptxtFind").Text = "tre";
-            Click(Field<ToolStripButton>(form, "toolStripbtnFind"));
+            TestDb.Item<ToolStripTextBox>(form, "toolStriptxtFind").Text = "tre";
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnFind"));
             Assert.Equal("Trestle", ((DataRowView)bs.Current)["BrandName"]);
 
             bs.Position = 0;
             List<string> issues = null;
-            Click(Field<ToolStripButton>(form, "ViewDetailtoolStripButton1"), f =>
+            Click(TestDb.Item<ToolStripButton>(form, "ViewDetailtoolStripButton1"), f =>
             {
                 if (!(f is dlgShowEquipmentsetIssuesAndReturns)) return false;
                 DataGridView lines = Ui.Named<DataGridView>(f, "dataGridView1");
@@ -269,14 +264,14 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             TestDb db = new TestDb();
             MDIParent1 main = Start(db);
 
-            Click(Field<ToolStripMenuItem>(main, "TransferToolStripMenuItem"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "TransferToolStripMenuItem"));
             dlgTransfer dialog = Application.OpenForms.OfType<dlgTransfer>().Single();
             Ui.Named<ComboBox>(dialog, "cboEmployeesFrom").SelectedValue = 1;
             Ui.Named<ComboBox>(dialog, "cboEmployeesTo").SelectedValue = 2;
             List<string> seen = Click(Ui.Named<Button>(dialog, "btnOK"));
             Assert.Contains(seen, s => s.Contains("2 items were transferred"));
 
-            Click(Field<ToolStripMenuItem>(main, "TransferToolStripMenuItem"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "TransferToolStripMenuItem"));
             dialog = Application.OpenForms.OfType<dlgTransfer>().Single();
             Ui.Named<ComboBox>(dialog, "cboJobsFrom").SelectedValue = 1;
             Ui.Named<ComboBox>(dialog, "cboContainersTo").SelectedValue = 1;
@@ -296,9 +291,9 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
         {
             TestDb db = new TestDb();
             MDIParent1 main = Start(db);
-            Click(Field<ToolStripMenuItem>(main, "locationsToolStripMenuItem"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "locationsToolStripMenuItem"));
             frmLocations form = main.MdiChildren.OfType<frmLocations>().Single();
-            DataGridView grid = Field<DataGridView>(form, "dataGridView1");
+            DataGridView grid = TestDb.Item<DataGridView>(form, "dataGridView1");
             Assert.False(grid.Enabled || grid.AllowUserToAddRows || grid.AllowUserToDeleteRows);
             form.Close();
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tblCounter")));
@@ -323,12 +318,12 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             TestDb db = new TestDb();
             db.Execute("INSERT INTO tblEquipmentSets (EquipmentSetID, BrandName, DeletedDate, Location) VALUES (7, 'Old', NOW(), 1)");
             MDIParent1 main = Start(db);
-            Click(Field<ToolStripMenuItem>(main, "equipmentsetsToolStripMenuItem2"));
+            Click(TestDb.Item<ToolStripMenuItem>(main, "equipmentsetsToolStripMenuItem2"));
             frmEquipmentSetsList1 form = main.MdiChildren.OfType<frmEquipmentSetsList1>().Single();
 
-            Click(Field<ToolStripButton>(form, "toolStripbtnCreate"), f => f is frmEquipmentSetsModal && Ui.Press(f, "Cancel"));
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnCreate"), f => f is frmEquipmentSetsModal && Ui.Press(f, "Cancel"));
             Assert.Equal(2, Rows(form));
-            Click(Field<ToolStripButton>(form, "toolStripbtnCreate"), f =>
+            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnCreate"), f =>
             {
                 if (!(f is frmEquipmentSetsModal)) return Ui.Press(f, "OK");
                 Ui.Named<TextBox>(f, "txtBrandName").Text = "Trestle";
