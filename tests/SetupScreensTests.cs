@@ -142,6 +142,31 @@ namespace tt.Tests
         }
 
         [Fact]
+        public void TheFirstCategoryTakesASubCategoryBeforeItIsSavedAndBlankSubCategoriesAreRefused()
+        {
+            TestDb db = new TestDb();
+            db.WriteSettings();
+            MDIParent1 main = TestDb.Start(new List<string>());
+
+            frmCategories form = Open<frmCategories>(main, "categoriesToolStripMenuItem");
+            Add(form, "toolStripButtonAdd", "dataGridView1", "Power Tools");
+            Select(form, "dataGridView1", "CategoryDesc", "Power Tools");
+            Add(form, "toolStripButtonAddSubCategory", "dataGridView2", "Drills");
+            Assert.Equal(new[] { "Drills" }, Names(form, "dataGridView2", "SubCategoryDesc"));
+            // A second sub-category left blank keeps the form open until it is named.
+            TestDb.Item<ToolStripButton>(form, "toolStripButtonAddSubCategory").PerformClick();
+            Assert.Contains(Ui.Run(form.Close, f => Ui.Press(f, "OK")), s => s.StartsWith("Invalid Data: You cannot leave this value blank!"));
+            Assert.False(form.IsDisposed);
+            Type(Ui.Named<DataGridView>(form, "dataGridView2"), 1, "SubCategoryDesc", "Impact Drivers");
+            form.Close();
+            Assert.True(form.IsDisposed);
+
+            Assert.Equal("1:Power Tools", db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', CategoryID, CategoryDesc)) FROM tblCategories"));
+            Assert.Equal("1:1:Drills,2:1:Impact Drivers", db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', SubCategoryID, CategoryID, IFNULL(SubCategoryDesc, 'NULL')) ORDER BY SubCategoryID) FROM tblSubCategories"));
+            main.Close();
+        }
+
+        [Fact]
         public void ConsumableCategoriesAreAddedRenamedAndDeleted()
         {
             TestDb db = new TestDb();

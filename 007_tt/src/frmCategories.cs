@@ -59,6 +59,19 @@ namespace tt
 
         private void frmCategories_FormClosing(object sender, FormClosingEventArgs e)
         {
+            bsSubCategories.EndEdit();
+            bsCategories.EndEdit();
+            // A new or renamed category or sub-category left without a name is refused as the
+            // grids refuse a blank name, and the form stays open.
+            DataViewRowState rsChanged = DataViewRowState.Added | DataViewRowState.ModifiedCurrent;
+            if (ca.dsCat.Tables["GetCategories"].Select("ISNULL(CategoryDesc, '') = ''", "", rsChanged).Length > 0
+                || ca.dsCat.Tables["GetSubCategories"].Select("ISNULL(SubCategoryDesc, '') = ''", "", rsChanged).Length > 0)
+            {
+                PELLERIAUtilities.beep();
+                MessageBox.Show("You cannot leave this value blank!", "Invalid Data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                e.Cancel = true;
+                return;
+            }
             SaveCategories();
             frm.UserSettings.WriteFormSettings(this);
             frm.UserSettings.Persist();
@@ -85,6 +98,16 @@ namespace tt
             if (drv == null)
             {
                 return;
+            }
+            // While the category list was empty, the sub-category list was bound to no relation
+            // (under Mono it stays so once the first category is added), so it is linked again
+            // and the grid bound again to find its fields.
+            if (!(bsSubCategories.List is DataView))
+            {
+                bsSubCategories.DataMember = "";
+                bsSubCategories.DataMember = "Cat_SubCat";
+                dataGridView2.DataSource = null;
+                dataGridView2.DataSource = bsSubCategories;
             }
             DataRow dr = ca.dsCat.Tables["GetSubCategories"].NewRow();
             dr["CategoryID"] = drv["CategoryID"];

@@ -268,9 +268,13 @@ namespace tt.BLL
                         param10.DbType = System.Data.DbType.String;
                         param10.Direction = System.Data.ParameterDirection.Input;
                         param10.ParameterName = "@BarcodeNo";
-                        // Inserts always send intBarcode, which stays 0. The row's own BarcodeNo
-                        // is not used here.
-                        param10.Value = intBarcode;
+                        // A new set with no barcode number takes its EquipmentSetID, as the
+                        // loader's SetDefaultBarcodes gives loaded sets.
+                        if (dtEquipmentSets.Rows[i]["BarcodeNo"].ToString().Length == 0)
+                        {
+                            dtEquipmentSets.Rows[i]["BarcodeNo"] = dtEquipmentSets.Rows[i]["EquipmentSetID"].ToString();
+                        }
+                        param10.Value = dtEquipmentSets.Rows[i]["BarcodeNo"];
                         cmd.Parameters.Add(param10);
 
                         //Barcode Prefix
