@@ -10,13 +10,11 @@ namespace tt
     public class frmClothingList : Form { }
     public class frmConsumableList : Form { }
     public class frmContainersList : Form { }
-    public class frmContractorList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmEmployeesList : Form { }
     public class frmEquipmentList3 : Form { }
     public class frmJobsList : Form { }
     public class frmScanSerial : Form { }
-    public class frmSuppliersList : Form { }
     public class frmUsers : Form { }
     public class frmSetup : Form { }
     public class frmrptClothingReorder : Form { }

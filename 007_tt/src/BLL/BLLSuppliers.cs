@@ -156,20 +156,20 @@ namespace tt.BLL
 
                             cmdSuppliers.CommandText = "InsertSupplier";
                             // The highest existing ID is read from the database only for the first
-                            // added row. Later added rows in the same call get the previous ID
-                            // plus one.
+                            // added row, which gets it plus one. Later added rows in the same call
+                            // get the previous ID plus one.
                             if (newID < 1)
                             {
                                 newID = pelleria.com.au.utilities.PELLERIAUtilities.GetLastID("GetMaxSupplierID");
                                 // A negative result from GetLastID is treated as 0, so this row is
-                                // given ID 0. The next added row then counts as a first row again
-                                // and looks up the highest ID once more.
+                                // given ID 1.
                                 if (newID < 0) newID = 0;
+                                newID = newID + 1;
                             }
                             else
                             {
-                                // Example: if the first lookup returns 41, this row was given 41.
-                                // The next added row gets 42 and the one after that gets 43.
+                                // Example: if the first lookup returns 41, this row was given 42.
+                                // The next added row gets 43 and the one after that gets 44.
                                 newID = newID + 1;
                             }
 

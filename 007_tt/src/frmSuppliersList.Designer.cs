@@ -1,0 +1,315 @@
+namespace tt
+{
+    partial class frmSuppliersList
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStripButtonAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonDelete = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStriptxtFind = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripButtonFind = new System.Windows.Forms.ToolStripButton();
+            this.toolStripbtnFindAgain = new System.Windows.Forms.ToolStripButton();
+            this.toolStripchkExact = new tt.ToolStripCheckBox();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.bsSuppliers = new System.Windows.Forms.BindingSource(this.components);
+            this.SupplierID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SupplierName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddressL1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddressL2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddressSuburb = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.AddressState = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Postcode = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SupplierPhone = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.SupplierFax = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ContactFirstName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ContactLastName = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ContactPhone = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ContactEmail = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.toolStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsSuppliers)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButtonAdd,
+            this.toolStripButtonDelete,
+            this.toolStripLabel1,
+            this.toolStriptxtFind,
+            this.toolStripButtonFind,
+            this.toolStripbtnFindAgain,
+            this.toolStripchkExact});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(884, 27);
+            this.toolStrip1.TabIndex = 0;
+            this.toolStrip1.Text = "toolStrip1";
+            // 
+            // toolStripButtonAdd
+            // 
+            this.toolStripButtonAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolStripButtonAdd.Image = global::tt.Properties.Resources.Create;
+            this.toolStripButtonAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonAdd.Name = "toolStripButtonAdd";
+            this.toolStripButtonAdd.Size = new System.Drawing.Size(52, 24);
+            this.toolStripButtonAdd.Text = "Add";
+            this.toolStripButtonAdd.ToolTipText = "Add a supplier";
+            this.toolStripButtonAdd.Click += new System.EventHandler(this.toolStripButtonAdd_Click);
+            // 
+            // toolStripButtonDelete
+            // 
+            this.toolStripButtonDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolStripButtonDelete.Image = global::tt.Properties.Resources.Delete;
+            this.toolStripButtonDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonDelete.Name = "toolStripButtonDelete";
+            this.toolStripButtonDelete.Size = new System.Drawing.Size(64, 24);
+            this.toolStripButtonDelete.Text = "Delete";
+            this.toolStripButtonDelete.ToolTipText = "Delete the selected supplier";
+            this.toolStripButtonDelete.Click += new System.EventHandler(this.toolStripbtnDelete_Click);
+            // 
+            // toolStripLabel1
+            // 
+            this.toolStripLabel1.Name = "toolStripLabel1";
+            this.toolStripLabel1.Size = new System.Drawing.Size(37, 24);
+            this.toolStripLabel1.Text = "Find";
+            // 
+            // toolStriptxtFind
+            // 
+            this.toolStriptxtFind.Name = "toolStriptxtFind";
+            this.toolStriptxtFind.Size = new System.Drawing.Size(151, 27);
+            this.toolStriptxtFind.TextBox.MinimumSize = new System.Drawing.Size(151, 0);
+            this.toolStriptxtFind.TextChanged += new System.EventHandler(this.toolStriptxtFind_TextChanged);
+            // 
+            // toolStripButtonFind
+            // 
+            this.toolStripButtonFind.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButtonFind.Image = global::tt.Properties.Resources.binoculars;
+            this.toolStripButtonFind.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonFind.Name = "toolStripButtonFind";
+            this.toolStripButtonFind.Size = new System.Drawing.Size(23, 24);
+            this.toolStripButtonFind.Text = "Find";
+            this.toolStripButtonFind.ToolTipText = "Find a supplier by name";
+            this.toolStripButtonFind.Click += new System.EventHandler(this.toolStripButtonFind_Click);
+            // 
+            // toolStripbtnFindAgain
+            // 
+            this.toolStripbtnFindAgain.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripbtnFindAgain.Enabled = false;
+            this.toolStripbtnFindAgain.Image = global::tt.Properties.Resources.FindAgainEnabled;
+            this.toolStripbtnFindAgain.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripbtnFindAgain.Name = "toolStripbtnFindAgain";
+            this.toolStripbtnFindAgain.Size = new System.Drawing.Size(23, 24);
+            this.toolStripbtnFindAgain.Text = "Find Again";
+            this.toolStripbtnFindAgain.ToolTipText = "Repeat the last find";
+            this.toolStripbtnFindAgain.Click += new System.EventHandler(this.toolStripbtnFindAgain_Click);
+            // 
+            // toolStripchkExact
+            // 
+            this.toolStripchkExact.isChecked = false;
+            this.toolStripchkExact.Name = "toolStripchkExact";
+            this.toolStripchkExact.Size = new System.Drawing.Size(121, 24);
+            this.toolStripchkExact.Text = "Exact Search?";
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Location = new System.Drawing.Point(0, 356);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Padding = new System.Windows.Forms.Padding(1, 0, 13, 0);
+            this.statusStrip1.Size = new System.Drawing.Size(884, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.SupplierID,
+            this.SupplierName,
+            this.AddressL1,
+            this.AddressL2,
+            this.AddressSuburb,
+            this.AddressState,
+            this.Postcode,
+            this.SupplierPhone,
+            this.SupplierFax,
+            this.ContactFirstName,
+            this.ContactLastName,
+            this.ContactPhone,
+            this.ContactEmail});
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.RowTemplate.Height = 24;
+            this.dataGridView1.TabIndex = 2;
+            this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
+            // 
+            // SupplierID
+            // 
+            this.SupplierID.DataPropertyName = "SupplierID";
+            this.SupplierID.HeaderText = "SupplierID";
+            this.SupplierID.Name = "SupplierID";
+            this.SupplierID.Visible = false;
+            // 
+            // SupplierName
+            // 
+            this.SupplierName.DataPropertyName = "SupplierName";
+            this.SupplierName.HeaderText = "Supplier Name";
+            this.SupplierName.MaxInputLength = 100;
+            this.SupplierName.Name = "SupplierName";
+            // 
+            // AddressL1
+            // 
+            this.AddressL1.DataPropertyName = "AddressL1";
+            this.AddressL1.HeaderText = "Address Line 1";
+            this.AddressL1.MaxInputLength = 100;
+            this.AddressL1.Name = "AddressL1";
+            // 
+            // AddressL2
+            // 
+            this.AddressL2.DataPropertyName = "AddressL2";
+            this.AddressL2.HeaderText = "Address Line 2";
+            this.AddressL2.MaxInputLength = 100;
+            this.AddressL2.Name = "AddressL2";
+            // 
+            // AddressSuburb
+            // 
+            this.AddressSuburb.DataPropertyName = "AddressSuburb";
+            this.AddressSuburb.HeaderText = "Suburb";
+            this.AddressSuburb.MaxInputLength = 50;
+            this.AddressSuburb.Name = "AddressSuburb";
+            // 
+            // AddressState
+            // 
+            this.AddressState.DataPropertyName = "AddressState";
+            this.AddressState.HeaderText = "State";
+            this.AddressState.MaxInputLength = 20;
+            this.AddressState.Name = "AddressState";
+            // 
+            // Postcode
+            // 
+            this.Postcode.DataPropertyName = "Postcode";
+            this.Postcode.HeaderText = "Postcode";
+            this.Postcode.MaxInputLength = 10;
+            this.Postcode.Name = "Postcode";
+            // 
+            // SupplierPhone
+            // 
+            this.SupplierPhone.DataPropertyName = "SupplierPhone";
+            this.SupplierPhone.HeaderText = "Phone";
+            this.SupplierPhone.MaxInputLength = 30;
+            this.SupplierPhone.Name = "SupplierPhone";
+            // 
+            // SupplierFax
+            // 
+            this.SupplierFax.DataPropertyName = "SupplierFax";
+            this.SupplierFax.HeaderText = "Fax";
+            this.SupplierFax.MaxInputLength = 30;
+            this.SupplierFax.Name = "SupplierFax";
+            // 
+            // ContactFirstName
+            // 
+            this.ContactFirstName.DataPropertyName = "ContactFirstName";
+            this.ContactFirstName.HeaderText = "Contact First Name";
+            this.ContactFirstName.MaxInputLength = 50;
+            this.ContactFirstName.Name = "ContactFirstName";
+            // 
+            // ContactLastName
+            // 
+            this.ContactLastName.DataPropertyName = "ContactLastName";
+            this.ContactLastName.HeaderText = "Contact Last Name";
+            this.ContactLastName.MaxInputLength = 50;
+            this.ContactLastName.Name = "ContactLastName";
+            // 
+            // ContactPhone
+            // 
+            this.ContactPhone.DataPropertyName = "ContactPhone";
+            this.ContactPhone.HeaderText = "Contact Phone";
+            this.ContactPhone.MaxInputLength = 30;
+            this.ContactPhone.Name = "ContactPhone";
+            // 
+            // ContactEmail
+            // 
+            this.ContactEmail.DataPropertyName = "ContactEmail";
+            this.ContactEmail.HeaderText = "Contact Email";
+            this.ContactEmail.MaxInputLength = 100;
+            this.ContactEmail.Name = "ContactEmail";
+            // 
+            // frmSuppliersList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(884, 378);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.toolStrip1);
+            this.Name = "frmSuppliersList";
+            this.Text = "Suppliers";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmSuppliersList_FormClosing);
+            this.Load += new System.EventHandler(this.frmSuppliersList_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsSuppliers)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.ToolStripButton toolStripButtonAdd;
+        private System.Windows.Forms.ToolStripButton toolStripButtonDelete;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxtFind;
+        private System.Windows.Forms.ToolStripButton toolStripButtonFind;
+        private System.Windows.Forms.ToolStripButton toolStripbtnFindAgain;
+        private System.Windows.Forms.BindingSource bsSuppliers;
+        private ToolStripCheckBox toolStripchkExact;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SupplierID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SupplierName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AddressL1;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AddressL2;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AddressSuburb;
+        private System.Windows.Forms.DataGridViewTextBoxColumn AddressState;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Postcode;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SupplierPhone;
+        private System.Windows.Forms.DataGridViewTextBoxColumn SupplierFax;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ContactFirstName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ContactLastName;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ContactPhone;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ContactEmail;
+    }
+}
