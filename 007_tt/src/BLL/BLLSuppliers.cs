@@ -168,8 +168,8 @@ namespace tt.BLL
                             }
                             else
                             {
-                                // Example: if the first lookup returns 41, this row was given 42.
-                                // The next added row gets 43 and the one after that gets 44.
+                                // Example: if the first lookup returns 41, the first row was given
+                                // 42. The next added row gets 43 and the one after that gets 44.
                                 newID = newID + 1;
                             }
 
