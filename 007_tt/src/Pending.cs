@@ -12,7 +12,6 @@ namespace tt
     public class frmContainersList : Form { }
     public class frmContractorList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
-    public class frmEmployeesList : Form { }
     public class frmEquipmentList3 : Form { }
     public class frmJobsList : Form { }
     public class frmScanSerial : Form { }
@@ -121,14 +120,6 @@ namespace tt
         public bool ProcessScanData(ArrayList arTransactions, ref string strError) { throw new NotImplementedException(); }
     }
     public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
-}
-
-namespace pelleria.com.au.Excel
-{
-    public class clsExcel
-    {
-        public DataTable UploadExcel(string strPath, string[] strColumns) { throw new NotImplementedException(); }
-    }
 }
 
 namespace PELLERIABarcode
