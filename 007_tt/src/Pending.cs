@@ -14,7 +14,6 @@ namespace tt
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmEmployeesList : Form { }
     public class frmEquipmentList3 : Form { }
-    public class frmJobsList : Form { }
     public class frmScanSerial : Form { }
     public class frmSuppliersList : Form { }
     public class frmUsers : Form { }
