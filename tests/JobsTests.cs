@@ -31,10 +31,8 @@ namespace tt.Tests
                 dgv.BeginEdit(true);
                 if (dgv.EditingControl is ComboBox)
                     ((ComboBox)dgv.EditingControl).SelectedValue = value;
-                else if (dgv.EditingControl != null)
-                    dgv.EditingControl.Text = (string)value;
                 else
-                    ((IDataGridViewEditingCell)dgv.CurrentCell).EditingCellFormattedValue = value;
+                    dgv.EditingControl.Text = (string)value;
                 dgv.NotifyCurrentCellDirty(true);
                 dgv.EndEdit();
             }, f => Ui.Press(f, "OK"));
@@ -66,7 +64,6 @@ namespace tt.Tests
             Assert.Contains(Type(dgv, Row(dgv, "Bridge"), "JobName", ""), s => s.Contains("You cannot leave this value blank!"));
             dgv.CancelEdit();
             Type(dgv, Row(dgv, "Tunnel"), "SupervisorID", 2);
-            Type(dgv, Row(dgv, "Tunnel"), "Closed", true);
             Type(dgv, Row(dgv, "Tunnel"), "SiteEmail", "site@tunnel.example");
             foreach (string strName in new[] { "Depot", "Wharf" })
             {
@@ -79,6 +76,11 @@ namespace tt.Tests
             Type(dgv, Row(dgv, "Depot"), "SupervisorID", 1);
             dgv.CurrentCell = dgv.Rows[Row(dgv, "Bridge")].Cells["JobName"];
             Assert.Contains(Ui.Run(() => TestDb.Item<ToolStripButton>(form, "toolStripButtonDelete").PerformClick(), f => Ui.Press(f, "OK")), s => s.StartsWith("Confirm"));
+            // Closed is ticked last and the form closed while that cell is still being edited.
+            dgv.CurrentCell = dgv.Rows[Row(dgv, "Tunnel")].Cells["Closed"];
+            dgv.BeginEdit(true);
+            ((IDataGridViewEditingCell)dgv.CurrentCell).EditingCellFormattedValue = true;
+            dgv.NotifyCurrentCellDirty(true);
             form.Close();
 
             // New jobs number on from the deleted one, their barcode number is their ID.

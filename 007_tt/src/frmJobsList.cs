@@ -64,7 +64,9 @@ namespace tt
         private void frmJobsList_FormClosing(object sender, FormClosingEventArgs e)
         {
             int intJobID = 0;
-            // The row being edited is committed first, so its change is saved too.
+            // The cell and row being edited are committed first, so their change is saved too
+            // (Mono does not end a cell's edit when its form closes).
+            dataGridView1.EndEdit();
             bsJobs.EndEdit();
             jobs.UpdateJobs(ref intJobID, WindowsIdentity.GetCurrent().Name);
             frm.UserSettings.WriteFormSettings(this);
