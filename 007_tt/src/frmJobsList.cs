@@ -40,8 +40,8 @@ namespace tt
             jobs = new BLLJobs(ref strError);
             combos = new BLLCombos(ref strError, false);
             combos.LoadEmployees();
-            // All employees, deleted ones too, so that a job keeps showing its supervisor.
             SupervisorID.CellTemplate = new LookupComboBoxCell();
+            // All employees, deleted ones too, so that a job keeps showing its supervisor.
             DataView dvEmployees = new DataView(combos.EmployeesComboTable);
             dvEmployees.Sort = "EmployeeFullName";
             SupervisorID.DataSource = dvEmployees;
