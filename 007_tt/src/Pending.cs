@@ -12,7 +12,6 @@ namespace tt
     public class frmContainersList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmEquipmentList3 : Form { }
-    public class frmJobsList : Form { }
     public class frmScanSerial : Form { }
     public class frmUsers : Form { }
     public class frmSetup : Form { }
