@@ -17,7 +17,6 @@ namespace tt
     public class frmJobsList : Form { }
     public class frmScanSerial : Form { }
     public class frmSuppliersList : Form { }
-    public class frmUsers : Form { }
     public class frmSetup : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
