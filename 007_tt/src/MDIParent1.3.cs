@@ -940,7 +940,7 @@ namespace tt
 
 										if (frmLogin.DialogResult == DialogResult.OK)
 										{
-											if (bllUsers.GetUserByUserID(System.Security.Principal.WindowsIdentity.GetCurrent().Name))
+											if (bllUsers.GetUserByUserID(frmLogin.Controls["txtUserName"].Text))
 											{
 												DataTable dt = bllUsers.dtUserByUserName;
 

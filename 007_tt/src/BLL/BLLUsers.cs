@@ -120,6 +120,8 @@ namespace tt.BLL
 
                 myDataAdapter.SelectCommand = sc;
 
+                // Each look-up replaces the last one's rows, as the login reads Rows[0].
+                if (ds.Tables.Contains("GetUserByUserName")) ds.Tables["GetUserByUserName"].Clear();
                 myDataAdapter.Fill(ds, "GetUserByUserName");
 
                 conn.Close();
