@@ -18,7 +18,6 @@ namespace tt
     public class frmScanSerial : Form { }
     public class frmSuppliersList : Form { }
     public class frmUsers : Form { }
-    public class frmSetup : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
