@@ -209,7 +209,7 @@ namespace tt
             // 
             // txtConsumablePOPrefix
             // 
-            this.txtConsumablePOPrefix.Location = new System.Drawing.Point(608, 15);
+            this.txtConsumablePOPrefix.Location = new System.Drawing.Point(622, 15);
             this.txtConsumablePOPrefix.Name = "txtConsumablePOPrefix";
             this.txtConsumablePOPrefix.Size = new System.Drawing.Size(120, 20);
             this.txtConsumablePOPrefix.TabIndex = 20;
@@ -224,7 +224,7 @@ namespace tt
             // 
             // txtConsumablePOCurrentNumber
             // 
-            this.txtConsumablePOCurrentNumber.Location = new System.Drawing.Point(608, 43);
+            this.txtConsumablePOCurrentNumber.Location = new System.Drawing.Point(622, 43);
             this.txtConsumablePOCurrentNumber.Name = "txtConsumablePOCurrentNumber";
             this.txtConsumablePOCurrentNumber.Size = new System.Drawing.Size(120, 20);
             this.txtConsumablePOCurrentNumber.TabIndex = 22;
@@ -240,7 +240,7 @@ namespace tt
             // 
             // txtClothingPOPrefix
             // 
-            this.txtClothingPOPrefix.Location = new System.Drawing.Point(608, 71);
+            this.txtClothingPOPrefix.Location = new System.Drawing.Point(622, 71);
             this.txtClothingPOPrefix.Name = "txtClothingPOPrefix";
             this.txtClothingPOPrefix.Size = new System.Drawing.Size(120, 20);
             this.txtClothingPOPrefix.TabIndex = 24;
@@ -255,7 +255,7 @@ namespace tt
             // 
             // txtClothingPOCurrentNumber
             // 
-            this.txtClothingPOCurrentNumber.Location = new System.Drawing.Point(608, 99);
+            this.txtClothingPOCurrentNumber.Location = new System.Drawing.Point(622, 99);
             this.txtClothingPOCurrentNumber.Name = "txtClothingPOCurrentNumber";
             this.txtClothingPOCurrentNumber.Size = new System.Drawing.Size(120, 20);
             this.txtClothingPOCurrentNumber.TabIndex = 26;
