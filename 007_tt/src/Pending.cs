@@ -13,7 +13,6 @@ namespace tt
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmEquipmentList3 : Form { }
     public class frmScanSerial : Form { }
-    public class frmSetup : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
