@@ -22,8 +22,6 @@ namespace tt
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
-    public class dlgBarcodeTaskDownload : Form { }
-    public class dlgBarcodesetup1 : Form { }
     public class dlgEquipmentExport : Form { }
     public class dlgGetQuantity : Form { }
     public class dlgMissingOrStolen : Form { }
@@ -98,16 +96,6 @@ namespace tt
     public class MyTcpListener4 : Form
     {
         public MyTcpListener4(MDIParent1.ScanType scanType) { }
-    }
-    public class dlgBarcodeGetPort : Form
-    {
-        public dlgBarcodeGetPort() { }
-        public string SerialPort { get { throw new NotImplementedException(); } }
-    }
-    public class dlgBarcodeSelectPortType : Form
-    {
-        public dlgBarcodeSelectPortType() { }
-        public RadioButton RadTypeSerial { get { throw new NotImplementedException(); } }
     }
     public class dlgrptEquipmentByTestAndTag1 : Form
     {
