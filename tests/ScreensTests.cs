@@ -323,14 +323,17 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
 
             Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnCreate"), f => f is frmEquipmentSetsModal && Ui.Press(f, "Cancel"));
             Assert.Equal(2, Rows(form));
-            Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnCreate"), f =>
-            {
-                if (!(f is frmEquipmentSetsModal)) return Ui.Press(f, "OK");
-                Ui.Named<TextBox>(f, "txtBrandName").Text = "Trestle";
-                return Ui.Press(f, "OK");
-            });
+            // Two new sets, each with a barcode number of its own.
+            foreach (string strBrand in new[] { "Trestle", "Ladder" })
+                Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnCreate"), f =>
+                {
+                    if (!(f is frmEquipmentSetsModal)) return Ui.Press(f, "OK");
+                    Ui.Named<TextBox>(f, "txtBrandName").Text = strBrand;
+                    Ui.Named<TextBox>(f, "txtBarcodePrefix").Text = "SET";
+                    return Ui.Press(f, "OK");
+                });
             form.Close();
-            Assert.Equal(new object[] { 8, "Trestle" }, Query(db, "SELECT EquipmentSetID, BrandName FROM tblEquipmentSets WHERE DeletedDate IS NULL AND EquipmentSetID > 2").Single());
+            Assert.Equal(new[] { "8 Trestle SET8", "9 Ladder SET9" }, Query(db, "SELECT EquipmentSetID, BrandName, BarcodePrefix, BarcodeNo FROM tblEquipmentSets WHERE DeletedDate IS NULL AND EquipmentSetID > 2 ORDER BY EquipmentSetID").Select(r => r[0] + " " + r[1] + " " + r[2] + r[3]));
             Close(main);
         }
     }
