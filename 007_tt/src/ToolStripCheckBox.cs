@@ -14,7 +14,6 @@ namespace tt
         public ToolStripCheckBox()
             : base(new CheckBox())
         {
-            CheckBoxControl.BackColor = System.Drawing.Color.Transparent;
             CheckBoxControl.CheckedChanged += delegate(object sender, EventArgs e)
             {
                 if (CheckedChanged != null)

@@ -72,7 +72,7 @@ namespace tt
             btnClose.DialogResult = System.Windows.Forms.DialogResult.OK;
             btnClose.Location = new System.Drawing.Point(516, 58);
             btnClose.Name = "btnClose";
-            btnClose.Size = new System.Drawing.Size(75, 23);
+            btnClose.Size = new System.Drawing.Size(75, 28);
             btnClose.TabIndex = 1;
             btnClose.Text = "Close";
             btnClose.UseVisualStyleBackColor = true;
@@ -81,7 +81,7 @@ namespace tt
             btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             btnCancel.Location = new System.Drawing.Point(516, 87);
             btnCancel.Name = "btnCancel";
-            btnCancel.Size = new System.Drawing.Size(75, 23);
+            btnCancel.Size = new System.Drawing.Size(75, 28);
             btnCancel.TabIndex = 2;
             btnCancel.Text = "Cancel";
             btnCancel.UseVisualStyleBackColor = true;

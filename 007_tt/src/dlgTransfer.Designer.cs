@@ -274,7 +274,7 @@ namespace tt
             // 
             this.btnOK.Location = new System.Drawing.Point(607, 34);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(149, 23);
+            this.btnOK.Size = new System.Drawing.Size(149, 28);
             this.btnOK.TabIndex = 21;
             this.btnOK.Text = "Transfer and Save";
             this.btnOK.UseVisualStyleBackColor = true;
@@ -284,7 +284,7 @@ namespace tt
             // 
             this.btnCancel.Location = new System.Drawing.Point(607, 67);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new System.Drawing.Size(149, 23);
+            this.btnCancel.Size = new System.Drawing.Size(149, 28);
             this.btnCancel.TabIndex = 22;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
