@@ -30,8 +30,9 @@ namespace tt.Tests
             {
                 dgv.CurrentCell = dgv.Rows[intRow].Cells[strColumn];
                 dgv.BeginEdit(true);
-                if (dgv.EditingControl is ComboBox)
-                    ((ComboBox)dgv.EditingControl).SelectedItem = value;
+                ComboBox cbo = dgv.EditingControl as ComboBox;
+                if (cbo != null)
+                    cbo.SelectedIndex = cbo.FindStringExact(value);
                 else
                     dgv.EditingControl.Text = value;
                 dgv.NotifyCurrentCellDirty(true);
@@ -92,13 +93,13 @@ namespace tt.Tests
             frmEmployeesList form = Open(main);
             DataGridView dgv = Ui.Named<DataGridView>(form, "dataGridView1");
             Assert.Equal(new[] { "Brown", "Smith" }, Cells(dgv, "LastName"));
-            Assert.Equal(new[] { "", "Workshop" }, Cells(dgv, "Department"));
+            Assert.Equal(new[] { "", "Workshop" }, Cells(dgv, "DepartmentID"));
             // An employee without a barcode number is shown with the ID as one.
             Assert.Equal(new[] { "2", "OLD" }, Cells(dgv, "BarcodeNo"));
             Assert.Contains(Type(dgv, Row(dgv, "Smith"), "LastName", ""), s => s.Contains("You cannot leave this value blank!"));
             dgv.CancelEdit();
             Type(dgv, Row(dgv, "Smith"), "FirstName", "Jon");
-            Type(dgv, Row(dgv, "Smith"), "Department", "Stores");
+            Type(dgv, Row(dgv, "Smith"), "DepartmentID", "Stores");
             foreach (string strName in new[] { "Green", "White" })
             {
                 TestDb.Item<ToolStripButton>(form, "toolStripButtonAdd").PerformClick();
@@ -106,7 +107,7 @@ namespace tt.Tests
                 dgv.NotifyCurrentCellDirty(true);
                 dgv.EndEdit();
             }
-            Type(dgv, Row(dgv, "Green"), "Department", "Workshop");
+            Type(dgv, Row(dgv, "Green"), "DepartmentID", "Workshop");
             dgv.CurrentCell = dgv.Rows[Row(dgv, "Brown")].Cells["LastName"];
             Assert.Contains(Ui.Run(() => TestDb.Item<ToolStripButton>(form, "toolStripButtonDelete").PerformClick(), f => Ui.Press(f, "OK")), s => s.StartsWith("Confirm"));
             form.Close();
@@ -118,7 +119,7 @@ namespace tt.Tests
             form = Open(main);
             dgv = Ui.Named<DataGridView>(form, "dataGridView1");
             Assert.Equal(new[] { "Green", "Smith", "White" }, Cells(dgv, "LastName"));
-            Assert.Equal(new[] { "Workshop", "Stores", "" }, Cells(dgv, "Department"));
+            Assert.Equal(new[] { "Workshop", "Stores", "" }, Cells(dgv, "DepartmentID"));
             Assert.Equal(new[] { "4", "OLD", "5" }, Cells(dgv, "BarcodeNo"));
             form.Close();
             main.Close();

@@ -51,7 +51,7 @@ namespace tt.Tests
             int intRow = dgv.CurrentCell.RowIndex;
             Type(dgv, intRow, "UserName", strUserName);
             Type(dgv, intRow, "Password", strPassword);
-            Type(dgv, intRow, "RoleName", strRole);
+            Type(dgv, intRow, "RoleID", strRole);
         }
 
         private static List<string> Names(frmUsers form)
@@ -71,11 +71,11 @@ namespace tt.Tests
             frmUsers form = Open(main);
             DataGridView dgv = Ui.Named<DataGridView>(form, "dataGridView1");
             Assert.Equal(new[] { "Admin", "bob", "carol" }, Names(form));
-            Assert.Equal("User", dgv.Rows[Row(dgv, "bob")].Cells["RoleName"].FormattedValue);
+            Assert.Equal("User", dgv.Rows[Row(dgv, "bob")].Cells["RoleID"].FormattedValue);
             Assert.Contains(Type(dgv, Row(dgv, "bob"), "UserName", ""), s => s.Contains("You cannot leave this value blank!"));
             dgv.CancelEdit();
             Type(dgv, Row(dgv, "bob"), "LastName", "Builder");
-            Type(dgv, Row(dgv, "bob"), "RoleName", "Supervisor");
+            Type(dgv, Row(dgv, "bob"), "RoleID", "Supervisor");
             Add(form, "dave", "d1", "Administrator");
             Add(form, "erin", "e1", "Read Only");
             dgv.CurrentCell = dgv.Rows[Row(dgv, "carol")].Cells["UserName"];

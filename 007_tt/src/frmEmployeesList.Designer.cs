@@ -47,7 +47,7 @@ namespace tt
             this.Salutation = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.EmployeeNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Position = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Department = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.DepartmentID = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.HomePhone = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.MobileNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.PagerNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -161,7 +161,7 @@ namespace tt
             this.Salutation,
             this.EmployeeNo,
             this.Position,
-            this.Department,
+            this.DepartmentID,
             this.HomePhone,
             this.MobileNo,
             this.PagerNo,
@@ -222,11 +222,11 @@ namespace tt
             this.Position.MaxInputLength = 50;
             this.Position.Name = "Position";
             // 
-            // Department
+            // DepartmentID
             // 
-            this.Department.DataPropertyName = "Department";
-            this.Department.HeaderText = "Department";
-            this.Department.Name = "Department";
+            this.DepartmentID.DataPropertyName = "DepartmentID";
+            this.DepartmentID.HeaderText = "Department";
+            this.DepartmentID.Name = "DepartmentID";
             // 
             // HomePhone
             // 
@@ -303,7 +303,7 @@ namespace tt
         private System.Windows.Forms.DataGridViewTextBoxColumn Salutation;
         private System.Windows.Forms.DataGridViewTextBoxColumn EmployeeNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn Position;
-        private System.Windows.Forms.DataGridViewComboBoxColumn Department;
+        private System.Windows.Forms.DataGridViewComboBoxColumn DepartmentID;
         private System.Windows.Forms.DataGridViewTextBoxColumn HomePhone;
         private System.Windows.Forms.DataGridViewTextBoxColumn MobileNo;
         private System.Windows.Forms.DataGridViewTextBoxColumn PagerNo;

@@ -39,32 +39,14 @@ namespace tt
             emp = new BLLEmployees(ref strError);
             combos = new BLLCombos(ref strError, false);
             combos.LoadDepartments();
-            // The department is picked by name from a column of names kept beside DepartmentID,
-            // since Mono's combo box cells neither show nor parse a ValueMember. Every department,
-            // deleted ones too, is listed so that each employee's department has its name; the
-            // blank row (ID 0) stands for none.
-            DataTable dt = emp.Employees.Table;
-            dt.Columns.Add("Department", typeof(string));
-            foreach (DataRow dr in dt.Rows)
-            {
-                bool bUnchanged = dr.RowState == DataRowState.Unchanged;
-                dr["Department"] = DepartmentName(dr["DepartmentID"]);
-                // Only the name is new, so the row is not saved for it.
-                if (bUnchanged)
-                {
-                    dr.AcceptChanges();
-                }
-            }
-            dt.ColumnChanged += new DataColumnChangeEventHandler(Employees_ColumnChanged);
+            DepartmentID.CellTemplate = new LookupComboBoxCell();
+            // Every department, deleted ones too, so that each employee keeps showing its
+            // department; the blank row (ID 0) stands for none.
             DataView dvDepartments = new DataView(combos.DepartmentsForCombo);
             dvDepartments.Sort = "Department";
-            foreach (DataRowView drv in dvDepartments)
-            {
-                if (!Department.Items.Contains(drv["Department"].ToString()))
-                {
-                    Department.Items.Add(drv["Department"].ToString());
-                }
-            }
+            DepartmentID.DataSource = dvDepartments;
+            DepartmentID.DisplayMember = "Department";
+            DepartmentID.ValueMember = "DepartmentID";
             bsEmployees.DataSource = emp.Employees;
             // GetEmployees returns deleted employees too, for the import.
             bsEmployees.Filter = "DeletedDate is null";
@@ -89,42 +71,6 @@ namespace tt
             emp.UpdateEmployees(ref intEmployeeID, WindowsIdentity.GetCurrent().Name);
             frm.UserSettings.WriteFormSettings(this);
             frm.UserSettings.Persist();
-        }
-
-        private string DepartmentName(object objDepartmentID)
-        {
-            foreach (DataRow dr in combos.DepartmentsForCombo.Rows)
-            {
-                if (dr["DepartmentID"].Equals(objDepartmentID))
-                {
-                    return dr["Department"].ToString();
-                }
-            }
-            return string.Empty;
-        }
-
-        /// <summary>
-        /// A department picked by name sets the row's DepartmentID; of departments with the same
-        /// name, one not deleted is taken.
-        /// </summary>
-        private void Employees_ColumnChanged(object sender, DataColumnChangeEventArgs e)
-        {
-            if (e.Column.ColumnName != "Department")
-            {
-                return;
-            }
-            DataRow drFound = null;
-            foreach (DataRow dr in combos.DepartmentsForCombo.Rows)
-            {
-                if (dr["Department"].ToString() == Convert.ToString(e.ProposedValue) && (drFound == null || dr["DeletedDate"] == DBNull.Value))
-                {
-                    drFound = dr;
-                }
-            }
-            if (drFound != null && !drFound["DepartmentID"].Equals(e.Row["DepartmentID"]))
-            {
-                e.Row["DepartmentID"] = drFound["DepartmentID"];
-            }
         }
 
         private void toolStripButtonAdd_Click(object sender, EventArgs e)

@@ -45,7 +45,7 @@ namespace tt
             this.FirstName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.LastName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Password = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.RoleName = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.RoleID = new System.Windows.Forms.DataGridViewComboBoxColumn();
             this.toolStrip1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsUsers)).BeginInit();
@@ -152,13 +152,12 @@ namespace tt
             this.FirstName,
             this.LastName,
             this.Password,
-            this.RoleName});
+            this.RoleID});
             this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridView1.Name = "dataGridView1";
             this.dataGridView1.RowTemplate.Height = 24;
             this.dataGridView1.TabIndex = 2;
             this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
-            this.dataGridView1.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dataGridView1_EditingControlShowing);
             // 
             // UserID
             // 
@@ -196,13 +195,11 @@ namespace tt
             this.Password.MaxInputLength = 50;
             this.Password.Name = "Password";
             // 
-            // RoleName
+            // RoleID
             // 
-            this.RoleName.DataPropertyName = "RoleName";
-            this.RoleName.HeaderText = "Role";
-            this.RoleName.Name = "RoleName";
-            this.RoleName.DisplayMember = "RoleName";
-            this.RoleName.ValueMember = "RoleName";
+            this.RoleID.DataPropertyName = "RoleID";
+            this.RoleID.HeaderText = "Role";
+            this.RoleID.Name = "RoleID";
             // 
             // frmUsers
             // 
@@ -243,6 +240,6 @@ namespace tt
         private System.Windows.Forms.DataGridViewTextBoxColumn FirstName;
         private System.Windows.Forms.DataGridViewTextBoxColumn LastName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Password;
-        private System.Windows.Forms.DataGridViewComboBoxColumn RoleName;
+        private System.Windows.Forms.DataGridViewComboBoxColumn RoleID;
     }
 }

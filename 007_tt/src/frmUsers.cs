@@ -34,10 +34,10 @@ namespace tt
             frm.UserSettings.ReadFormSettings(this);
             users = new BLLUsers(true, ref strError);
             roles = new BLLRoles(ref strError);
-            // The role is picked by its name (Mono's combo cells show and take the cell's own
-            // value only), and the RoleID that the BLL saves follows it.
-            RoleName.DataSource = roles.dvRoles;
-            users.dvUsers.Table.ColumnChanged += Users_ColumnChanged;
+            RoleID.CellTemplate = new LookupComboBoxCell();
+            RoleID.DataSource = roles.dvRoles;
+            RoleID.DisplayMember = "RoleName";
+            RoleID.ValueMember = "RoleID";
             bsUsers.DataSource = users.dvUsers;
             // The grid is bound once its binding source has data, so that its columns find their
             // fields.
@@ -71,36 +71,11 @@ namespace tt
             DataRow row = dt.NewRow();
             if (roles.dvRoles.Count > 0)
             {
-                row["RoleName"] = roles.dvRoles[0]["RoleName"];
+                row["RoleID"] = roles.dvRoles[0]["RoleID"];
             }
             dt.Rows.Add(row);
             dataGridView1.CurrentCell = dataGridView1.Rows[dataGridView1.Rows.Count - 1].Cells["UserName"];
             dataGridView1.BeginEdit(true);
-        }
-
-        private void Users_ColumnChanged(object sender, DataColumnChangeEventArgs e)
-        {
-            if (e.Column.ColumnName == "RoleName")
-            {
-                foreach (DataRowView role in roles.dvRoles)
-                {
-                    if (role["RoleName"].Equals(e.ProposedValue))
-                    {
-                        e.Row["RoleID"] = role["RoleID"];
-                    }
-                }
-            }
-        }
-
-        private void dataGridView1_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
-        {
-            // Mono's role list opens on its first entry; it is set to the cell's role, so that
-            // passing through the cell leaves the role as it was.
-            ComboBox cbo = e.Control as ComboBox;
-            if (cbo != null)
-            {
-                cbo.SelectedIndex = cbo.FindStringExact(Convert.ToString(dataGridView1.CurrentCell.Value));
-            }
         }
 
         private void toolStripbtnDelete_Click(object sender, EventArgs e)

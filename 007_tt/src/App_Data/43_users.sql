@@ -6,13 +6,11 @@
 
 DELIMITER $$
 
--- RoleName is what the screen's role column shows and picks; the BLL saves RoleID.
 DROP PROCEDURE IF EXISTS GetUsers$$
 CREATE PROCEDURE GetUsers()
 BEGIN
-  SELECT u.UserID, u.UserName, u.FirstName, u.LastName, u.Password, u.RoleID, r.RoleName
+  SELECT u.UserID, u.UserName, u.FirstName, u.LastName, u.Password, u.RoleID
   FROM tblUsers u
-  LEFT JOIN tblRoles r ON r.RoleID = u.RoleID
   WHERE u.DeletedDate IS NULL
   ORDER BY u.UserName;
 END$$
