@@ -11,7 +11,6 @@ namespace tt
     public class frmConsumableList : Form { }
     public class frmContainersList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
-    public class frmEquipmentList3 : Form { }
     public class frmScanSerial : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
