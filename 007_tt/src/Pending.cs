@@ -16,7 +16,6 @@ namespace tt
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
-    public class dlgEquipmentExport : Form { }
     public class dlgGetQuantity : Form { }
     public class dlgMissingOrStolen : Form { }
     public class dlgPrintConsumableBarcodes : Form { }
