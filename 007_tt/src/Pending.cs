@@ -9,7 +9,6 @@ namespace tt
 {
     public class frmClothingList : Form { }
     public class frmConsumableList : Form { }
-    public class frmContainersList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmEquipmentList3 : Form { }
     public class frmScanSerial : Form { }
