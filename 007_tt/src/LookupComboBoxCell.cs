@@ -12,6 +12,17 @@ namespace tt
     /// </summary>
     internal class LookupComboBoxCell : DataGridViewComboBoxCell
     {
+        /// <summary>
+        /// Makes the column's cells lookups over dv, showing strDisplay and saving strValue.
+        /// </summary>
+        public static void Attach(DataGridViewComboBoxColumn col, DataView dv, string strDisplay, string strValue)
+        {
+            col.CellTemplate = new LookupComboBoxCell();
+            col.DataSource = dv;
+            col.DisplayMember = strDisplay;
+            col.ValueMember = strValue;
+        }
+
         protected override object GetFormattedValue(object value, int rowIndex, ref DataGridViewCellStyle cellStyle, System.ComponentModel.TypeConverter valueTypeConverter, System.ComponentModel.TypeConverter formattedValueTypeConverter, DataGridViewDataErrorContexts context)
         {
             if (DataSource is DataView)

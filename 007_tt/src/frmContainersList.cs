@@ -41,15 +41,9 @@ namespace tt
             combos = new BLLCombos(ref strError, false);
             combos.LoadBusinessUnits();
             combos.LoadStatuses();
-            StatusID.CellTemplate = new LookupComboBoxCell();
-            StatusID.DataSource = new DataView(combos.statusesComboTable);
-            StatusID.DisplayMember = "StatusDesc";
-            StatusID.ValueMember = "StatusID";
-            BusinessUnitID.CellTemplate = new LookupComboBoxCell();
+            LookupComboBoxCell.Attach(StatusID, new DataView(combos.statusesComboTable), "StatusDesc", "StatusID");
             // All business units, deleted ones too, so that a container keeps showing its own.
-            BusinessUnitID.DataSource = new DataView(combos.BusinessUnitsComboTable);
-            BusinessUnitID.DisplayMember = "BusinessUnit";
-            BusinessUnitID.ValueMember = "BusinessUnitID";
+            LookupComboBoxCell.Attach(BusinessUnitID, new DataView(combos.BusinessUnitsComboTable), "BusinessUnit", "BusinessUnitID");
             bsContainers.DataSource = containers.Containers;
             // The grid is bound once its binding source has data, so that its columns find their
             // fields.

@@ -39,14 +39,11 @@ namespace tt
             emp = new BLLEmployees(ref strError);
             combos = new BLLCombos(ref strError, false);
             combos.LoadDepartments();
-            DepartmentID.CellTemplate = new LookupComboBoxCell();
             // Every department, deleted ones too, so that each employee keeps showing its
             // department; the blank row (ID 0) stands for none.
             DataView dvDepartments = new DataView(combos.DepartmentsForCombo);
             dvDepartments.Sort = "Department";
-            DepartmentID.DataSource = dvDepartments;
-            DepartmentID.DisplayMember = "Department";
-            DepartmentID.ValueMember = "DepartmentID";
+            LookupComboBoxCell.Attach(DepartmentID, dvDepartments, "Department", "DepartmentID");
             bsEmployees.DataSource = emp.Employees;
             // GetEmployees returns deleted employees too, for the import.
             bsEmployees.Filter = "DeletedDate is null";

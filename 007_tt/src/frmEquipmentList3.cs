@@ -78,12 +78,9 @@ namespace tt
 
         private static void SetLookup(DataGridViewComboBoxColumn col, DataTable dt, string strDisplay)
         {
-            col.CellTemplate = new LookupComboBoxCell();
             DataView dv = new DataView(dt);
             dv.Sort = strDisplay;
-            col.DataSource = dv;
-            col.DisplayMember = strDisplay;
-            col.ValueMember = col.Name;
+            LookupComboBoxCell.Attach(col, dv, strDisplay, col.Name);
         }
 
         private int SelectedID(ToolStripComboBox cbo)

@@ -40,13 +40,10 @@ namespace tt
             jobs = new BLLJobs(ref strError);
             combos = new BLLCombos(ref strError, false);
             combos.LoadEmployees();
-            SupervisorID.CellTemplate = new LookupComboBoxCell();
             // All employees, deleted ones too, so that a job keeps showing its supervisor.
             DataView dvEmployees = new DataView(combos.EmployeesComboTable);
             dvEmployees.Sort = "EmployeeFullName";
-            SupervisorID.DataSource = dvEmployees;
-            SupervisorID.DisplayMember = "EmployeeFullName";
-            SupervisorID.ValueMember = "EmployeeID";
+            LookupComboBoxCell.Attach(SupervisorID, dvEmployees, "EmployeeFullName", "EmployeeID");
             bsJobs.DataSource = jobs.Jobs;
             // The grid is bound once its binding source has data, so that its columns find their
             // fields.

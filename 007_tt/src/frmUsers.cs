@@ -34,10 +34,7 @@ namespace tt
             frm.UserSettings.ReadFormSettings(this);
             users = new BLLUsers(true, ref strError);
             roles = new BLLRoles(ref strError);
-            RoleID.CellTemplate = new LookupComboBoxCell();
-            RoleID.DataSource = roles.dvRoles;
-            RoleID.DisplayMember = "RoleName";
-            RoleID.ValueMember = "RoleID";
+            LookupComboBoxCell.Attach(RoleID, roles.dvRoles, "RoleName", "RoleID");
             bsUsers.DataSource = users.dvUsers;
             // The grid is bound once its binding source has data, so that its columns find their
             // fields.
