@@ -59,6 +59,7 @@ namespace tt
 
         private void frmCategories_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // The rows being edited are committed first, so their changes are checked and saved too.
             bsSubCategories.EndEdit();
             bsCategories.EndEdit();
             // A new or renamed category or sub-category left without a name is refused as the
@@ -80,9 +81,6 @@ namespace tt
         private void SaveCategories()
         {
             string strUser = WindowsIdentity.GetCurrent().Name;
-            // The rows being edited are committed first, so their changes are saved too.
-            bsSubCategories.EndEdit();
-            bsCategories.EndEdit();
             ca.UpdateCategories(strUser);
             ca.UpdateSubCategories(strUser);
         }
