@@ -51,7 +51,9 @@ namespace tt
 
         private void frmUsers_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The row being edited is committed first, so its change is saved too.
+            // The cell and row being edited are committed first, so their change is saved too
+            // (Mono does not end a cell's edit when its form closes).
+            dataGridView1.EndEdit();
             bsUsers.EndEdit();
             // New users take their UserID from GetMaxUserID in the BLL.
             users.UpdateUsers(WindowsIdentity.GetCurrent().Name);
