@@ -10,7 +10,6 @@ namespace tt
     public class frmClothingList : Form { }
     public class frmConsumableList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
-    public class frmScanSerial : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
@@ -25,7 +24,6 @@ namespace tt
     public class dlgPrintEquipmentSetBarcodes : Form { }
     public class dlgPrintJobBarcodes : Form { }
     public class dlgPrintLocationBarcodes : Form { }
-    public class dlgReaderWarning : Form { }
     public class dlgSelectConsumableCategory : Form { }
     public class dlgrptEquipmentByCategory : Form { }
     public class dlgrptEquipmentByCategory1 : Form { }
@@ -76,17 +74,9 @@ namespace tt
     {
         public frmrptEquipmentDue(DateTime dtDueDate) { }
     }
-    public class frmrptScanErrors : Form
-    {
-        public frmrptScanErrors(DataTable dt) { }
-    }
     public class dlgrptJobSummary : Form
     {
         public dlgrptJobSummary(bool bConsumables) { }
-    }
-    public class MyTcpListener4 : Form
-    {
-        public MyTcpListener4(MDIParent1.ScanType scanType) { }
     }
     public class dlgrptEquipmentByTestAndTag1 : Form
     {

@@ -57,6 +57,9 @@ namespace tt
             su = suIn;
             _dtdatetouse = dtDateToUse;
             bUseThisDate = true;
+            // As below: the batch saves container history through combos too.
+            combos = new tt.BLL.BLLCombos(ref strError, false);
+            combos.LoadContainerHistoryForListBox();
         }
 
         /// <summary>

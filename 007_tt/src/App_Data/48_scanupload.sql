@@ -152,4 +152,80 @@ BEGIN
   ORDER BY b.StandardBarcodeID;
 END$$
 
+-- ---------------------------------------------------------------- Updates and inserts
+-- Dates come as DateTime values or as 'dd/MM/yyyy hh:mm tt' text; both go through ttDate.
+
+DROP PROCEDURE IF EXISTS UpdateEquipmentFromScan$$
+CREATE PROCEDURE UpdateEquipmentFromScan(IN DateOut VARCHAR(64), IN LastDateReturned VARCHAR(64),
+  IN EmployeeID INT, IN JobID INT, IN ContractorID INT, IN ContainerID INT, IN StatusID INT,
+  IN DateOutOfCommission VARCHAR(64), IN LastWith VARCHAR(50), IN EquipmentID INT, IN Location INT)
+BEGIN
+  UPDATE tblEquipment e
+  SET e.DateOut = ttDate(DateOut), e.LastDateReturned = ttDate(LastDateReturned),
+      e.EmployeeID = EmployeeID, e.JobID = JobID, e.ContractorID = ContractorID,
+      e.ContainerID = ContainerID, e.StatusID = StatusID,
+      e.DateOutOfCommission = ttDate(DateOutOfCommission), e.LastWith = LastWith
+  WHERE e.EquipmentID = EquipmentID AND e.Location = Location;
+END$$
+
+DROP PROCEDURE IF EXISTS UpdateContainerFromScan$$
+CREATE PROCEDURE UpdateContainerFromScan(IN EmployeeID INT, IN JobID INT, IN ContractorID INT,
+  IN InContainerID INT, IN DateOut VARCHAR(64), IN LastDateReturned VARCHAR(64), IN LastWith VARCHAR(50),
+  IN ContainerID INT, IN Location INT)
+BEGIN
+  UPDATE tblContainers c
+  SET c.EmployeeID = EmployeeID, c.JobID = JobID, c.ContractorID = ContractorID,
+      c.InContainerID = InContainerID, c.DateOut = ttDate(DateOut),
+      c.LastDateReturned = ttDate(LastDateReturned), c.LastWith = LastWith
+  WHERE c.ContainerID = ContainerID AND c.Location = Location;
+END$$
+
+DROP PROCEDURE IF EXISTS UpdateEquipmentSetInventoryFromScan$$
+CREATE PROCEDURE UpdateEquipmentSetInventoryFromScan(IN QtyInStock INT, IN EquipmentSetID INT, IN Location INT)
+BEGIN
+  UPDATE tblEquipmentSets s SET s.QtyInStock = QtyInStock
+  WHERE s.EquipmentSetID = EquipmentSetID AND s.Location = Location;
+END$$
+
+DROP PROCEDURE IF EXISTS UpdateConsumableInventoryFromScan$$
+CREATE PROCEDURE UpdateConsumableInventoryFromScan(IN QtyInStock INT, IN ItemID INT, IN Location INT)
+BEGIN
+  UPDATE tblConsumables i SET i.QtyInStock = QtyInStock
+  WHERE i.ItemID = ItemID AND i.Location = Location;
+END$$
+
+-- The issue ID is sent as text and the weight as text or 0.
+DROP PROCEDURE IF EXISTS InsertEquipmentSetIssueFromScan$$
+CREATE PROCEDURE InsertEquipmentSetIssueFromScan(IN EmployeeID INT, IN JobID INT, IN ContainerID INT,
+  IN ContractorID INT, IN EquipmentSetID INT, IN QtyIssued INT, IN Cost FLOAT, IN HireRate FLOAT,
+  IN IssueDate VARCHAR(64), IN Weight FLOAT, IN CreatedDate VARCHAR(64), IN CreatedBy VARCHAR(100),
+  IN EquipmentSetIssueID INT, IN Location INT)
+BEGIN
+  INSERT INTO tblEquipmentSetsIssues (EquipmentSetIssueID, EmployeeID, JobID, ContainerID, ContractorID,
+    EquipmentSetID, QtyIssued, Cost, HireRate, IssueDate, Weight, CreatedDate, CreatedBy, Location)
+  VALUES (EquipmentSetIssueID, EmployeeID, JobID, ContainerID, ContractorID, EquipmentSetID, QtyIssued,
+    Cost, HireRate, ttDate(IssueDate), Weight, ttDate(CreatedDate), CreatedBy, Location);
+END$$
+
+-- Also called by BLLConsumableIssues, with the same parameters.
+DROP PROCEDURE IF EXISTS GetMaxConsumableIssuesID$$
+CREATE PROCEDURE GetMaxConsumableIssuesID(IN Location INT)
+BEGIN
+  DECLARE vID INT;
+  SELECT IFNULL(MAX(i.ConsumableIssueID), 0) INTO vID FROM tblConsumableIssues i WHERE i.Location = Location;
+  SELECT vID AS MaxID;
+END$$
+
+DROP PROCEDURE IF EXISTS InsertConsumableIssue$$
+CREATE PROCEDURE InsertConsumableIssue(IN EmployeeID INT, IN JobID INT, IN ContainerID INT,
+  IN ContractorID INT, IN ItemID INT, IN Barcode VARCHAR(30), IN QtyIssued INT, IN Cost FLOAT,
+  IN IssueDate VARCHAR(64), IN CreatedDate VARCHAR(64), IN CreatedBy VARCHAR(100),
+  IN ConsumableIssueID INT, IN Location INT)
+BEGIN
+  INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, JobID, ContainerID, ContractorID, ItemID,
+    Barcode, QtyIssued, Cost, IssueDate, CreatedDate, CreatedBy, Location)
+  VALUES (ConsumableIssueID, EmployeeID, JobID, ContainerID, ContractorID, ItemID, Barcode, QtyIssued,
+    Cost, ttDate(IssueDate), ttDate(CreatedDate), CreatedBy, Location);
+END$$
+
 DELIMITER ;
