@@ -139,12 +139,12 @@ namespace tt
         }
 
         /// <summary>
-        /// This handler, uploadConsumableReturnsToolStripMenuItem1_Click and
-        /// uploadTracsfersToolStripMenuItem_Click all open the upload dialog with ScanType.Issue.
+        /// This handler and uploadConsumableReturnsToolStripMenuItem1_Click open the upload dialog
+        /// with ScanType.Return, uploadTracsfersToolStripMenuItem_Click with ScanType.Issue.
         /// </summary>
         private void uploadConsumableReturnsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            dlgBarcodeScanUpload2 frm = new dlgBarcodeScanUpload2(ScanType.Issue);
+            dlgBarcodeScanUpload2 frm = new dlgBarcodeScanUpload2(ScanType.Return);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }
@@ -284,7 +284,7 @@ namespace tt
 
         private void uploadConsumableReturnsToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            dlgBarcodeScanUpload2 frm = new dlgBarcodeScanUpload2(ScanType.Issue);
+            dlgBarcodeScanUpload2 frm = new dlgBarcodeScanUpload2(ScanType.Return);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }

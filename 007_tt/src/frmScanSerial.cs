@@ -72,8 +72,9 @@ namespace tt
                 return;
             }
 
-            // The record the engine reads: location, barcode, date and time as the configured
-            // system writes them, one filler field, then the quantity (field 5).
+            // The record the engine reads: location, barcode, the date and time as the configured
+            // system writes them (TCP/IP: date, time, AM/PM; serial: date, time and a filler
+            // field), then the quantity (field 5).
             DateTime dt = DateTime.Now;
             string strDate;
             if (Globals.gblstrCurrentBarcodeSystem == "TCP/IP")
