@@ -94,11 +94,6 @@ namespace tt
         public bool bradAll { get { throw new NotImplementedException(); } }
         public DateTime dtDueDate { get { throw new NotImplementedException(); } }
     }
-    public class clsScanAuditProcessing
-    {
-        public clsScanAuditProcessing(tt.BLL.BLLScanUpload su, ref string strError) { }
-        public bool ProcessScanData(ArrayList arTransactions, ref string strError) { throw new NotImplementedException(); }
-    }
     public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
 }
 
