@@ -61,25 +61,21 @@ namespace tt.Tests
             try
             {
                 MDIParent1 main = TestDb.Start(new List<string>());
-                string strStatus = null;
                 BLLScanUpload su = null;
-                List<string> seen = Audit(main, dlg =>
-                {
-                    strStatus = Ui.Named<TextBox>(dlg, "txtStatus").Text;
-                    su = TestDb.Item<BLLScanUpload>(dlg, "su");
-                });
+                List<string> seen = Audit(main, dlg => su = TestDb.Item<BLLScanUpload>(dlg, "su"));
                 Form report = Application.OpenForms.Cast<Form>().Single(f => f.Text == "Audit Report");
+                int intShown = Ui.Named<DataGridView>(report, "grid").Rows.Count;
                 report.Close();
                 main.Close();
 
-                Assert.Equal("Completed", strStatus);
                 Assert.Contains(seen, s => s.StartsWith("Success but with error(s): Data upload was successfully processed but there was at least one scan error"));
                 Assert.Equal(new[] {
-                    "11 | Where it should be: J1 Bridge",
-                    "12 | Where it should be: J1 Bridge",
-                    "13 | Misplaced: at J1 Bridge, should be with J2 Tunnel",
-                    "99 | Unknown item at J1 Bridge",
-                    "14 | Missing: should be with J1 Bridge" }, Rows(su.ErrorTable));
+                    "11 | Where it should be: J1 - Bridge",
+                    "12 | Where it should be: J1 - Bridge",
+                    "13 | Misplaced: at J1 - Bridge, should be with J2 - Tunnel",
+                    "99 | Unknown item at J1 - Bridge",
+                    "14 | Missing: should be with J1 - Bridge" }, Rows(su.ErrorTable));
+                Assert.Equal(5, intShown);
                 Assert.Equal("", File.ReadAllText(strReader));
                 Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT JobID FROM tblEquipment WHERE EquipmentID = 13")));
             }
@@ -116,64 +112,52 @@ namespace tt.Tests
             }
         }
 
-        /// <summary>A BLLScanUpload holding the two look-up lists the audit reads, without a database.</summary>
-        private static BLLScanUpload Lists()
+        /// <summary>Audits the records as dlgAuditUpload does, with the look-ups read from the database.</summary>
+        private static BLLScanUpload Process(bool bExpected, params string[] records)
         {
             string strError = string.Empty;
             BLLScanUpload su = new BLLScanUpload(false, ref strError);
-            DataTable jobs = su.dsScanUploads.Tables.Add("GetJobBarcodes");
-            jobs.Columns.Add("Barcode");
-            jobs.Columns.Add("JobID", typeof(int));
-            jobs.Columns.Add("FullJobName");
-            jobs.Rows.Add("1J", 1, "Bridge");
-            jobs.Rows.Add("2J", 2, "Tunnel");
-            jobs.Rows.Add("3J", 3, "Dam");
-            DataTable items = su.dsScanUploads.Tables.Add("GetEquipmentLocationsAudit");
-            items.Columns.Add("Barcode");
-            items.Columns.Add("EquipmentID", typeof(int));
-            items.Columns.Add("JobID", typeof(int));
-            items.Rows.Add("11", 11, 1);
-            items.Rows.Add("21", 21, 2);
-            items.Rows.Add("22", 22, 2);
-            items.Rows.Add("30", 30, DBNull.Value);
-            items.Rows.Add("31", 31, 3);
-            return su;
-        }
-
-        private static bool Process(BLLScanUpload su, params string[] records)
-        {
-            string strError = string.Empty;
-            bool bResult = new clsScanAuditProcessing(su, ref strError).ProcessScanData(new ArrayList(records.Select(r => r.Replace('\u0003', ' ')).ToArray()), ref strError);
+            su.LoadEquipmentLocationsAudit();
+            su.LoadJobBarcodes();
+            Assert.Equal(bExpected, new clsScanAuditProcessing(su, ref strError).ProcessScanData(new ArrayList(records.Select(r => r.Replace('\u0003', ' ')).ToArray()), ref strError));
             Assert.Equal("", strError);
             foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Text == "Audit Report").ToList())
                 f.Close();
-            return bResult;
+            return su;
         }
 
         [Fact]
         public void OnlyScannedJobsAreAuditedAndEveryOtherCaseIsAScanError()
         {
+            TestDb db = new TestDb();
+            db.WriteSettings();
+            db.Execute("INSERT INTO tblJobs (JobID, JobName, JobNo, BarcodeNo, BarcodeSuffix, Location) VALUES (1, 'Bridge', 'J1', '1', 'J', 1), (2, 'Tunnel', 'J2', '2', 'J', 1), (3, 'Dam', 'J3', '3', 'J', 1)");
+            db.Execute("INSERT INTO tblEmployees (EmployeeID, FirstName, LastName, Location) VALUES (5, 'Kim', 'Lead', 1)");
+            db.Execute("INSERT INTO tblEquipment (EquipmentID, BarcodeNo, JobID, EmployeeID, Location) VALUES " +
+                "(11, '11', 1, NULL, 1), (21, '21', 2, NULL, 1), (22, '22', 2, NULL, 1), (30, '30', NULL, NULL, 1), (31, '31', 3, NULL, 1), (40, '40', NULL, 5, 1)");
+            MDIParent1 main = TestDb.Start(new List<string>());
             bool bStrip = Globals.gblboolStripLeadingZeros;
             try
             {
                 // Every item of the scanned jobs found where it should be: true. Job 3 was not
-                // scanned, so item 31 is not missing.
+                // scanned, so item 31 is not missing; barcode 0 is ignored as the scan engine does.
                 Globals.gblboolStripLeadingZeros = false;
-                BLLScanUpload su = Lists();
-                Assert.True(Process(su, Record("1J", "11"), Record("2J", "21"), Record("2J", "22"), Record("2J", "0")));
-                Assert.Equal(new[] { "11 | Where it should be: Bridge", "21 | Where it should be: Tunnel", "22 | Where it should be: Tunnel" }, Rows(su.ErrorTable));
+                BLLScanUpload su = Process(true, Record("1J", "11"), Record("2J", "21"), Record("2J", "22"), Record("2J", "0"));
+                Assert.Equal(new[] { "11 | Where it should be: J1 - Bridge", "21 | Where it should be: J2 - Tunnel", "22 | Where it should be: J2 - Tunnel" }, Rows(su.ErrorTable));
 
-                // Leading zeros stripped as the scan engine does; an item of the store scanned at a
-                // job, an unknown job, a record without a barcode, and one missing item.
+                // Leading zeros stripped as the scan engine does; items of another job, of the
+                // store and of an employee scanned at a job; an unknown job; a record without a
+                // barcode; one missing item.
                 Globals.gblboolStripLeadingZeros = true;
-                su = Lists();
-                Assert.False(Process(su, Record("001J", "0021"), Record("1J", "30"), Record("9J", "11"), "1J"));
-                Assert.Equal(new[] { "21 | Misplaced: at Bridge, should be with Tunnel", "30 | Misplaced: at Bridge, should be in the store",
-                    "9J | Unknown job", "1J | Unreadable record", "11 | Missing: should be with Bridge" }, Rows(su.ErrorTable));
+                su = Process(false, Record("001J", "0021"), Record("1J", "30"), Record("1J", "40"), Record("9J", "11"), "1J");
+                Assert.Equal(new[] { "21 | Misplaced: at J1 - Bridge, should be with J2 - Tunnel", "30 | Misplaced: at J1 - Bridge, should be in the store",
+                    "40 | Misplaced: at J1 - Bridge, should be with Kim Lead", "9J | Unknown job", "1J | Unreadable record",
+                    "11 | Missing: should be with J1 - Bridge" }, Rows(su.ErrorTable));
             }
             finally
             {
                 Globals.gblboolStripLeadingZeros = bStrip;
+                main.Close();
             }
         }
     }

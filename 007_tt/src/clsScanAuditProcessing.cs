@@ -39,10 +39,9 @@ namespace tt
         public bool ProcessScanData(ArrayList strData, ref string strError)
         {
             bool bReturnValue = true;
-            // Views sorted as the lookups need them: items and jobs by barcode, jobs also by ID.
+            // Items and jobs are looked up by barcode.
             DataView dvEquipment = new DataView(su.EquipmentLocationsAuditTable, "", "Barcode", DataViewRowState.CurrentRows);
             DataView dvJobBarcodes = new DataView(su.JobBarcodesTable, "", "Barcode", DataViewRowState.CurrentRows);
-            DataView dvJobsByID = new DataView(su.JobBarcodesTable, "", "JobID", DataViewRowState.CurrentRows);
             HashSet<string> scanned = new HashSet<string>();
             HashSet<string> auditedJobs = new HashSet<string>();
 
@@ -91,7 +90,7 @@ namespace tt
                 }
                 else
                 {
-                    AddRow(strBarcode, strMisplaced + ": at " + strJobName + ", should be " + Place(dvJobsByID, dvEquipment[intRow]["JobID"].ToString()));
+                    AddRow(strBarcode, strMisplaced + ": at " + strJobName + ", should be " + Place(dvEquipment[intRow]));
                     bReturnValue = false;
                 }
             }
@@ -102,7 +101,7 @@ namespace tt
                 string strJobID = item["JobID"].ToString();
                 if (auditedJobs.Contains(strJobID) && !scanned.Contains(item["Barcode"].ToString()))
                 {
-                    AddRow(item["Barcode"].ToString(), strMissing + ": should be " + Place(dvJobsByID, strJobID));
+                    AddRow(item["Barcode"].ToString(), strMissing + ": should be " + Place(item));
                     bReturnValue = false;
                 }
             }
@@ -116,13 +115,19 @@ namespace tt
             return bReturnValue;
         }
 
-        /// <summary>"with" the job's full name, or "in the store" for an item with no job.</summary>
-        private static string Place(DataView dvJobsByID, string strJobID)
+        /// <summary>Where the audit list puts the item: with its job, employee, container or
+        /// contractor, or in the store when it has none.</summary>
+        private static string Place(DataRowView item)
         {
-            if (strJobID.Length == 0)
-                return "in the store";
-            int intIndex = dvJobsByID.Find(Convert.ToInt32(strJobID));
-            return "with " + (intIndex == -1 ? "job " + strJobID : dvJobsByID[intIndex]["FullJobName"].ToString());
+            if (item["JobID"].ToString().Length > 0)
+                return "with " + item["FullJobName"];
+            if (item["EmployeeID"].ToString().Length > 0)
+                return "with " + item["EmployeeName"].ToString().Trim();
+            if (item["ContainerID"].ToString().Length > 0)
+                return "in " + item["ContainerName"];
+            if (item["ContractorID"].ToString().Length > 0)
+                return "with " + item["ContractorName"];
+            return "in the store";
         }
 
         private void AddRow(string strBarcode, string strType)
