@@ -14,17 +14,8 @@ namespace tt
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
-    public class dlgGetQuantity : Form { }
     public class dlgMissingOrStolen : Form { }
-    public class dlgPrintConsumableBarcodes : Form { }
     public class dlgPrintConsumableIssues : Form { }
-    public class dlgPrintContainerBarcodes : Form { }
-    public class dlgPrintContractorBarcodes : Form { }
-    public class dlgPrintEmployeeBarcodes : Form { }
-    public class dlgPrintEquipmentBarcodes : Form { }
-    public class dlgPrintEquipmentSetBarcodes : Form { }
-    public class dlgPrintJobBarcodes : Form { }
-    public class dlgPrintLocationBarcodes : Form { }
     public class dlgReaderWarning : Form { }
     public class dlgSelectConsumableCategory : Form { }
     public class dlgrptEquipmentByCategory : Form { }
@@ -100,13 +91,4 @@ namespace tt
         public bool ProcessScanData(ArrayList arTransactions, ref string strError) { throw new NotImplementedException(); }
     }
     public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
-}
-
-namespace PELLERIABarcode
-{
-    public class BarcodeControl
-    {
-        public BarcodeControl(string strHeader, string strName, string strBarcode, int intFontSize, int intX, int intY, int intWidth, int intHeight) { }
-        public void Barcode_Paint(object sender, PaintEventArgs e) { }
-    }
 }
