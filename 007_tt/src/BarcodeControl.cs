@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using ZXing.OneD;
 
@@ -10,7 +11,9 @@ namespace PELLERIABarcode
     /// ZXing.Net) and the code's text, drawn in that order from (intX, intY) by Barcode_Paint.
     /// The label is intHeight high and twice that wide, but stays Margin clear of the right edge
     /// of intWidth; intFontSize is the bars' height in points on a label 100 high. Fonts and
-    /// bars grow with intHeight.
+    /// bars grow with intHeight. Text is filled as outlines, in the same page units as the bars:
+    /// Mono's printer graphics draw DrawString text 100/72 times larger and further out than
+    /// shapes.
     /// </summary>
     public class BarcodeControl
     {
@@ -39,34 +42,39 @@ namespace PELLERIABarcode
             Graphics g = e.Graphics;
             float scale = intHeight / 100f;
             float width = Math.Min(2 * intHeight, intWidth - intX - Margin);
+            // 8 points, in page units of 1/100 inch.
+            float size = 8 * 100f / 72f * scale;
             float top = intY;
-            using (Font bold = new Font(FontFamily.GenericSansSerif, 8 * scale, FontStyle.Bold))
-            using (Font plain = new Font(FontFamily.GenericSansSerif, 8 * scale, FontStyle.Regular))
-            {
-                top = Line(g, strHeader, bold, top, width);
-                top = Line(g, strName, plain, top, width);
+            top = Line(g, strHeader, FontStyle.Bold, size, top, width);
+            top = Line(g, strName, FontStyle.Regular, size, top, width);
 
-                bool[] bars = Encode(strBarcode);
-                if (bars != null)
-                {
-                    float module = width / (bars.Length + 2 * QuietZone);
-                    float height = intFontSize * 100f / 72f * scale;
-                    float left = intX + (width - module * bars.Length) / 2;
-                    for (int i = 0; i < bars.Length; i++)
-                        if (bars[i])
-                            g.FillRectangle(Brushes.Black, left + i * module, top, module, height);
-                    top += height;
-                }
-                Line(g, strBarcode, plain, top, width);
+            bool[] bars = Encode(strBarcode);
+            if (bars != null)
+            {
+                float module = width / (bars.Length + 2 * QuietZone);
+                float height = intFontSize * 100f / 72f * scale;
+                float left = intX + (width - module * bars.Length) / 2;
+                for (int i = 0; i < bars.Length; i++)
+                    if (bars[i])
+                        g.FillRectangle(Brushes.Black, left + i * module, top, module, height);
+                top += height + size / 4;
             }
+            Line(g, strBarcode, FontStyle.Regular, size, top, width);
         }
 
-        /// <summary>Draws one centred line of text at top and returns the top of the next line.</summary>
-        private float Line(Graphics g, string strText, Font font, float top, float width)
+        /// <summary>Fills one centred line of text at top and returns the top of the next line.</summary>
+        private float Line(Graphics g, string strText, FontStyle style, float size, float top, float width)
         {
-            SizeF size = g.MeasureString(strText, font);
-            g.DrawString(strText, font, Brushes.Black, intX + (width - size.Width) / 2, top);
-            return top + font.GetHeight(g);
+            using (GraphicsPath path = new GraphicsPath())
+            using (Matrix move = new Matrix())
+            {
+                path.AddString(strText, FontFamily.GenericSansSerif, (int)style, size, PointF.Empty, StringFormat.GenericTypographic);
+                RectangleF bounds = path.GetBounds();
+                move.Translate(intX + (width - bounds.Width) / 2 - bounds.X, top);
+                path.Transform(move);
+                g.FillPath(Brushes.Black, path);
+            }
+            return top + size * 1.25f;
         }
 
         /// <summary>The Code 128 modules of the code (true = bar), or null for a code it cannot encode.</summary>

@@ -65,7 +65,7 @@ namespace tt
             this.lblHint.Name = "lblHint";
             this.lblHint.Size = new System.Drawing.Size(240, 27);
             this.lblHint.TabIndex = 3;
-            this.lblHint.Text = "Select the rows to print (Ctrl or Shift for several).";
+            this.lblHint.Text = "Ctrl+click the row headers to pick several.";
             // 
             // btnPrint
             // 
