@@ -13,7 +13,6 @@ namespace tt
     public class frmScanSerial : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
-    public class frmrptEquipmentInRepair : Form { }
     public class dlgGetQuantity : Form { }
     public class dlgMissingOrStolen : Form { }
     public class dlgPrintConsumableBarcodes : Form { }
@@ -27,13 +26,6 @@ namespace tt
     public class dlgPrintLocationBarcodes : Form { }
     public class dlgReaderWarning : Form { }
     public class dlgSelectConsumableCategory : Form { }
-    public class dlgrptEquipmentByCategory : Form { }
-    public class dlgrptEquipmentByCategory1 : Form { }
-    public class dlgrptEquipmentByContractor : Form { }
-    public class dlgrptEquipmentByEmployee : Form { }
-    public class dlgrptEquipmentByJob : Form { }
-    public class dlgrptEquipmentByStatus : Form { }
-    public class dlgrptEquipmentDue : Form { }
     public class dlgrptEquipmentIssuesByDate : Form { }
     public class dlgrptEquipmentReturnsByDate : Form { }
     public class frmClothingOrdersList : Form
@@ -48,34 +40,6 @@ namespace tt
     {
         public frmConsumablePurchasesList(bool bShowPrinted) { }
     }
-    public class frmrptEquipmentByCategory : Form
-    {
-        public frmrptEquipmentByCategory(int intCategoryID, string strCategory, int intSubCategoryID, string strSubCategory, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByContractor : Form
-    {
-        public frmrptEquipmentByContractor(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByEmployee : Form
-    {
-        public frmrptEquipmentByEmployee(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByJob : Form
-    {
-        public frmrptEquipmentByJob(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByStatus : Form
-    {
-        public frmrptEquipmentByStatus(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByTestAndTag : Form
-    {
-        public frmrptEquipmentByTestAndTag(DateTime dtDueDate, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentDue : Form
-    {
-        public frmrptEquipmentDue(DateTime dtDueDate) { }
-    }
     public class frmrptScanErrors : Form
     {
         public frmrptScanErrors(DataTable dt) { }
@@ -87,12 +51,6 @@ namespace tt
     public class MyTcpListener4 : Form
     {
         public MyTcpListener4(MDIParent1.ScanType scanType) { }
-    }
-    public class dlgrptEquipmentByTestAndTag1 : Form
-    {
-        public dlgrptEquipmentByTestAndTag1() { }
-        public bool bradAll { get { throw new NotImplementedException(); } }
-        public DateTime dtDueDate { get { throw new NotImplementedException(); } }
     }
     public class clsScanAuditProcessing
     {
