@@ -16,7 +16,7 @@ namespace tt
         private void InitializeComponent()
         {
             this.lblDue = new System.Windows.Forms.Label();
-            this.dtp1 = new System.Windows.Forms.DateTimePicker();
+            this.dtp1 = new DatePicker();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.SuspendLayout();
@@ -74,7 +74,7 @@ namespace tt
         }
 
         private System.Windows.Forms.Label lblDue;
-        private System.Windows.Forms.DateTimePicker dtp1;
+        private DatePicker dtp1;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

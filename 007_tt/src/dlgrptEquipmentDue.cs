@@ -12,5 +12,18 @@ namespace tt
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// Mono's DateTimePicker has an empty Text once its window is gone, as it is when
+        /// ShowDialog returns and the caller reads it; so the text is made from the value.
+        /// </summary>
+        private class DatePicker : DateTimePicker
+        {
+            public override string Text
+            {
+                get { return Value.ToShortDateString(); }
+                set { base.Text = value; }
+            }
+        }
     }
 }
