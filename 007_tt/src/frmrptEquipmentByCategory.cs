@@ -1,10 +1,10 @@
-using System;
 using tt.BLL;
 
 namespace tt
 {
     /// <summary>
-    /// The equipment of the category and sub-category chosen (all of them for ID 0), in the business unit chosen (all for ID 0).
+    /// The equipment of the category and sub-category chosen (all of them for ID 0), in the
+    /// business unit chosen (all for ID 0).
     /// </summary>
     public class frmrptEquipmentByCategory : frmrptEquipment
     {

@@ -1,10 +1,10 @@
-using System;
 using tt.BLL;
 
 namespace tt
 {
     /// <summary>
-    /// The equipment out with the job chosen (all jobs for ID 0), in the business unit chosen (all for ID 0).
+    /// The equipment out with the job chosen (all jobs for ID 0), in the business unit chosen (all
+    /// for ID 0).
     /// </summary>
     public class frmrptEquipmentByJob : frmrptEquipment
     {

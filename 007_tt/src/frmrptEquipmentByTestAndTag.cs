@@ -4,7 +4,9 @@ using tt.BLL;
 namespace tt
 {
     /// <summary>
-    /// The tested and tagged equipment due for its test by the date given (all of it for DateTime.MinValue), in the business unit chosen (all for ID 0); equipment never tagged has no due date and counts as due.
+    /// The tested and tagged equipment due for its test by the date given (all of it for
+    /// DateTime.MinValue), in the business unit chosen (all for ID 0); equipment never tagged has
+    /// no due date and counts as due.
     /// </summary>
     public class frmrptEquipmentByTestAndTag : frmrptEquipment
     {

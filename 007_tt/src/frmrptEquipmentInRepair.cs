@@ -1,10 +1,10 @@
-using System;
 using tt.BLL;
 
 namespace tt
 {
     /// <summary>
-    /// The equipment in repair: status 4, which a scan of "Out of Service - In Repair" gives (clsScanProcessing).
+    /// The equipment in repair: status 4, which a scan of "Out of Service - In Repair" gives
+    /// (clsScanProcessing).
     /// </summary>
     public class frmrptEquipmentInRepair : frmrptEquipment
     {
