@@ -12,17 +12,9 @@ namespace tt
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
-    public class frmrptEquipmentInRepair : Form { }
     public class dlgMissingOrStolen : Form { }
     public class dlgPrintConsumableIssues : Form { }
     public class dlgSelectConsumableCategory : Form { }
-    public class dlgrptEquipmentByCategory : Form { }
-    public class dlgrptEquipmentByCategory1 : Form { }
-    public class dlgrptEquipmentByContractor : Form { }
-    public class dlgrptEquipmentByEmployee : Form { }
-    public class dlgrptEquipmentByJob : Form { }
-    public class dlgrptEquipmentByStatus : Form { }
-    public class dlgrptEquipmentDue : Form { }
     public class dlgrptEquipmentIssuesByDate : Form { }
     public class dlgrptEquipmentReturnsByDate : Form { }
     public class frmClothingOrdersList : Form
@@ -37,43 +29,9 @@ namespace tt
     {
         public frmConsumablePurchasesList(bool bShowPrinted) { }
     }
-    public class frmrptEquipmentByCategory : Form
-    {
-        public frmrptEquipmentByCategory(int intCategoryID, string strCategory, int intSubCategoryID, string strSubCategory, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByContractor : Form
-    {
-        public frmrptEquipmentByContractor(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByEmployee : Form
-    {
-        public frmrptEquipmentByEmployee(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByJob : Form
-    {
-        public frmrptEquipmentByJob(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByStatus : Form
-    {
-        public frmrptEquipmentByStatus(int intID, string strName, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentByTestAndTag : Form
-    {
-        public frmrptEquipmentByTestAndTag(DateTime dtDueDate, int intBusinessUnitID, string strBusinessUnit) { }
-    }
-    public class frmrptEquipmentDue : Form
-    {
-        public frmrptEquipmentDue(DateTime dtDueDate) { }
-    }
     public class dlgrptJobSummary : Form
     {
         public dlgrptJobSummary(bool bConsumables) { }
-    }
-    public class dlgrptEquipmentByTestAndTag1 : Form
-    {
-        public dlgrptEquipmentByTestAndTag1() { }
-        public bool bradAll { get { throw new NotImplementedException(); } }
-        public DateTime dtDueDate { get { throw new NotImplementedException(); } }
     }
     public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
 }
