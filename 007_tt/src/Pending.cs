@@ -12,12 +12,9 @@ namespace tt
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmScanSerial : Form { }
     public class frmrptClothingReorder : Form { }
-    public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
     public class dlgGetQuantity : Form { }
-    public class dlgMissingOrStolen : Form { }
     public class dlgPrintConsumableBarcodes : Form { }
-    public class dlgPrintConsumableIssues : Form { }
     public class dlgPrintContainerBarcodes : Form { }
     public class dlgPrintContractorBarcodes : Form { }
     public class dlgPrintEmployeeBarcodes : Form { }
@@ -34,8 +31,6 @@ namespace tt
     public class dlgrptEquipmentByJob : Form { }
     public class dlgrptEquipmentByStatus : Form { }
     public class dlgrptEquipmentDue : Form { }
-    public class dlgrptEquipmentIssuesByDate : Form { }
-    public class dlgrptEquipmentReturnsByDate : Form { }
     public class frmClothingOrdersList : Form
     {
         public frmClothingOrdersList(bool bShowPrinted) { }
@@ -79,10 +74,6 @@ namespace tt
     public class frmrptScanErrors : Form
     {
         public frmrptScanErrors(DataTable dt) { }
-    }
-    public class dlgrptJobSummary : Form
-    {
-        public dlgrptJobSummary(bool bConsumables) { }
     }
     public class MyTcpListener4 : Form
     {

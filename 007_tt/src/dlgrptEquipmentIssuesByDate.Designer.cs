@@ -1,0 +1,119 @@
+namespace tt
+{
+    partial class dlgrptEquipmentIssuesByDate
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.pnlCriteria = new System.Windows.Forms.Panel();
+            this.lblFrom = new System.Windows.Forms.Label();
+            this.dtpFrom = new System.Windows.Forms.DateTimePicker();
+            this.lblTo = new System.Windows.Forms.Label();
+            this.dtpTo = new System.Windows.Forms.DateTimePicker();
+            this.btnPreview = new System.Windows.Forms.Button();
+            this.btnClose = new System.Windows.Forms.Button();
+            this.crystalReportViewer1 = new CrystalDecisions.Windows.Forms.CrystalReportViewer();
+            this.pnlCriteria.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlCriteria
+            // 
+            this.pnlCriteria.Controls.Add(this.lblFrom);
+            this.pnlCriteria.Controls.Add(this.dtpFrom);
+            this.pnlCriteria.Controls.Add(this.lblTo);
+            this.pnlCriteria.Controls.Add(this.dtpTo);
+            this.pnlCriteria.Controls.Add(this.btnPreview);
+            this.pnlCriteria.Controls.Add(this.btnClose);
+            this.pnlCriteria.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlCriteria.Name = "pnlCriteria";
+            this.pnlCriteria.Size = new System.Drawing.Size(784, 44);
+            this.pnlCriteria.TabIndex = 0;
+            // 
+            // lblFrom
+            // 
+            this.lblFrom.Location = new System.Drawing.Point(12, 13);
+            this.lblFrom.Name = "lblFrom";
+            this.lblFrom.Size = new System.Drawing.Size(40, 20);
+            this.lblFrom.Text = "From";
+            // 
+            // dtpFrom
+            // 
+            this.dtpFrom.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpFrom.Location = new System.Drawing.Point(55, 10);
+            this.dtpFrom.Name = "dtpFrom";
+            this.dtpFrom.Size = new System.Drawing.Size(120, 22);
+            this.dtpFrom.TabIndex = 1;
+            // 
+            // lblTo
+            // 
+            this.lblTo.Location = new System.Drawing.Point(190, 13);
+            this.lblTo.Name = "lblTo";
+            this.lblTo.Size = new System.Drawing.Size(25, 20);
+            this.lblTo.Text = "To";
+            // 
+            // dtpTo
+            // 
+            this.dtpTo.Format = System.Windows.Forms.DateTimePickerFormat.Short;
+            this.dtpTo.Location = new System.Drawing.Point(218, 10);
+            this.dtpTo.Name = "dtpTo";
+            this.dtpTo.Size = new System.Drawing.Size(120, 22);
+            this.dtpTo.TabIndex = 2;
+            // 
+            // btnPreview
+            // 
+            this.btnPreview.Location = new System.Drawing.Point(355, 8);
+            this.btnPreview.Name = "btnPreview";
+            this.btnPreview.Size = new System.Drawing.Size(75, 27);
+            this.btnPreview.TabIndex = 3;
+            this.btnPreview.Text = "&Preview";
+            this.btnPreview.Click += new System.EventHandler(this.btnPreview_Click);
+            // 
+            // btnClose
+            // 
+            this.btnClose.Location = new System.Drawing.Point(436, 8);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Size = new System.Drawing.Size(75, 27);
+            this.btnClose.TabIndex = 4;
+            this.btnClose.Text = "&Close";
+            this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
+            // 
+            // crystalReportViewer1
+            // 
+            this.crystalReportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.crystalReportViewer1.Name = "crystalReportViewer1";
+            this.crystalReportViewer1.TabIndex = 5;
+            // 
+            // dlgrptEquipmentIssuesByDate
+            // 
+            this.AcceptButton = this.btnPreview;
+            this.ClientSize = new System.Drawing.Size(784, 501);
+            this.Controls.Add(this.crystalReportViewer1);
+            this.Controls.Add(this.pnlCriteria);
+            this.Name = "dlgrptEquipmentIssuesByDate";
+            this.Text = "Equipment Issued By Date";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.dlgrptEquipmentIssuesByDate_FormClosing);
+            this.Load += new System.EventHandler(this.dlgrptEquipmentIssuesByDate_Load);
+            this.pnlCriteria.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        private System.Windows.Forms.Panel pnlCriteria;
+        private System.Windows.Forms.Label lblFrom;
+        private System.Windows.Forms.DateTimePicker dtpFrom;
+        private System.Windows.Forms.Label lblTo;
+        private System.Windows.Forms.DateTimePicker dtpTo;
+        private System.Windows.Forms.Button btnPreview;
+        private System.Windows.Forms.Button btnClose;
+        private CrystalDecisions.Windows.Forms.CrystalReportViewer crystalReportViewer1;
+    }
+}
