@@ -8,7 +8,7 @@ namespace tt
 {
     /// <summary>
     /// The summary of a job: its equipment and container hire, equipment sets and consumables
-    /// (BLLrptJobSummary and its parts), listed together. To date counts everything up to today;
+    /// (BLLrptJobSummary and its parts), listed together (the parts give the same columns). To date counts everything up to today;
     /// otherwise only the period chosen is counted.
     /// </summary>
     public partial class dlgrptJobSummary : Form
@@ -78,7 +78,8 @@ namespace tt
                 if (dt == null)
                     dt = dv.ToTable();
                 else
-                    dt.Merge(dv.ToTable());
+                    foreach (DataRowView row in dv)
+                        dt.Rows.Add(row.Row.ItemArray);
             }
 
             rpt.SetDataSource(dt);
