@@ -11,12 +11,7 @@ namespace tt
     public class frmConsumableList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmrptClothingReorder : Form { }
-    public class frmrptConsumablesReorder : Form { }
-    public class dlgMissingOrStolen : Form { }
-    public class dlgPrintConsumableIssues : Form { }
     public class dlgSelectConsumableCategory : Form { }
-    public class dlgrptEquipmentIssuesByDate : Form { }
-    public class dlgrptEquipmentReturnsByDate : Form { }
     public class frmClothingOrdersList : Form
     {
         public frmClothingOrdersList(bool bShowPrinted) { }
@@ -28,10 +23,6 @@ namespace tt
     public class frmConsumablePurchasesList : Form
     {
         public frmConsumablePurchasesList(bool bShowPrinted) { }
-    }
-    public class dlgrptJobSummary : Form
-    {
-        public dlgrptJobSummary(bool bConsumables) { }
     }
     public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
 }
