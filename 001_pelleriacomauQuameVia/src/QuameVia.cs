@@ -254,7 +254,7 @@ namespace pelleria.com.au.QuameVia
     /// <summary>
     /// Text box cell that loads its value into the date editor when editing begins.
     /// </summary>
-    class PELLERIADataGridViewShortDateEditCell : DataGridViewTextBoxCell
+    class PELLERIADataGridViewShortDateEditCell : tt.EditTypeTextBoxCell
     {
 
         #region Private member

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace pelleria.com.au.RalreNex
 {
-    class PELLERIADataGridViewDateTimeEditCell : DataGridViewTextBoxCell
+    class PELLERIADataGridViewDateTimeEditCell : tt.EditTypeTextBoxCell
     {
         #region private vars
         private RalreNex _pcolumn;

@@ -15,7 +15,7 @@ namespace pelleria.com.au.RalreNex
         private DataGridView dataGridViewcontrol;
         private int rowindexNum;
         private bool valueIsChanged = false;
-        public PELLERIADataGridViewDateTimeEditingControl()
+        public PELLERIADataGridViewDateTimeEditingControl() : base(PELLERIADateTimeTextBox.PELLERIADateTimeTextBox.DateFormat.ShortDateTime12AM)
         {
             
         }

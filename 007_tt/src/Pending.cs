@@ -99,7 +99,6 @@ namespace tt
         public clsScanAuditProcessing(tt.BLL.BLLScanUpload su, ref string strError) { }
         public bool ProcessScanData(ArrayList arTransactions, ref string strError) { throw new NotImplementedException(); }
     }
-    public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
 }
 
 namespace PELLERIABarcode
