@@ -24,5 +24,4 @@ namespace tt
     {
         public frmConsumablePurchasesList(bool bShowPrinted) { }
     }
-    public class rptEquipmentHistory : CrystalDecisions.CrystalReports.Engine.ReportDocument { }
 }
