@@ -51,6 +51,12 @@ namespace tt.Tests
                 Ui.Named<ComboBox>(dlg, (string)choices[i]).SelectedValue = choices[i + 1];
         }
 
+        private static IEnumerable<string> Items(Form dlg, string strCombo)
+        {
+            ComboBox cbo = Ui.Named<ComboBox>(dlg, strCombo);
+            return cbo.Items.Cast<object>().Select(o => cbo.GetItemText(o));
+        }
+
         /// <summary>The IDs of the equipment the newest report form shows, in order, and the report closed.</summary>
         private static string Shown<TReport>(MDIParent1 main) where TReport : Form
         {
@@ -121,9 +127,10 @@ namespace tt.Tests
             MDIParent1 main = Start();
             Assert.Equal("4,7", FromMenu<frmrptEquipmentByCategory>(main, "byCategoryToolStripMenuItem1", f =>
             {
+                // "All" in place of the blank first row BLLCombos.LoadCategories adds.
+                Assert.Equal(new[] { "All Categories", "Hand", "Power" }, Items(f, "cboCategories"));
                 Choose(f, "cboCategories", 1);
-                Assert.Equal(new[] { "-- Select--", "Drills", "Saws" }, Ui.Named<ComboBox>(f, "cboSubCategories").Items.Cast<object>()
-                    .Select(o => Ui.Named<ComboBox>(f, "cboSubCategories").GetItemText(o)));
+                Assert.Equal(new[] { "-- Select--", "Drills", "Saws" }, Items(f, "cboSubCategories"));
                 Choose(f, "cboSubCategories", 1, "cboBusinessUnits", 2);
             }));
             // The modal dialog of the menu tree the main window does not show; no sub-category: all of the category.

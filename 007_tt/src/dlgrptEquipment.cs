@@ -40,7 +40,8 @@ namespace tt
 
         /// <summary>
         /// Lists the rows of dtSource that are not deleted, in its order, after a first row with
-        /// ID 0 that stands for all of them.
+        /// ID 0 that stands for all of them (it takes the place of the blank row with ID 0 that
+        /// some of BLLCombos' loads put first).
         /// </summary>
         protected static void Fill(ComboBox cbo, DataTable dtSource, string strDisplay, string strValue, string strAll)
         {
@@ -49,7 +50,7 @@ namespace tt
             dt.Columns.Add(strDisplay, typeof(string));
             dt.Rows.Add(0, strAll);
             foreach (DataRow row in dtSource.Rows)
-                if (!dtSource.Columns.Contains("DeletedDate") || row.IsNull("DeletedDate"))
+                if (Convert.ToInt32(row[strValue]) > 0 && (!dtSource.Columns.Contains("DeletedDate") || row.IsNull("DeletedDate")))
                     dt.Rows.Add(Convert.ToInt32(row[strValue]), Convert.ToString(row[strDisplay]));
             cbo.DisplayMember = strDisplay;
             cbo.ValueMember = strValue;

@@ -26,7 +26,6 @@ namespace tt
             // 
             // dlgrptEquipmentByContractor
             // 
-            this.ClientSize = new System.Drawing.Size(372, 115);
             this.Controls.Add(this.lblContractors);
             this.Controls.Add(this.cboContractors);
             this.Name = "dlgrptEquipmentByContractor";

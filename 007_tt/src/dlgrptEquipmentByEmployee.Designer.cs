@@ -26,7 +26,6 @@ namespace tt
             // 
             // dlgrptEquipmentByEmployee
             // 
-            this.ClientSize = new System.Drawing.Size(372, 115);
             this.Controls.Add(this.lblEmployees);
             this.Controls.Add(this.cboEmployees);
             this.Name = "dlgrptEquipmentByEmployee";

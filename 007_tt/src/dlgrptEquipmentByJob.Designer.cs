@@ -26,7 +26,6 @@ namespace tt
             // 
             // dlgrptEquipmentByJob
             // 
-            this.ClientSize = new System.Drawing.Size(372, 115);
             this.Controls.Add(this.lblJobs);
             this.Controls.Add(this.cboJobs);
             this.Name = "dlgrptEquipmentByJob";

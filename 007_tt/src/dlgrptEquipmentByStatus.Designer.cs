@@ -26,7 +26,6 @@ namespace tt
             // 
             // dlgrptEquipmentByStatus
             // 
-            this.ClientSize = new System.Drawing.Size(372, 115);
             this.Controls.Add(this.lblStatuses);
             this.Controls.Add(this.cboStatuses);
             this.Name = "dlgrptEquipmentByStatus";
