@@ -5,8 +5,9 @@
 //
 // File format: one record per line, exactly as the terminal sends it, fields ended by ETX (char 3):
 //   DATA...                                    header record (starts with "DATA"; Header = true)
-//   <location>ETX<barcode>ETX<MMddyyyy>ETX<HHmm>ETX<qty>ETX     one scan, e.g. for bash
-//     printf 'E0001\0031234\00306192012\0031659\0031\003\n' >> "$TT_READER_FILE"
+//   <location>ETX<barcode>ETX<MMddyyyy>ETX<HHmm>ETX<x>ETX<qty>ETX     one scan (<x> is not read;
+//   the date is ddMMyyyy where the date conversion setting is not 0), e.g. for bash
+//     printf '1E\0031234\00306192012\0031659\003M\0031\003\n' >> "$TT_READER_FILE"
 // Callers turn ETX into spaces, drop records that start with "DATA" and records whose
 // next-to-last character is '0' (the terminal's end record), then split fields on whitespace.
 using System;
