@@ -7,11 +7,8 @@ using System.Windows.Forms;
 
 namespace tt
 {
-    public class frmClothingList : Form { }
     public class frmConsumableList : Form { }
-    public class frmEmployeePersonalIssuesList : Form { }
     public class frmScanSerial : Form { }
-    public class frmrptClothingReorder : Form { }
     public class frmrptConsumablesReorder : Form { }
     public class frmrptEquipmentInRepair : Form { }
     public class dlgGetQuantity : Form { }
@@ -36,10 +33,6 @@ namespace tt
     public class dlgrptEquipmentDue : Form { }
     public class dlgrptEquipmentIssuesByDate : Form { }
     public class dlgrptEquipmentReturnsByDate : Form { }
-    public class frmClothingOrdersList : Form
-    {
-        public frmClothingOrdersList(bool bShowPrinted) { }
-    }
     public class frmConsumableInventoryList : Form
     {
         public frmConsumableInventoryList(int intID, string strName) { }

@@ -1,0 +1,311 @@
+namespace tt
+{
+    partial class frmClothingList
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.toolStrip1 = new System.Windows.Forms.ToolStrip();
+            this.toolStripButtonAdd = new System.Windows.Forms.ToolStripButton();
+            this.toolStripButtonDelete = new System.Windows.Forms.ToolStripButton();
+            this.toolStripLabel1 = new System.Windows.Forms.ToolStripLabel();
+            this.toolStriptxtFind = new System.Windows.Forms.ToolStripTextBox();
+            this.toolStripButtonFind = new System.Windows.Forms.ToolStripButton();
+            this.toolStripbtnFindAgain = new System.Windows.Forms.ToolStripButton();
+            this.toolStripchkExact = new tt.ToolStripCheckBox();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.dataGridView1 = new System.Windows.Forms.DataGridView();
+            this.bsClothing = new System.Windows.Forms.BindingSource(this.components);
+            this.ItemID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodePrefix = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.BarcodeNo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Description = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.ClothingSize = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.QtyInStock = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.QtyIssued = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.QtyReOrder = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.QtyToOrder = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.QtyOnOrder = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.LastCost = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.AvCost = new pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn();
+            this.toolStrip1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsClothing)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButtonAdd,
+            this.toolStripButtonDelete,
+            this.toolStripLabel1,
+            this.toolStriptxtFind,
+            this.toolStripButtonFind,
+            this.toolStripbtnFindAgain,
+            this.toolStripchkExact});
+            this.toolStrip1.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip1.Name = "toolStrip1";
+            this.toolStrip1.Size = new System.Drawing.Size(884, 27);
+            this.toolStrip1.TabIndex = 0;
+            this.toolStrip1.Text = "toolStrip1";
+            // 
+            // toolStripButtonAdd
+            // 
+            this.toolStripButtonAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolStripButtonAdd.Image = global::tt.Properties.Resources.Create;
+            this.toolStripButtonAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonAdd.Name = "toolStripButtonAdd";
+            this.toolStripButtonAdd.Size = new System.Drawing.Size(52, 24);
+            this.toolStripButtonAdd.Text = "Add";
+            this.toolStripButtonAdd.ToolTipText = "Add a clothing item";
+            this.toolStripButtonAdd.Click += new System.EventHandler(this.toolStripButtonAdd_Click);
+            // 
+            // toolStripButtonDelete
+            // 
+            this.toolStripButtonDelete.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.ImageAndText;
+            this.toolStripButtonDelete.Image = global::tt.Properties.Resources.Delete;
+            this.toolStripButtonDelete.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonDelete.Name = "toolStripButtonDelete";
+            this.toolStripButtonDelete.Size = new System.Drawing.Size(64, 24);
+            this.toolStripButtonDelete.Text = "Delete";
+            this.toolStripButtonDelete.ToolTipText = "Delete the selected item";
+            this.toolStripButtonDelete.Click += new System.EventHandler(this.toolStripbtnDelete_Click);
+            // 
+            // toolStripLabel1
+            // 
+            this.toolStripLabel1.Name = "toolStripLabel1";
+            this.toolStripLabel1.Size = new System.Drawing.Size(37, 24);
+            this.toolStripLabel1.Text = "Find";
+            // 
+            // toolStriptxtFind
+            // 
+            this.toolStriptxtFind.Name = "toolStriptxtFind";
+            this.toolStriptxtFind.Size = new System.Drawing.Size(151, 27);
+            this.toolStriptxtFind.TextBox.MinimumSize = new System.Drawing.Size(151, 0);
+            this.toolStriptxtFind.TextChanged += new System.EventHandler(this.toolStriptxtFind_TextChanged);
+            // 
+            // toolStripButtonFind
+            // 
+            this.toolStripButtonFind.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripButtonFind.Image = global::tt.Properties.Resources.binoculars;
+            this.toolStripButtonFind.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonFind.Name = "toolStripButtonFind";
+            this.toolStripButtonFind.Size = new System.Drawing.Size(23, 24);
+            this.toolStripButtonFind.Text = "Find";
+            this.toolStripButtonFind.ToolTipText = "Find an item by description";
+            this.toolStripButtonFind.Click += new System.EventHandler(this.toolStripButtonFind_Click);
+            // 
+            // toolStripbtnFindAgain
+            // 
+            this.toolStripbtnFindAgain.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Image;
+            this.toolStripbtnFindAgain.Enabled = false;
+            this.toolStripbtnFindAgain.Image = global::tt.Properties.Resources.FindAgainEnabled;
+            this.toolStripbtnFindAgain.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripbtnFindAgain.Name = "toolStripbtnFindAgain";
+            this.toolStripbtnFindAgain.Size = new System.Drawing.Size(23, 24);
+            this.toolStripbtnFindAgain.Text = "Find Again";
+            this.toolStripbtnFindAgain.ToolTipText = "Repeat the last find";
+            this.toolStripbtnFindAgain.Click += new System.EventHandler(this.toolStripbtnFindAgain_Click);
+            // 
+            // toolStripchkExact
+            // 
+            this.toolStripchkExact.isChecked = false;
+            this.toolStripchkExact.Name = "toolStripchkExact";
+            this.toolStripchkExact.Size = new System.Drawing.Size(121, 24);
+            this.toolStripchkExact.Text = "Exact Search?";
+            // 
+            // statusStrip1
+            // 
+            this.statusStrip1.Location = new System.Drawing.Point(0, 356);
+            this.statusStrip1.Name = "statusStrip1";
+            this.statusStrip1.Padding = new System.Windows.Forms.Padding(1, 0, 13, 0);
+            this.statusStrip1.Size = new System.Drawing.Size(884, 22);
+            this.statusStrip1.TabIndex = 1;
+            this.statusStrip1.Text = "statusStrip1";
+            // 
+            // dataGridView1
+            // 
+            this.dataGridView1.AllowUserToAddRows = false;
+            this.dataGridView1.AutoGenerateColumns = false;
+            this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dataGridView1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.ItemID,
+            this.BarcodePrefix,
+            this.BarcodeNo,
+            this.Description,
+            this.ClothingSize,
+            this.QtyInStock,
+            this.QtyIssued,
+            this.QtyReOrder,
+            this.QtyToOrder,
+            this.QtyOnOrder,
+            this.LastCost,
+            this.AvCost});
+            this.dataGridView1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.dataGridView1.Name = "dataGridView1";
+            this.dataGridView1.RowTemplate.Height = 24;
+            this.dataGridView1.TabIndex = 2;
+            this.dataGridView1.CellValidating += new System.Windows.Forms.DataGridViewCellValidatingEventHandler(this.dataGridView1_CellValidating);
+            // 
+            // ItemID
+            // 
+            this.ItemID.DataPropertyName = "ItemID";
+            this.ItemID.HeaderText = "ItemID";
+            this.ItemID.Name = "ItemID";
+            this.ItemID.Visible = false;
+            // 
+            // BarcodePrefix
+            // 
+            this.BarcodePrefix.DataPropertyName = "BarcodePrefix";
+            this.BarcodePrefix.HeaderText = "Prefix";
+            this.BarcodePrefix.Name = "BarcodePrefix";
+            this.BarcodePrefix.MaxInputLength = 3;
+            this.BarcodePrefix.Width = 60;
+            // 
+            // BarcodeNo
+            // 
+            this.BarcodeNo.DataPropertyName = "BarcodeNo";
+            this.BarcodeNo.HeaderText = "Barcode No.";
+            this.BarcodeNo.Name = "BarcodeNo";
+            this.BarcodeNo.ReadOnly = true;
+            this.BarcodeNo.ToolTipText = "Given the item's ID when it is saved";
+            // 
+            // Description
+            // 
+            this.Description.DataPropertyName = "Description";
+            this.Description.HeaderText = "Description";
+            this.Description.Name = "Description";
+            this.Description.MaxInputLength = 255;
+            this.Description.Width = 200;
+            // 
+            // ClothingSize
+            // 
+            this.ClothingSize.DataPropertyName = "ClothingSize";
+            this.ClothingSize.HeaderText = "Size";
+            this.ClothingSize.Name = "ClothingSize";
+            this.ClothingSize.MaxInputLength = 20;
+            this.ClothingSize.Width = 60;
+            // 
+            // QtyInStock
+            // 
+            this.QtyInStock.DataPropertyName = "QtyInStock";
+            this.QtyInStock.HeaderText = "In Stock";
+            this.QtyInStock.Name = "QtyInStock";
+            this.QtyInStock.Width = 70;
+            // 
+            // QtyIssued
+            // 
+            this.QtyIssued.DataPropertyName = "QtyIssued";
+            this.QtyIssued.HeaderText = "Issued";
+            this.QtyIssued.Name = "QtyIssued";
+            this.QtyIssued.Width = 70;
+            // 
+            // QtyReOrder
+            // 
+            this.QtyReOrder.DataPropertyName = "QtyReOrder";
+            this.QtyReOrder.HeaderText = "Reorder Level";
+            this.QtyReOrder.Name = "QtyReOrder";
+            this.QtyReOrder.Width = 70;
+            // 
+            // QtyToOrder
+            // 
+            this.QtyToOrder.DataPropertyName = "QtyToOrder";
+            this.QtyToOrder.HeaderText = "Reorder Qty";
+            this.QtyToOrder.Name = "QtyToOrder";
+            this.QtyToOrder.Width = 70;
+            // 
+            // QtyOnOrder
+            // 
+            this.QtyOnOrder.DataPropertyName = "QtyOnOrder";
+            this.QtyOnOrder.HeaderText = "On Order";
+            this.QtyOnOrder.Name = "QtyOnOrder";
+            this.QtyOnOrder.Width = 70;
+            // 
+            // LastCost
+            // 
+            this.LastCost.DataPropertyName = "LastCost";
+            this.LastCost.HeaderText = "Last Cost";
+            this.LastCost.Name = "LastCost";
+            this.LastCost.DecimalLength = 2;
+            this.LastCost.Width = 70;
+            // 
+            // AvCost
+            // 
+            this.AvCost.DataPropertyName = "AvCost";
+            this.AvCost.HeaderText = "Average Cost";
+            this.AvCost.Name = "AvCost";
+            this.AvCost.DecimalLength = 2;
+            this.AvCost.Width = 70;
+            // 
+            // frmClothingList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(884, 378);
+            this.Controls.Add(this.dataGridView1);
+            this.Controls.Add(this.statusStrip1);
+            this.Controls.Add(this.toolStrip1);
+            this.Name = "frmClothingList";
+            this.Text = "Clothing";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmClothingList_FormClosing);
+            this.Load += new System.EventHandler(this.frmClothingList_Load);
+            this.toolStrip1.ResumeLayout(false);
+            this.toolStrip1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.bsClothing)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ToolStrip toolStrip1;
+        private System.Windows.Forms.StatusStrip statusStrip1;
+        private System.Windows.Forms.DataGridView dataGridView1;
+        private System.Windows.Forms.ToolStripButton toolStripButtonAdd;
+        private System.Windows.Forms.ToolStripButton toolStripButtonDelete;
+        private System.Windows.Forms.ToolStripLabel toolStripLabel1;
+        private System.Windows.Forms.ToolStripTextBox toolStriptxtFind;
+        private System.Windows.Forms.ToolStripButton toolStripButtonFind;
+        private System.Windows.Forms.ToolStripButton toolStripbtnFindAgain;
+        private System.Windows.Forms.BindingSource bsClothing;
+        private ToolStripCheckBox toolStripchkExact;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ItemID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BarcodePrefix;
+        private System.Windows.Forms.DataGridViewTextBoxColumn BarcodeNo;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Description;
+        private System.Windows.Forms.DataGridViewTextBoxColumn ClothingSize;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn QtyInStock;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn QtyIssued;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn QtyReOrder;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn QtyToOrder;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn QtyOnOrder;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn LastCost;
+        private pelleria.com.au.PELLERIADataGridViewNumericTextBoxColumn.PELLERIADataGridViewNumericTextBoxColumn AvCost;
+    }
+}
