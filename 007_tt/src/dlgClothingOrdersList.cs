@@ -45,7 +45,7 @@ namespace tt
         }
 
         /// <summary>
-        /// The filter and sort must be applied before the view is bound, so the grid opens already
+        /// The filter and sort are applied before the grid is bound, so the grid opens already
         /// filtered and ordered.
         /// </summary>
         private void dlgClothingOrdersList_Load(object sender, EventArgs e)
@@ -53,12 +53,16 @@ namespace tt
             req = new BLL.BLLClothingPurchaseRequisitions(true, ref strError);
             bsClothingPurchaseRequests.BindingComplete += new BindingCompleteEventHandler(bsClothingPurchaseRequests_BindingComplete);
             dvClothingPurchaseRequestsFiltered = req.ClothingPurchaseRequisitions;
+            // Set before the filter: Mono's BindingSource clears the RowFilter of a view it takes.
+            bsClothingPurchaseRequests.DataSource = dvClothingPurchaseRequestsFiltered;
             if (!_bshowprinted)
             {
                 dvClothingPurchaseRequestsFiltered.RowFilter = "Printed = false";
             }
             dvClothingPurchaseRequestsFiltered.Sort = "OrderDate DESC";
-            bsClothingPurchaseRequests.DataSource = dvClothingPurchaseRequestsFiltered;
+            // Bound again now that the list is set: Mono's grid maps its columns only then.
+            dataGridView1.DataSource = null;
+            dataGridView1.DataSource = bsClothingPurchaseRequests;
             if (pelleria.com.au.globals.Globals.gblintCurrentUserType == 1)
             {
                 dataGridView1.ReadOnly = true;

@@ -118,8 +118,9 @@ namespace tt
         {
             _intpurchaseid = intPurchaseID;
             req = new BLLClothingPurchaseRequisitions(true, ref strError);
-            req.ClothingPurchaseRequisitions.RowFilter = "PurchaseID = " + intPurchaseID;
             bsRequisition.DataSource = req.ClothingPurchaseRequisitions;
+            // The binding source's filter, as Mono's BindingSource clears the RowFilter of a view it takes.
+            bsRequisition.Filter = "PurchaseID = " + intPurchaseID;
             txtOrderNo.DataBindings.Clear();
             txtOrderNo.DataBindings.Add("Text", bsRequisition, "FullOrderNo");
             txtOrderDate.DataBindings.Clear();
