@@ -7,15 +7,8 @@ using System.Windows.Forms;
 
 namespace tt
 {
-    public class frmClothingList : Form { }
     public class frmConsumableList : Form { }
-    public class frmEmployeePersonalIssuesList : Form { }
-    public class frmrptClothingReorder : Form { }
     public class dlgSelectConsumableCategory : Form { }
-    public class frmClothingOrdersList : Form
-    {
-        public frmClothingOrdersList(bool bShowPrinted) { }
-    }
     public class frmConsumableInventoryList : Form
     {
         public frmConsumableInventoryList(int intID, string strName) { }
