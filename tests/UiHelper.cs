@@ -22,18 +22,20 @@ namespace tt.Tests
         public static List<string> Run(Action action, Func<Form, bool> answer)
         {
             List<string> seen = new List<string>();
-            HashSet<Form> done = new HashSet<Form>();
+            Dictionary<Form, DateTime> done = new Dictionary<Form, DateTime>();
             HashSet<Form> recorded = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.Visible || done.Contains(form))
+                    // Mono now and then loses a click made on a message box as it opens: one still
+                    // open a second after it was answered is answered again.
+                    if (!form.Visible || done.ContainsKey(form) && (MessageText(form) == null || DateTime.Now - done[form] < TimeSpan.FromSeconds(1)))
                         continue;
                     if (recorded.Add(form))
                         seen.Add(form.Text + ": " + Text(form));
-                    done.Add(form);
+                    done[form] = DateTime.Now;
                     if (!answer(form))
                         done.Remove(form);
                 }
@@ -54,11 +56,17 @@ namespace tt.Tests
         /// <summary>All the texts a window shows, joined.</summary>
         public static string Text(Control control)
         {
-            // Mono's message box draws its text instead of showing it in a label.
-            System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            string message = MessageText(control);
             if (message != null)
-                return message.GetValue(control) + " " + string.Join(" ", control.Controls.Cast<Control>().Select(c => c.Text));
+                return message + " " + string.Join(" ", control.Controls.Cast<Control>().Select(c => c.Text));
             return string.Join(" ", control.Controls.Cast<Control>().Where(c => c.Visible).Select(c => c.Text + " " + Text(c)).Where(s => s.Trim().Length > 0));
+        }
+
+        /// <summary>The text of a message box (Mono's draws it instead of showing it in a label); null for other windows.</summary>
+        private static string MessageText(Control control)
+        {
+            System.Reflection.FieldInfo message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return message == null ? null : Convert.ToString(message.GetValue(control));
         }
 
         /// <summary>Presses the button with the given text (OK, Yes, No, Cancel, ...).</summary>
