@@ -8,7 +8,6 @@ using System.Windows.Forms;
 namespace tt
 {
     public class frmClothingList : Form { }
-    public class frmConsumableList : Form { }
     public class frmEmployeePersonalIssuesList : Form { }
     public class frmScanSerial : Form { }
     public class frmrptClothingReorder : Form { }
@@ -26,7 +25,6 @@ namespace tt
     public class dlgPrintJobBarcodes : Form { }
     public class dlgPrintLocationBarcodes : Form { }
     public class dlgReaderWarning : Form { }
-    public class dlgSelectConsumableCategory : Form { }
     public class dlgrptEquipmentByCategory : Form { }
     public class dlgrptEquipmentByCategory1 : Form { }
     public class dlgrptEquipmentByContractor : Form { }
@@ -39,14 +37,6 @@ namespace tt
     public class frmClothingOrdersList : Form
     {
         public frmClothingOrdersList(bool bShowPrinted) { }
-    }
-    public class frmConsumableInventoryList : Form
-    {
-        public frmConsumableInventoryList(int intID, string strName) { }
-    }
-    public class frmConsumablePurchasesList : Form
-    {
-        public frmConsumablePurchasesList(bool bShowPrinted) { }
     }
     public class frmrptEquipmentByCategory : Form
     {

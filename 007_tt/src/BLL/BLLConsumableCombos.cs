@@ -36,15 +36,14 @@ namespace tt.BLL
         }
 
         /// <summary>
-        /// Reads the table named GetConsumableItemSuppliers, while
-        /// LoadConsumableItemQualifiedSuppliers fills GetConsumableItemQualifiedSuppliers, so the
-        /// two names must agree for this to return the loaded rows.
+        /// Reads the table LoadConsumableItemQualifiedSuppliers fills (it read
+        /// GetConsumableItemSuppliers, a table never filled, and so gave null).
         /// </summary>
         public DataTable ConsumableItemQualifiedSuppliersTable
         {
             get
             {
-                return dsConsumableCombos.Tables["GetConsumableItemSuppliers"];
+                return dsConsumableCombos.Tables["GetConsumableItemQualifiedSuppliers"];
             }
         }
 

@@ -273,9 +273,9 @@ namespace tt.BLL
                         parB.DbType = DbType.Int32;
                         parB.Direction = ParameterDirection.Input;
                         parB.ParameterName = "@ConsumableSupplierID";
-                        // An inserted item always gets supplier 0; any supplier in the row is not
-                        // sent here and is only saved by a later update.
-                        parB.Value = 0;
+                        // An empty supplier is sent as 0, as on update (it was always 0, which lost
+                        // the supplier picked for a new item).
+                        parB.Value = table.Rows[intRow]["ConsumableSupplierID"].ToString().Length == 0 ? 0 : Convert.ToInt32(table.Rows[intRow]["ConsumableSupplierID"]);
                         updateCommand.Parameters.Add(parB);
 
                         DbParameter parC = factory.CreateParameter();
