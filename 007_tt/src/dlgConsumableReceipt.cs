@@ -260,9 +260,23 @@ namespace tt
         {
             _receipts = new BLL.BLLConsumableReceipts(_intorderid, _orderlineid, ref _strlocalerror); 
             dvReceipts = _receipts.ConsumableReceipts;
+            // Mono's grid raises neither DefaultValuesNeeded nor the stamping below for its new
+            // row, so a new receipt also takes them as its row is made.
+            dvReceipts.Table.TableNewRow += new DataTableNewRowEventHandler(Receipts_TableNewRow);
             bindingSource1.DataSource = dvReceipts;
 
             return true;
+        }
+
+        private void Receipts_TableNewRow(object sender, DataTableNewRowEventArgs e)
+        {
+            e.Row["DateReceived"] = System.DateTime.Today;
+            e.Row["OrderID"] = _intorderid;
+            e.Row["OrderLineID"] = _orderlineid;
+            e.Row["ItemID"] = _intitemid;
+            e.Row["QtyInStock"] = _intqtyinstock;
+            e.Row["AverageCost"] = _sngaveragecost;
+            e.Row["LastCost"] = _snglastcost;
         }
 
         /// <summary>

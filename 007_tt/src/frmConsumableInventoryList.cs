@@ -32,11 +32,13 @@ namespace tt
         {
             frm.UserSettings.ReadFormSettings(this);
             inventory = new BLLConsumableInventory(ref strError);
+            bsInventory.DataSource = inventory.dvConsumableInventory;
+            // The binding source's own filter: under Mono it puts its (empty) filter on the view it
+            // is bound to.
             if (_intcategoryid > 0)
             {
-                inventory.dvConsumableInventory.RowFilter = "ConsumableCategoryID = " + _intcategoryid;
+                bsInventory.Filter = "ConsumableCategoryID = " + _intcategoryid;
             }
-            bsInventory.DataSource = inventory.dvConsumableInventory;
             // The grid is bound once its binding source has data, so that its columns find their
             // fields.
             dataGridView1.DataSource = bsInventory;

@@ -47,12 +47,13 @@ namespace tt
             combos = new BLLCombos(ref strError, false);
             combos.LoadConsumablesForCombo();
             LookupComboBoxCell.Attach(FirstOfItemID, new DataView(combos.ConsumablesComboTable.Table), "ConsumableFullName", "ItemID");
-            DataView dvOrders = req.ConsumablePurchaseRequisitions;
+            bsOrders.DataSource = req.ConsumablePurchaseRequisitions;
+            // The binding source's own filter: under Mono it puts its (empty) filter on the view it
+            // is bound to.
             if (!_bshowprinted)
             {
-                dvOrders.RowFilter = "Printed = false";
+                bsOrders.Filter = "Printed = false";
             }
-            bsOrders.DataSource = dvOrders;
             // The grids are bound once their binding sources have data, so that their columns
             // find their fields.
             dataGridView1.DataSource = bsOrders;
