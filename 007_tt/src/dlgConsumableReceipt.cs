@@ -260,23 +260,15 @@ namespace tt
         {
             _receipts = new BLL.BLLConsumableReceipts(_intorderid, _orderlineid, ref _strlocalerror); 
             dvReceipts = _receipts.ConsumableReceipts;
-            // Mono's grid raises neither DefaultValuesNeeded nor the stamping below for its new
-            // row, so a new receipt also takes them as its row is made.
-            dvReceipts.Table.TableNewRow += new DataTableNewRowEventHandler(Receipts_TableNewRow);
             bindingSource1.DataSource = dvReceipts;
+            // Mono's grid cannot take a row typed into its own new row, so the dialog opens with
+            // one new receipt, dated today, to fill in (left blank, it is dropped on OK).
+            dataGridView1.AllowUserToAddRows = false;
+            DataRow drNew = dvReceipts.Table.NewRow();
+            drNew["DateReceived"] = System.DateTime.Today;
+            dvReceipts.Table.Rows.Add(drNew);
 
             return true;
-        }
-
-        private void Receipts_TableNewRow(object sender, DataTableNewRowEventArgs e)
-        {
-            e.Row["DateReceived"] = System.DateTime.Today;
-            e.Row["OrderID"] = _intorderid;
-            e.Row["OrderLineID"] = _orderlineid;
-            e.Row["ItemID"] = _intitemid;
-            e.Row["QtyInStock"] = _intqtyinstock;
-            e.Row["AverageCost"] = _sngaveragecost;
-            e.Row["LastCost"] = _snglastcost;
         }
 
         /// <summary>
@@ -323,8 +315,35 @@ namespace tt
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            dataGridView1.EndEdit();
+            bindingSource1.EndEdit();
+            StampNewReceipts();
             _receipts.UpdateConsumableReceipts(System.Security.Principal.WindowsIdentity.GetCurrent().Name);
             Close();
+        }
+
+        /// <summary>
+        /// Mono's grid raises neither DefaultValuesNeeded nor the stamping below, so new receipts
+        /// are given the date, order line, item, stock and costs here; a blank one is dropped.
+        /// </summary>
+        private void StampNewReceipts()
+        {
+            foreach (DataRow dr in dvReceipts.Table.Select("", "", DataViewRowState.Added))
+            {
+                if (dr["QtyReceived"] == DBNull.Value && dr["Price"] == DBNull.Value)
+                {
+                    dvReceipts.Table.Rows.Remove(dr);
+                    continue;
+                }
+                if (dr["DateReceived"] == DBNull.Value)
+                    dr["DateReceived"] = System.DateTime.Today;
+                dr["OrderID"] = _intorderid;
+                dr["OrderLineID"] = _orderlineid;
+                dr["ItemID"] = _intitemid;
+                dr["QtyInStock"] = _intqtyinstock;
+                dr["AverageCost"] = _sngaveragecost;
+                dr["LastCost"] = _snglastcost;
+            }
         }
 
         /// <summary>
