@@ -167,6 +167,34 @@ namespace tt.Tests
         }
 
         [Fact]
+        public void CategoriesTypedInTheGridsAreSavedWithTheSubCategoryUnderTheCategoryPickedByItsRowHeader()
+        {
+            TestDb db = new TestDb();
+            db.WriteSettings();
+            MDIParent1 main = TestDb.Start(new List<string>());
+
+            frmCategories form = Open<frmCategories>(main, "categoriesToolStripMenuItem");
+            Add(form, "toolStripButtonAdd", "dataGridView1", "Power Tools");
+            Add(form, "toolStripButtonAdd", "dataGridView1", "Ladders");
+            // A click on the first row's header, then a sub-category typed and the form closed
+            // while its name is still being edited.
+            DataGridView dgv = Ui.Named<DataGridView>(form, "dataGridView1");
+            System.Drawing.Rectangle rHeader = dgv.GetCellDisplayRectangle(-1, 0, false);
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rHeader.X + 5, rHeader.Y + 5, 0) });
+            TestDb.Item<ToolStripButton>(form, "toolStripButtonAddSubCategory").PerformClick();
+            dgv = Ui.Named<DataGridView>(form, "dataGridView2");
+            dgv.EditingControl.Text = "Drills";
+            dgv.NotifyCurrentCellDirty(true);
+            Assert.Empty(Ui.Run(form.Close, f => Ui.Press(f, "OK")));
+            Assert.True(form.IsDisposed);
+
+            Assert.Equal("1:Power Tools,2:Ladders", db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', CategoryID, CategoryDesc) ORDER BY CategoryID) FROM tblCategories"));
+            Assert.Equal("1:1:Drills", db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', SubCategoryID, CategoryID, SubCategoryDesc)) FROM tblSubCategories"));
+            main.Close();
+        }
+
+        [Fact]
         public void ConsumableCategoriesAreAddedRenamedAndDeleted()
         {
             TestDb db = new TestDb();

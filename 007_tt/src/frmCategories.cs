@@ -59,7 +59,10 @@ namespace tt
 
         private void frmCategories_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // The rows being edited are committed first, so their changes are checked and saved too.
+            // The cells and rows being edited are committed first, so their changes are checked
+            // and saved too (Mono does not end a cell's edit when its form closes).
+            dataGridView1.EndEdit();
+            dataGridView2.EndEdit();
             bsSubCategories.EndEdit();
             bsCategories.EndEdit();
             // A new or renamed category or sub-category left without a name is refused as the
@@ -98,9 +101,10 @@ namespace tt
                 return;
             }
             // While the category list was empty, the sub-category list was bound to no relation
-            // (under Mono it stays so once the first category is added), so it is linked again
-            // and the grid bound again to find its fields.
-            if (!(bsSubCategories.List is DataView))
+            // (under Mono it stays so once the first category is added, and a grid bound then keeps
+            // its columns unbound when another category is picked), so it is linked again and the
+            // grid bound again to find its fields.
+            if (!(bsSubCategories.List is DataView) || !SubCategoryDesc.IsDataBound)
             {
                 bsSubCategories.DataMember = "";
                 bsSubCategories.DataMember = "Cat_SubCat";
@@ -193,6 +197,19 @@ namespace tt
         private void toolStriptxtFind_TextChanged(object sender, EventArgs e)
         {
             toolStripbtnFindAgain.Enabled = false;
+        }
+
+        private void dataGridView_MouseClick(object sender, MouseEventArgs e)
+        {
+            // Under Mono a click on a row header selects the row without making it current; it is
+            // made current here, so the sub-categories and the buttons follow the row picked.
+            // Column 1 holds the name in both grids.
+            DataGridView dgv = (DataGridView)sender;
+            DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+            {
+                dgv.CurrentCell = dgv.Rows[hit.RowIndex].Cells[1];
+            }
         }
 
         private void dataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
