@@ -114,8 +114,8 @@ namespace tt.Tests
 
             Assert.Equal("Jon:2", db.Scalar("SELECT CONCAT(FirstName, ':', DepartmentID) FROM tblEmployees WHERE EmployeeID = 1"));
             Assert.Equal(User + ":0", db.Scalar("SELECT CONCAT(DeletedBy, ':', `Current`) FROM tblEmployees WHERE EmployeeID = 2 AND DeletedDate IS NOT NULL"));
-            // New employees take the IDs after the highest, deleted ones included.
-            Assert.Equal("4:Green:1:E:1,5:White::E:1", db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', EmployeeID, LastName, IFNULL(DepartmentID, ''), BarcodeSuffix, `Current`) ORDER BY EmployeeID) FROM tblEmployees WHERE EmployeeID > 3 AND CreatedBy = @p0", User));
+            // New employees take the IDs after the highest, deleted ones included, and their IDs as barcodes.
+            Assert.Equal("4:Green:1:4:E:1,5:White::5:E:1", db.Scalar("SELECT GROUP_CONCAT(CONCAT_WS(':', EmployeeID, LastName, IFNULL(DepartmentID, ''), BarcodeNo, BarcodeSuffix, `Current`) ORDER BY EmployeeID) FROM tblEmployees WHERE EmployeeID > 3 AND CreatedBy = @p0", User));
             form = Open(main);
             dgv = Ui.Named<DataGridView>(form, "dataGridView1");
             Assert.Equal(new[] { "Green", "Smith", "White" }, Cells(dgv, "LastName"));
@@ -163,7 +163,7 @@ namespace tt.Tests
 
             Assert.Contains(Import(main, strFile), s => s.StartsWith("Success: Import succeeded"));
             Assert.Equal("98765:Supervisor:OLD", db.Scalar("SELECT CONCAT_WS(':', EmployeeNo, `Position`, BarcodeNo) FROM tblEmployees WHERE EmployeeID = 1"));
-            Assert.Equal("Kim:Lee:123456789:Clerk:0411 222:", db.Scalar("SELECT CONCAT_WS(':', FirstName, LastName, EmployeeNo, `Position`, MobileNo, BarcodeNo) FROM tblEmployees WHERE EmployeeID = 4"));
+            Assert.Equal("Kim:Lee:123456789:Clerk:0411 222:4", db.Scalar("SELECT CONCAT_WS(':', FirstName, LastName, EmployeeNo, `Position`, MobileNo, BarcodeNo) FROM tblEmployees WHERE EmployeeID = 4"));
             Assert.Equal(0L, db.Scalar("SELECT COUNT(*) FROM tblEmployees WHERE EmployeeID = 2 AND DeletedDate IS NOT NULL"));
             main.Close();
             File.Delete(strFile);

@@ -210,7 +210,9 @@ namespace tt.BLL
                                     paramBarcodeNo.DbType = System.Data.DbType.String;
                                     paramBarcodeNo.Direction = System.Data.ParameterDirection.Input;
                                     paramBarcodeNo.ParameterName = "@BarcodeNo";
-                                    // An empty barcode is sent as an empty string, not as null.
+                                    // An empty barcode takes the EmployeeID, as loaded rows and new contractors do.
+                                    if (czTable.Rows[i]["BarcodeNo"].ToString().Length == 0)
+                                        czTable.Rows[i]["BarcodeNo"] = czTable.Rows[i]["EmployeeID"].ToString();
                                     paramBarcodeNo.Value = czTable.Rows[i]["BarcodeNo"].ToString();
                                     tblCmd.Parameters.Add(paramBarcodeNo);
 
