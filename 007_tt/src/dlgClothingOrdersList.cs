@@ -167,7 +167,7 @@ namespace tt
             this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Location = new Point(433, 53);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(149, 23);
+            this.btnOK.Size = new Size(149, 28);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
@@ -178,7 +178,7 @@ namespace tt
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Location = new Point(433, 111);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(149, 23);
+            this.btnCancel.Size = new Size(149, 28);
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
@@ -199,7 +199,7 @@ namespace tt
             this.btnNewRequisition.DialogResult = DialogResult.Yes;
             this.btnNewRequisition.Location = new Point(433, 82);
             this.btnNewRequisition.Name = "btnNewRequisition";
-            this.btnNewRequisition.Size = new Size(149, 23);
+            this.btnNewRequisition.Size = new Size(149, 28);
             this.btnNewRequisition.TabIndex = 4;
             this.btnNewRequisition.Text = "New Requisition";
             this.btnNewRequisition.UseVisualStyleBackColor = true;

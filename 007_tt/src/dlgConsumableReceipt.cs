@@ -114,7 +114,7 @@ namespace tt
             this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Location = new Point(495, 55);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(95, 23);
+            this.btnOK.Size = new Size(95, 28);
             this.btnOK.TabIndex = 3;
             this.btnOK.Text = "OK";
             this.toolTip1.SetToolTip(this.btnOK, "Close and Save changes");
@@ -127,7 +127,7 @@ namespace tt
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Location = new Point(495, 84);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(95, 23);
+            this.btnCancel.Size = new Size(95, 28);
             this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "Cancel";
             this.toolTip1.SetToolTip(this.btnCancel, "Close without saving changes");
