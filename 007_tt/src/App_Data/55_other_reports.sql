@@ -116,16 +116,23 @@ BEGIN
   WHERE j.JobID = JobID AND j.Location = Location;
 END$$
 
-DROP PROCEDURE IF EXISTS qryrptJobSummaryEquipmentHire1$$
-CREATE PROCEDURE qryrptJobSummaryEquipmentHire1(IN JobID INT, IN Location INT)
+-- The hire of one kind of item (vwItemStints.Type) on the job, for the two procedures below.
+DROP PROCEDURE IF EXISTS JobSummaryHire$$
+CREATE PROCEDURE JobSummaryHire(IN JobID INT, IN Location INT, IN ItemType VARCHAR(20))
 BEGIN
   SELECT s.Type AS Section, s.Barcode, s.ItemName, s.DateOut, s.DateReturned, CAST(1 AS SIGNED) AS Qty,
          CAST(DATEDIFF(IFNULL(s.DateReturned, NOW()), s.DateOut) + 1 AS SIGNED) AS Days,
          CAST(IFNULL(s.Rate, 0) AS DOUBLE) AS Rate,
          CAST((DATEDIFF(IFNULL(s.DateReturned, NOW()), s.DateOut) + 1) * IFNULL(s.Rate, 0) AS DOUBLE) AS Total
   FROM vwItemStints s
-  WHERE s.Location = Location AND s.JobID = JobID AND s.Type = 'Equipment'
+  WHERE s.Location = Location AND s.JobID = JobID AND s.Type = ItemType
   ORDER BY s.DateOut, s.ItemName;
+END$$
+
+DROP PROCEDURE IF EXISTS qryrptJobSummaryEquipmentHire1$$
+CREATE PROCEDURE qryrptJobSummaryEquipmentHire1(IN JobID INT, IN Location INT)
+BEGIN
+  CALL JobSummaryHire(JobID, Location, 'Equipment');
 END$$
 
 -- To date: the same stints (the dialog cuts the others to its period).
@@ -138,13 +145,7 @@ END$$
 DROP PROCEDURE IF EXISTS qryrptJobSummaryContainerHire1$$
 CREATE PROCEDURE qryrptJobSummaryContainerHire1(IN JobID INT, IN Location INT)
 BEGIN
-  SELECT s.Type AS Section, s.Barcode, s.ItemName, s.DateOut, s.DateReturned, CAST(1 AS SIGNED) AS Qty,
-         CAST(DATEDIFF(IFNULL(s.DateReturned, NOW()), s.DateOut) + 1 AS SIGNED) AS Days,
-         CAST(IFNULL(s.Rate, 0) AS DOUBLE) AS Rate,
-         CAST((DATEDIFF(IFNULL(s.DateReturned, NOW()), s.DateOut) + 1) * IFNULL(s.Rate, 0) AS DOUBLE) AS Total
-  FROM vwItemStints s
-  WHERE s.Location = Location AND s.JobID = JobID AND s.Type = 'Container'
-  ORDER BY s.DateOut, s.ItemName;
+  CALL JobSummaryHire(JobID, Location, 'Container');
 END$$
 
 DROP PROCEDURE IF EXISTS qryrptJobSummaryContainerHire1Interim$$
