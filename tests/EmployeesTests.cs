@@ -126,6 +126,23 @@ namespace tt.Tests
         }
 
         [Fact]
+        public void DeleteRemovesTheEmployeePickedByItsRowHeaderAndNotTheCurrentOne()
+        {
+            TestDb db = Db();
+            MDIParent1 main = TestDb.Start(new List<string>());
+
+            frmEmployeesList form = Open(main);
+            DataGridView dgv = Ui.Named<DataGridView>(form, "dataGridView1");
+            Assert.Equal(Row(dgv, "Brown"), dgv.CurrentCell.RowIndex);
+            Ui.ClickRowHeader(dgv, Row(dgv, "Smith"));
+            Assert.Contains(Ui.Run(() => TestDb.Item<ToolStripButton>(form, "toolStripButtonDelete").PerformClick(), f => Ui.Press(f, "OK")), s => s.StartsWith("Confirm"));
+            form.Close();
+
+            Assert.Equal("1", db.Scalar("SELECT GROUP_CONCAT(EmployeeID) FROM tblEmployees WHERE DeletedDate IS NOT NULL AND EmployeeID < 3"));
+            main.Close();
+        }
+
+        [Fact]
         public void ACsvImportUpdatesMatchedEmployeesAddsNewOnesMakesBarcodesAndDeletesMissingOnes()
         {
             TestDb db = Db("MakeEmpNoBarcodeNoEmployeeImports", "true", "DeleteMissingEmployeeImports", "true");

@@ -114,8 +114,8 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             Click(TestDb.Item<ToolStripButton>(form, "toolStripbtnFindAgain"));
             Assert.Equal("Site B", ((DataRowView)bs.Current)["LocationName"]);
 
-            grid.ClearSelection();
-            grid.Rows[bs.Position].Selected = true;
+            // Picked by its row header, it stays selected as the row the default is read from.
+            Ui.ClickRowHeader(grid, bs.Position);
             List<string> seen = Click(TestDb.Item<ToolStripButton>(form, "toolStripBTNDefault"));
             Assert.Contains(seen, s => s.Contains("has been set as the default"));
             Assert.Equal(3, Globals.gblLocationID);

@@ -179,9 +179,7 @@ namespace tt.Tests
             // A click on the first row's header, then a sub-category typed and the form closed
             // while its name is still being edited.
             DataGridView dgv = Ui.Named<DataGridView>(form, "dataGridView1");
-            System.Drawing.Rectangle rHeader = dgv.GetCellDisplayRectangle(-1, 0, false);
-            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(dgv, new object[] { new MouseEventArgs(MouseButtons.Left, 1, rHeader.X + 5, rHeader.Y + 5, 0) });
+            Ui.ClickRowHeader(dgv, 0);
             TestDb.Item<ToolStripButton>(form, "toolStripButtonAddSubCategory").PerformClick();
             dgv = Ui.Named<DataGridView>(form, "dataGridView2");
             dgv.EditingControl.Text = "Drills";

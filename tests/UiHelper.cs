@@ -79,6 +79,15 @@ namespace tt.Tests
             return true;
         }
 
+        /// <summary>Clicks a grid's row header as the mouse does: button down, up, then the click.</summary>
+        public static void ClickRowHeader(DataGridView dgv, int intRow)
+        {
+            System.Drawing.Rectangle rHeader = dgv.GetCellDisplayRectangle(-1, intRow, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, rHeader.X + 5, rHeader.Y + 5, 0);
+            foreach (string strMethod in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(strMethod, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dgv, new object[] { e });
+        }
+
         public static T Find<T>(Control parent, Func<T, bool> match) where T : Control
         {
             foreach (Control c in parent.Controls)

@@ -199,19 +199,6 @@ namespace tt
             toolStripbtnFindAgain.Enabled = false;
         }
 
-        private void dataGridView_MouseClick(object sender, MouseEventArgs e)
-        {
-            // Under Mono a click on a row header selects the row without making it current; it is
-            // made current here, so the sub-categories and the buttons follow the row picked.
-            // Column 1 holds the name in both grids.
-            DataGridView dgv = (DataGridView)sender;
-            DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
-            if (hit.Type == DataGridViewHitTestType.RowHeader)
-            {
-                dgv.CurrentCell = dgv.Rows[hit.RowIndex].Cells[1];
-            }
-        }
-
         private void dataGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             // Categories and sub-categories need a name.

@@ -445,6 +445,20 @@ namespace pelleria.com.au.utilities
                 return true;
             }
         }
+
+        // Under Mono a click on a row header selects the row without making it current, while the
+        // lists act on the current row; the row clicked is made current here and stays selected.
+        public static void DataGridViewRowHeaderMouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView dgv = (DataGridView)sender;
+            DataGridView.HitTestInfo hit = dgv.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0)
+            {
+                DataGridViewColumn col = dgv.CurrentCell != null ? dgv.Columns[dgv.CurrentCell.ColumnIndex] : dgv.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+                dgv.CurrentCell = dgv.Rows[hit.RowIndex].Cells[col.Index];
+                dgv.Rows[hit.RowIndex].Selected = true;
+            }
+        }
         #endregion
 
         #region Remove Extra Spaces
