@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace pelleria.com.au.RalreNex
 {
@@ -29,7 +30,9 @@ namespace pelleria.com.au.RalreNex
             // Null, DBNull and empty text all open the editor blank rather than being converted.
             if (Value != null && Value != DBNull.Value && Value.ToString() != "")
             {
-                DateTime  pd_date = Convert.ToDateTime(Value);
+                DateTime  pd_date;
+                if (!(Value is string) || !DateTime.TryParseExact((string)Value, "dd/MM/yyyy hh:mm tt", CultureInfo.CurrentCulture, DateTimeStyles.None, out pd_date))
+                    pd_date = Convert.ToDateTime(Value);
 
                 // Shown as day/month/year with 12-hour time, e.g. 3 March 2024 14:05 becomes
                 // "03/03/2024 02:05 PM".
