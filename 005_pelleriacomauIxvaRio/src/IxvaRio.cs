@@ -392,7 +392,7 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 					{
 						// Delete on a separator is swallowed so the separator is never replaced by
 						// '#'.
-						if ((e.KeyCode==Keys.Delete) && (Convert.ToString(this.Text[SelectionStart])==":" | Convert.ToString(this.Text[SelectionStart])=="/" | Convert.ToString(this.Text[SelectionStart])==" "))
+						if ((e.KeyCode==Keys.Delete) && (SelectionStart>=Text.Length || Convert.ToString(this.Text[SelectionStart])==":" | Convert.ToString(this.Text[SelectionStart])=="/" | Convert.ToString(this.Text[SelectionStart])==" "))
 						{
 							e.SuppressKeyPress=true;
 						}
@@ -460,7 +460,10 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 									{
 										if (e.KeyCode==Keys.Left)
 										{
-											SelectionStart-=1;
+											if (SelectionStart>0)
+											{
+												SelectionStart-=1;
+											}
 											// Arrow keys move one step and then one more if they
 											// land on a separator offset; offsets 10 and 13 belong
 											// to the longer templates and never occur in "##:##".
@@ -512,6 +515,11 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							{
 								chrIn=Text.ToCharArray();
 								int tmp=SelectionStart;
+								if (tmp>=chrIn.Length)
+								{
+									e.SuppressKeyPress=true;
+									break;
+								}
 								if (SelectionStart==2 | SelectionStart==5)
 								{
 									chrIn[SelectionStart]='/';
@@ -566,7 +574,7 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 					}
 					else
 					{
-						if ((e.KeyCode==Keys.Delete) && (Convert.ToString(this.Text[SelectionStart])==":" | Convert.ToString(this.Text[SelectionStart])=="/" | Convert.ToString(this.Text[SelectionStart])==" "))
+						if ((e.KeyCode==Keys.Delete) && (SelectionStart>=Text.Length || Convert.ToString(this.Text[SelectionStart])==":" | Convert.ToString(this.Text[SelectionStart])=="/" | Convert.ToString(this.Text[SelectionStart])==" "))
 						{
 							e.SuppressKeyPress=true;
 						}
@@ -680,7 +688,10 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 											{
 												if (e.KeyCode==Keys.Left)
 												{
-													SelectionStart-=1;
+													if (SelectionStart>0)
+													{
+														SelectionStart-=1;
+													}
 													switch (SelectionStart)
 													{
 														case 2:
@@ -761,6 +772,11 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 									{
 										chrIn=Text.ToCharArray();
 										int tmp=SelectionStart;
+										if (tmp>=chrIn.Length)
+										{
+											e.SuppressKeyPress=true;
+											break;
+										}
 										// Each fixed position gets its template character back:
 										// '/' at 2 and 5, ' ' at 10 and 16, ':' at 13, 'A' at 17,
 										// 'M' at 18.
@@ -887,9 +903,8 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 					}
 					break;
 				case DateFormat.ShortDateTime24:
-					// Position 18 is past the end of the 16-character "##/##/#### ##:##" template,
-					// so keys at positions 16 and 17 are still allowed.
-					if (SelectionStart >= 18 & e.KeyCode!=Keys.Back)
+					// Position 16 is the end of the 16-character "##/##/#### ##:##" template.
+					if (SelectionStart >= 16 & e.KeyCode!=Keys.Back)
 					{
 						e.SuppressKeyPress=true;
 					}
@@ -905,6 +920,11 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							{
 								chrIn=Text.ToCharArray();
 								int tmp=SelectionStart;
+								if (tmp>=chrIn.Length)
+								{
+									e.SuppressKeyPress=true;
+									break;
+								}
 								switch (SelectionStart)
 								{
 									case 2:
