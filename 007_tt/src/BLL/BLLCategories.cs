@@ -375,6 +375,7 @@ namespace tt.BLL
 
                         adapter.InsertCommand = cmd;
                         recNo = adapter.InsertCommand.ExecuteNonQuery();
+                        dtCategories.Rows[i]["SUBCATEGORYID"] = intLastCatID;
                     }
 
                     if (dtCategories.Rows[i].RowState == DataRowState.Modified)
@@ -450,6 +451,7 @@ namespace tt.BLL
                     }
 
                 }
+                dtCategories.AcceptChanges();
             }
             return true;
         }
