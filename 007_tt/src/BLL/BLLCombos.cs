@@ -286,6 +286,10 @@ namespace tt.BLL
 
                 var dataAdapter = factory.CreateDataAdapter();
                 dataAdapter.SelectCommand = dataCommand;
+                if (dsCombos.Tables.Contains("GetContainerLocation"))
+                {
+                    dsCombos.Tables["GetContainerLocation"].Clear();
+                }
                 dataAdapter.Fill(dsCombos, "GetContainerLocation");
                 connection.Close();
 
@@ -554,6 +558,10 @@ namespace tt.BLL
 
                 var dataAdapter = factory.CreateDataAdapter();
                 dataAdapter.SelectCommand = dataCommand;
+                if (dsCombos.Tables.Contains("GetHistoryForListBoxByEquipmentID"))
+                {
+                    dsCombos.Tables["GetHistoryForListBoxByEquipmentID"].Clear();
+                }
                 dataAdapter.Fill(dsCombos, "GetHistoryForListBoxByEquipmentID");
                 connection.Close();
 
@@ -596,7 +604,11 @@ namespace tt.BLL
 
                 var dataAdapter = factory.CreateDataAdapter();
                 dataAdapter.SelectCommand = dataCommand;
-                dataAdapter.Fill(dsCombos, "GetContainerHistoryForListBoxByEquipmentID");
+                if (dsCombos.Tables.Contains("GetContainerHistoryForListBoxByContainerID"))
+                {
+                    dsCombos.Tables["GetContainerHistoryForListBoxByContainerID"].Clear();
+                }
+                dataAdapter.Fill(dsCombos, "GetContainerHistoryForListBoxByContainerID");
                 connection.Close();
 
             }
@@ -1195,9 +1207,9 @@ namespace tt.BLL
 
                         //--UPDATE CONTAINERHIRERATE--//
                         DbParameter pContainerHireRate = factory.CreateParameter();
-                        // This parameter is typed Int32 here, while the insert paths send the hire
-                        // rate as Single.
-                        pContainerHireRate.DbType = DbType.Int32;
+                        // This parameter is typed Single here, as the insert paths send the hire
+                        // rate.
+                        pContainerHireRate.DbType = DbType.Single;
                         pContainerHireRate.Direction = ParameterDirection.Input;
                         pContainerHireRate.ParameterName = "@ContainerHireRate";
                         pContainerHireRate.Value = (MyTable.Rows[a]["ContainerHireRate"].ToString().Length == 0) ? 0 : MyTable.Rows[a]["ContainerHireRate"];
