@@ -165,6 +165,7 @@ namespace tt.BLL
                         ConsumableCategoryIDP.Direction = System.Data.ParameterDirection.Input;
                         ConsumableCategoryIDP.ParameterName = "@ConsumableCategoryID";
                         ConsumableCategoryIDP.Value = ConsArtID;
+                        table.Rows[intLoop]["ConsumableCategoryID"] = ConsArtID;
                         cmDB.Parameters.Add(ConsumableCategoryIDP);
                         
                         // The command is run directly with ExecuteNonQuery; assigning it to the
