@@ -53,6 +53,7 @@ namespace tt.BLL
 
                 DbDataAdapter dtAdapter = factory.CreateDataAdapter();
                 dtAdapter.SelectCommand = select_Cmd;
+                ds.Clear();
                 dtAdapter.Fill(ds, "GetConsumableInventoryTotals");
 
                 // The view wraps the filled table, so reloading into the same dataset affects what
