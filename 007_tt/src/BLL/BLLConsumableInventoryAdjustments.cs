@@ -77,6 +77,10 @@ namespace tt.BLL
 
                 DbDataAdapter dtAdapter = factory.CreateDataAdapter();
                 dtAdapter.SelectCommand = select_Cmd;
+                if (ds.Tables.Contains("GetConsumableInventoryAdjustmentsByItemID"))
+                {
+                    ds.Tables["GetConsumableInventoryAdjustmentsByItemID"].Clear();
+                }
                 dtAdapter.Fill(ds, "GetConsumableInventoryAdjustmentsByItemID");
 
                 _dvconsumableinventoryadjustments = ds.Tables["GetConsumableInventoryAdjustmentsByItemID"].DefaultView;
@@ -196,6 +200,7 @@ namespace tt.BLL
                         // provider converts the number.
                         parameter_AdjustmentID.Value = intLastID;
                         command.Parameters.Add(parameter_AdjustmentID);
+                        dt.Rows[i]["AdjustmentID"] = intLastID;
 
                         DbParameter parameter_Location = factory.CreateParameter();
                         parameter_Location.DbType = DbType.Int32;
