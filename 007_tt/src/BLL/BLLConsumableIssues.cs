@@ -143,9 +143,9 @@ namespace tt.BLL
 
         /// <summary>
         /// Writes the pending row changes of the "GetConsumableIssuesByItemID" table to the
-        /// database, one stored procedure call per row. It calls AcceptChanges only after every row
-        /// has gone through. If a call throws part way, the rows already sent stay in the database
-        /// but keep their pending state, so a second save would send them again. That table exists
+        /// database, one stored procedure call per row. Each row's changes are accepted as soon as
+        /// its own call has gone through, so if a call throws part way, a second save sends only
+        /// the rows not yet written. That table exists
         /// only after an item load; without one, dt is null and the loop throws.
         /// </summary>
         public bool UpdateConsumableIssues(string strCurrentUser)
@@ -180,9 +180,8 @@ namespace tt.BLL
                 // open connection
                 dbConnection.Open();
 
-                // An index walk is used instead of foreach. The rows must still be readable while
-                // deleted rows stay in the collection, and AcceptChanges is deferred until after
-                // the loop.
+                // An index walk is used instead of foreach. Each row's AcceptChanges runs as soon
+                // as its own call has gone through, which changes the collection during the walk.
                 int intIndexer = 0;
 
                 //loop through all the values in the data set
@@ -350,9 +349,8 @@ namespace tt.BLL
                         dbParameter10.DbType = DbType.Int32;
                         dbParameter10.Direction = ParameterDirection.Input;
                         dbParameter10.ParameterName = "@ConsumableIssueID";
-                        // The ID is assigned here instead of being taken from the row. The row in
-                        // the DataTable keeps whatever ID it had, and after AcceptChanges it does
-                        // not hold the saved ID.
+                        // The ID is assigned here instead of being taken from the row. Once the
+                        // insert has run, the row in the DataTable is given the same ID.
                         dbParameter10.Value = intConsumableIssueID;
                         dbCommand.Parameters.Add(dbParameter10);
 
@@ -368,6 +366,8 @@ namespace tt.BLL
                         // update. ExecuteNonQuery runs on the connection opened before the loop.
                         dataadapter.UpdateCommand = dbCommand;
                         intRecordsAffected = dataadapter.UpdateCommand.ExecuteNonQuery();
+                        dt.Rows[intIndexer]["ConsumableIssueID"] = intConsumableIssueID;
+                        dt.Rows[intIndexer].AcceptChanges();
                     }
                         //// Modified
                     if (dt.Rows[intIndexer].RowState == DataRowState.Modified)
@@ -516,6 +516,7 @@ namespace tt.BLL
 
                         dataadapter.UpdateCommand = dbCommand;
                         intRecordsAffected = dataadapter.UpdateCommand.ExecuteNonQuery();
+                        dt.Rows[intIndexer].AcceptChanges();
 
 
                     }
@@ -566,9 +567,13 @@ namespace tt.BLL
                         dbCommand.Parameters.Add(dbParameter11);
 
                         intRecordsAffected = dbCommand.ExecuteNonQuery();
+                        // Accepting a deleted row removes it from the collection, so the next row
+                        // moves to this index and the index is not advanced.
+                        dt.Rows[intIndexer].AcceptChanges();
+                        continue;
                     }
 
-                    // Deleted rows stay in the collection until AcceptChanges, so the index stays
+                    // Rows that stay in the collection keep their place, so the index stays
                     // in step with dt.Rows during the loop.
                     intIndexer = intIndexer + 1;
 
