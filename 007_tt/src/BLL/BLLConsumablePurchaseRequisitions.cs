@@ -194,6 +194,7 @@ namespace tt.BLL
                                 // is not reported.
                                 dataAdapter.InsertCommand = cmd;
                                 intRowsAffected = dataAdapter.InsertCommand.ExecuteNonQuery();
+                                dtb.Rows[i].AcceptChanges();
                             }
                             if (dtb.Rows[i].RowState == DataRowState.Modified)
                             {
@@ -270,6 +271,7 @@ namespace tt.BLL
 
                                 dataAdapter.UpdateCommand = cmd;
                                 intRowsAffected = dataAdapter.UpdateCommand.ExecuteNonQuery();
+                                dtb.Rows[i].AcceptChanges();
                             }
                             // Deleted rows only allow reading Original values, so the key is taken
                             // from DataRowVersion.Original.
@@ -310,18 +312,20 @@ namespace tt.BLL
                                 cmd.Parameters.Add(parmLocation);          
                                 
                                 intRowsAffected = cmd.ExecuteNonQuery();
+                                dtb.Rows[i].AcceptChanges();
+                                i--;
                             }
                         }
-                        // Runs only after every row is written; it clears the row states so a
-                        // second save does not repeat the same inserts, updates and deletes.
+                        // Each row is accepted as soon as it is written, so a second save does
+                        // not repeat the same inserts, updates and deletes.
                         dtb.AcceptChanges();
                     }
                 }
                 catch (Exception ex)
                 {
                     // On any failure inside the loop the error text is kept in strErrorLocal,
-                    // false is returned, and no changes are accepted, so rows written before the
-                    // failure stay marked and are sent again on the next save.
+                    // false is returned; rows written before the failure are already accepted,
+                    // so only the remaining rows are sent on the next save.
                     strErrorLocal = ex.Message;
                     return false;
                 }
