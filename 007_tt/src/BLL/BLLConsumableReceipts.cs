@@ -252,6 +252,7 @@ namespace tt.BLL
                         adapter.InsertCommand = tblCmd;
 
                         intRecordsAffected = adapter.InsertCommand.ExecuteNonQuery();
+                        czTable.Rows[i]["ReceiptID"] = intMaxID;
 
                         // Only newly added receipts feed stock, average cost and last cost.
                         // Editing or deleting a receipt does not change inventory. QtyInStock and
