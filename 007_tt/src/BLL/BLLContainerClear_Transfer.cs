@@ -167,11 +167,9 @@ namespace tt.BLL
                         }
                         else
                         {
-                            // The date goes as text in day-first, 12-hour form, for example 5
-                            // March at 14:30 becomes "05/03/2024 02:30 PM". The server must read
-                            // that text with a day-month order, or days and months swap for days
-                            // up to 12.
-                            DateOutParam.Value = Convert.ToDateTime(dtChanges.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                            // The date goes as a DateTime value, so no text form or regional
+                            // day-month order is involved.
+                            DateOutParam.Value = Convert.ToDateTime(dtChanges.Rows[i]["DateOut"]);
                         }
                         command.Parameters.Add(DateOutParam);
 
@@ -540,9 +538,9 @@ namespace tt.BLL
                 DeletedDateParam.DbType = DbType.DateTime;
                 DeletedDateParam.Direction = ParameterDirection.Input;
                 DeletedDateParam.ParameterName = "@DeletedDate";
-                // The same day-first, 12-hour text form as the update dates; the minute is the
-                // finest part kept, so seconds are dropped.
-                DeletedDateParam.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                // The minute is the finest part kept, so seconds are dropped.
+                DateTime dtNow = DateTime.Now;
+                DeletedDateParam.Value = new DateTime(dtNow.Year, dtNow.Month, dtNow.Day, dtNow.Hour, dtNow.Minute, 0);
                 cmd.Parameters.Add(DeletedDateParam);
 
                 System.Data.Common.DbParameter DeletedByParam = objSDbProviderFactory.CreateParameter();
@@ -776,7 +774,7 @@ namespace tt.BLL
                         IssueDateParam.ParameterName = "@IssueDate";
                         // IssueDate must be present; Convert.ToDateTime throws on DBNull instead
                         // of sending NULL.
-                        IssueDateParam.Value = Convert.ToDateTime(dtChanges.Rows[i]["IssueDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                        IssueDateParam.Value = Convert.ToDateTime(dtChanges.Rows[i]["IssueDate"]);
                         command.Parameters.Add(IssueDateParam);
 
                         System.Data.Common.DbParameter WeightParam = objSDbProviderFactory.CreateParameter();
