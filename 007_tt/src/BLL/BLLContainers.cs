@@ -153,9 +153,8 @@ namespace tt.BLL
 
         /// <summary>
         /// Loads the contents of one container at the current location into
-        /// qryReportContainerContentsUnion. The table is not cleared first, so Fill merges the new
-        /// rows with rows from earlier calls. It matches rows only where the table has a primary
-        /// key, otherwise it appends.
+        /// qryReportContainerContentsUnion. The table is cleared first, so it holds only the
+        /// requested container's rows.
         /// </summary>
         public bool LoadContainerContentsByID(int intContainerID)
         {
@@ -220,6 +219,10 @@ namespace tt.BLL
                 DbDataAdapter dbAdapter = factory.CreateDataAdapter();
                 dbAdapter.SelectCommand = comm;
                 
+                if (ds.Tables["qryReportContainerContentsUnion"] != null)
+                {
+                    ds.Tables["qryReportContainerContentsUnion"].Clear();
+                }
                 dbAdapter.Fill(ds, "qryReportContainerContentsUnion");
 
                 dvContainerContents = ds.Tables["qryReportContainerContentsUnion"].DefaultView;
@@ -584,6 +587,7 @@ namespace tt.BLL
                         dbParam_ContainerID.Value = dt.Rows[i]["ContainerID"];
                         comm.Parameters.Add(dbParam_ContainerID);
 
+                        intContainerID = Convert.ToInt32(dt.Rows[i]["ContainerID"]);
                         intNewID = intContainerID;
 
 
@@ -734,9 +738,9 @@ namespace tt.BLL
                         dbParam_StatusID.DbType = System.Data.DbType.Int32;
                         dbParam_StatusID.Direction = System.Data.ParameterDirection.Input;
                         dbParam_StatusID.ParameterName = "@StatusID";
-                        // Convert.ToInt32 treats DBNull as 0, so both a missing and a zero status
-                        // become NULL here. Text that is not a number would throw.
-                        if (Convert.ToInt32(dt.Rows[i]["StatusID"]) == 0)
+                        // Both a missing and a zero status become NULL here. Text that is not a
+                        // number would throw.
+                        if (dt.Rows[i]["StatusID"].ToString().Length == 0 || Convert.ToInt32(dt.Rows[i]["StatusID"]) == 0)
                         {
                             dbParam_StatusID.Value = DBNull.Value;
                         }
@@ -945,10 +949,14 @@ namespace tt.BLL
                     {
                         #region Update DB
 
-                        // Every row is sent regardless of RowState, so this rewrites the hire rate
-                        // of all loaded containers, not only the edited ones.
+                        // Every row except Added and Deleted ones is sent, so this rewrites the hire
+                        // rate of all loaded containers, not only the edited ones.
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
+                            if (dt.Rows[i].RowState == DataRowState.Deleted || dt.Rows[i].RowState == DataRowState.Added)
+                            {
+                                continue;
+                            }
                             comm.CommandText = "UpdateContainerHireRates";
                             comm.Parameters.Clear();
 
@@ -989,17 +997,14 @@ namespace tt.BLL
 
                         #endregion
 
-                        // Marks all rows Unchanged, so a later UpdateContainers will not resend
-                        // rate edits that were already written here. That includes rows that were
-                        // Added or Deleted.
-                        dt.AcceptChanges();
+                        // Row states are left pending, so a later UpdateContainers still sends
+                        // every Added, Modified and Deleted row.
                     }
                 }
                 catch (Exception exp)
                 {
                     // On failure the message is kept in strErrorLocal and the method returns
-                    // false. Rows are left with their pending states because AcceptChanges was not
-                    // reached.
+                    // false. Rows are left with their pending states.
                     strErrorLocal = exp.Message;
                     return false;
                 }
