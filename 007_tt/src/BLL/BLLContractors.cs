@@ -160,6 +160,8 @@ namespace tt.BLL
             #region Open Connection
             // The connection is opened before the using block and disposed when that block ends.
             myConnection.Open();
+            DbTransaction myTransaction = myConnection.BeginTransaction();
+            myCommand.Transaction = myTransaction;
             #endregion
 
             using (myConnection)
@@ -316,9 +318,8 @@ namespace tt.BLL
                         parCreatedDate.DbType = DbType.DateTime;
                         parCreatedDate.Direction = ParameterDirection.Input;
                         parCreatedDate.ParameterName = "@CreatedDate";
-                        // The parameter is typed as DateTime but given a day-first string, so the
-                        // provider must read it day-first; hh and tt give a 12-hour clock.
-                        parCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        // The parameter is typed as DateTime and given a DateTime value.
+                        parCreatedDate.Value = DateTime.Now;
                         myCommand.Parameters.Add(parCreatedDate);
 
                         DbParameter parCreatedBy = dbFactory.CreateParameter();
@@ -540,6 +541,7 @@ namespace tt.BLL
 
                 // Runs only if every command succeeded; an exception leaves the change states as
                 // they were, so the next call sends them again.
+                myTransaction.Commit();
                 dT.AcceptChanges();
             }
 
