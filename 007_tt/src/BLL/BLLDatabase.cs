@@ -579,10 +579,10 @@ namespace tt.BLL
                         // Deal with Exception;
                     }
 
-                    // The body is wrapped in BEGIN and SET NOCOUNT ON and ends with "GO". GO is a
-                    // batch separator for client tools, not a T-SQL statement, so the server
-                    // receives it inside the CREATE text.
-                    strSQL = "CREATE PROCEDURE " + strName + " " + strParams + " AS BEGIN SET NOCOUNT ON " + strNewSQL + " END GO";
+                    // The body is wrapped in BEGIN and SET NOCOUNT ON and ends with "END". GO is a
+                    // batch separator for client tools, not a T-SQL statement, so it is not part
+                    // of the CREATE text.
+                    strSQL = "CREATE PROCEDURE " + strName + " " + strParams + " AS BEGIN SET NOCOUNT ON " + strNewSQL + " END";
 
                     try
                     {
