@@ -166,7 +166,7 @@ namespace tt.BLL
                         myParameter.Direction = ParameterDirection.Input;
                         myParameter.ParameterName = "@CreatedDate";
                         //de-localise the time
-                        myParameter.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        myParameter.Value = System.DateTime.Now;
                         command.Parameters.Add(myParameter);
 
                         myParameter = factory.CreateParameter();
@@ -174,6 +174,7 @@ namespace tt.BLL
                         myParameter.Direction = ParameterDirection.Input;
                         myParameter.ParameterName = "@DocumentID";
                         myParameter.Value = intDocumentID;
+                        dt.Rows[i]["DocumentID"] = intDocumentID;
                         command.Parameters.Add(myParameter);
                         
                         myParameter = factory.CreateParameter();
@@ -254,7 +255,7 @@ namespace tt.BLL
                         myParameter.Direction = ParameterDirection.Input;
                         myParameter.ParameterName = "@DeletedDate";
                         //de-localise the time
-                        myParameter.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        myParameter.Value = System.DateTime.Now;
                         command.Parameters.Add(myParameter);
 
                         myParameter = factory.CreateParameter();
