@@ -125,8 +125,8 @@ namespace tt.BLL
 
         /// <summary>
         /// Saves pending row changes one stored-procedure call at a time, with no transaction. It
-        /// returns false only when a failure happens inside the save loop; a failure while setting
-        /// up the connection or command is caught, and the method still returns true. The error
+        /// returns false when a failure is caught, whether inside the save loop or while setting
+        /// up the connection or command. The error
         /// text goes to a private field that nothing in this class reads.
         /// </summary>
         public bool UpdateEmployees(ref int intEmployeeID, string strCurrentUser)
@@ -138,7 +138,6 @@ namespace tt.BLL
 
             try
             {
-                int intEmpID = 0;
 
                 string strDataProviderName = pelleria.com.au.globals.Globals.DataProvider;
                 System.Data.Common.DbProviderFactory factory = System.Data.Common.DbProviderFactories.GetFactory(strDataProviderName);
@@ -333,13 +332,13 @@ namespace tt.BLL
                                     paramLocation.Value = pelleria.com.au.globals.Globals.gblLocationID;
                                     tblCmd.Parameters.Add(paramLocation);
 
-                                    // intEmpID is never changed from 0, so after an insert the
-                                    // caller receives 0 rather than the new ID.
-                                    intEmployeeID = intEmpID;
+                                    // After an insert the caller receives the new row's ID.
+                                    intEmployeeID = Convert.ToInt32(czTable.Rows[i]["EmployeeID"]);
 
                                     adapter.InsertCommand = tblCmd;
 
                                     intRecordsAffected = adapter.InsertCommand.ExecuteNonQuery();
+                                    czTable.Rows[i].AcceptChanges();
                                 }
 
                             }
@@ -476,6 +475,7 @@ namespace tt.BLL
                                 adapter.UpdateCommand = tblCmd;
 
                                 intRecordsAffected = adapter.UpdateCommand.ExecuteNonQuery();
+                                czTable.Rows[i].AcceptChanges();
                             }
                             else if (czTable.Rows[i].RowState == System.Data.DataRowState.Deleted)
                             {
@@ -525,12 +525,14 @@ namespace tt.BLL
                                 tblCmd.Parameters.Add(paramLocation);
 
                                 intRecordsAffected = tblCmd.ExecuteNonQuery();
+                                czTable.Rows[i].AcceptChanges();
+                                i--;
 
                             }
                         }
 
-                        // Runs only when every row succeeded. After a failure, rows that were
-                        // already written keep their pending state and would be sent again on the
+                        // Runs only when every row succeeded. Rows that were written are accepted
+                        // one by one above, so after a failure they are not sent again on the
                         // next save.
                         czTable.AcceptChanges();
                     }
@@ -548,6 +550,7 @@ namespace tt.BLL
             catch (Exception err)
             {
                 strErrorLocal = err.Message;
+                return false;
             }
 
             return true;
