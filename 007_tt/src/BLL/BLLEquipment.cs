@@ -108,9 +108,9 @@ namespace tt.BLL
 
         /// <summary>
         /// Sends every added, changed and deleted row in the table to the database, one stored
-        /// procedure call per row, over one open connection with no transaction. AcceptChanges runs
-        /// only after the whole loop succeeds. If a row fails part way, the rows already sent keep
-        /// their pending state and are sent again by the next call. intNewID ends up holding the
+        /// procedure call per row, over one open connection in one transaction. AcceptChanges runs
+        /// only after the whole loop succeeds. If a row fails part way, the transaction is not
+        /// committed, so the rows already sent are not kept and are sent again by the next call. intNewID ends up holding the
         /// EquipmentID of the last added row in table order, as held locally, not a value read back
         /// from the database. Returns false when a statement fails.
         /// </summary>
@@ -142,6 +142,8 @@ namespace tt.BLL
                 try
                 {
                     conGeneric.Open();
+                    DbTransaction trans = conGeneric.BeginTransaction();
+                    comGeneric.Transaction = trans;
 
 
                     // Disposes the connection at the end of the block. The finally below also
@@ -1113,6 +1115,7 @@ namespace tt.BLL
                         }
                         // Runs only after every row has been sent. It marks all rows unchanged and
                         // removes deleted rows, so the next save does not send them again.
+                        trans.Commit();
                         tableGeneric.AcceptChanges();
 
 
