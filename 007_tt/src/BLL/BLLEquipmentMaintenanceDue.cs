@@ -80,10 +80,9 @@ namespace tt.BLL
                     paramDate.DbType = DbType.DateTime;
                     paramDate.Direction = ParameterDirection.Input;
                     paramDate.ParameterName = "@NextDueDate";
-                    // _dt goes through a text round trip in the "dd/MM/yyyy hh:mm tt" format.
-                    // Seconds are dropped, and Convert.ToDateTime reads the string using the
-                    // current culture.
-                    paramDate.Value = Convert.ToDateTime(_dt.ToString("dd/MM/yyyy hh:mm tt"));
+                    // _dt is sent to the minute.
+                    // Seconds are dropped, whatever the current culture.
+                    paramDate.Value = new DateTime(_dt.Year, _dt.Month, _dt.Day, _dt.Hour, _dt.Minute, 0, _dt.Kind);
                     cmd.Parameters.Add(paramDate);
 
                     DbParameter paramLocation;
