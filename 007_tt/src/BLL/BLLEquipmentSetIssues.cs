@@ -37,6 +37,10 @@ namespace tt.BLL
 				{
 					strError = strErrorLocal;
 				}
+				if (!LoadEquipmentSetReturnsByItemID(ref strErrorLocal, intItemID))
+				{
+					strError = strErrorLocal;
+				}
 			}
 		}
         #endregion
@@ -144,7 +148,7 @@ namespace tt.BLL
 						dbParam_EmployeeID.Direction = ParameterDirection.Input;
 						dbParam_EmployeeID.ParameterName = "@EmployeeID";
 						
-						if (Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["EmployeeID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetIssues.Rows[i]["EmployeeID"]) || Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["EmployeeID"]) == 0)
 						{
 							dbParam_EmployeeID.Value = System.DBNull.Value;
 						}
@@ -161,7 +165,7 @@ namespace tt.BLL
 						dbParam_JobID.Direction = ParameterDirection.Input;
 						dbParam_JobID.ParameterName = "@JobID";
 						
-						if(Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["JobID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetIssues.Rows[i]["JobID"]) || Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["JobID"]) == 0)
 						{
 							dbParam_JobID.Value = System.DBNull.Value;
 						}
@@ -178,7 +182,7 @@ namespace tt.BLL
 						dbParam_ContainerID.Direction = ParameterDirection.Input;
 						dbParam_ContainerID.ParameterName = "@ContainerID";
 						
-						if(Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["ContainerID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetIssues.Rows[i]["ContainerID"]) || Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["ContainerID"]) == 0)
 						{
 							dbParam_ContainerID.Value = System.DBNull.Value;
 						}
@@ -194,7 +198,7 @@ namespace tt.BLL
 						dbParam_ContractorID.Direction = ParameterDirection.Input;
 						dbParam_ContractorID.ParameterName = "@ContractorID";
 						
-						if (Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["ContractorID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetIssues.Rows[i]["ContractorID"]) || Convert.ToInt32(dtEquipmentSetIssues.Rows[i]["ContractorID"]) == 0)
 						{
 							dbParam_ContractorID.Value = System.DBNull.Value;
 						}
@@ -264,6 +268,7 @@ namespace tt.BLL
 						dbParam_EquipmentSetIssueID.Direction = ParameterDirection.Input;
 						dbParam_EquipmentSetIssueID.ParameterName = "@EquipmentSetIssueID";
 						dbParam_EquipmentSetIssueID.Value = intEquipmentSetIssueID;
+						dtEquipmentSetIssues.Rows[i]["EquipmentSetIssueID"] = intEquipmentSetIssueID;
 						dbCommand.Parameters.Add(dbParam_EquipmentSetIssueID);
 						
 						DbParameter dbParam_CreatedDate = dbFactory.CreateParameter();
@@ -579,7 +584,7 @@ namespace tt.BLL
 						dbParam_EmployeeID.Direction = ParameterDirection.Input;
 						dbParam_EmployeeID.ParameterName = "@EmployeeID";
 						
-						if (Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["EmployeeID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["EmployeeID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["EmployeeID"]) == 0)
 						{
 							dbParam_EmployeeID.Value = System.DBNull.Value;
 						}
@@ -596,7 +601,7 @@ namespace tt.BLL
 						dbParam_JobID.Direction = ParameterDirection.Input;
 						dbParam_JobID.ParameterName = "@JobID";
 						
-						if(Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["JobID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["JobID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["JobID"]) == 0)
 						{
 							dbParam_JobID.Value = System.DBNull.Value;
 						}
@@ -613,7 +618,7 @@ namespace tt.BLL
 						dbParam_ContainerID.Direction = ParameterDirection.Input;
 						dbParam_ContainerID.ParameterName = "@ContainerID";
 						
-						if(Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContainerID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["ContainerID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContainerID"]) == 0)
 						{
 							dbParam_ContainerID.Value = System.DBNull.Value;
 						}
@@ -629,7 +634,7 @@ namespace tt.BLL
 						dbParam_ContractorID.Direction = ParameterDirection.Input;
 						dbParam_ContractorID.ParameterName = "@ContractorID";
 						
-						if (Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContractorID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["ContractorID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContractorID"]) == 0)
 						{
 							dbParam_ContractorID.Value = System.DBNull.Value;
 						}
@@ -708,7 +713,7 @@ namespace tt.BLL
 						dbParam_EmployeeID_Upd.ParameterName = "@EmployeeID";
 						
 						
-						if (Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["EmployeeID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["EmployeeID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["EmployeeID"]) == 0)
 						{
 							dbParam_EmployeeID_Upd.Value = System.DBNull.Value;
 						}
@@ -725,7 +730,7 @@ namespace tt.BLL
 						dbParam_JobID_Upd.Direction = ParameterDirection.Input;
 						dbParam_JobID_Upd.ParameterName = "@JobID";
 						
-						if (Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["JobID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["JobID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["JobID"]) == 0)
 						{
 							dbParam_JobID_Upd.Value = System.DBNull.Value;
 						}
@@ -742,7 +747,7 @@ namespace tt.BLL
 						dbParam_ContainerID_Upd.Direction = ParameterDirection.Input;
 						dbParam_ContainerID_Upd.ParameterName = "@ContainerID";
 						
-						if (Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContainerID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["ContainerID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContainerID"]) == 0)
 						{
 							dbParam_ContainerID_Upd.Value = System.DBNull.Value;
 						}
@@ -758,7 +763,7 @@ namespace tt.BLL
 						dbParam_ContractorID_Upd.Direction = ParameterDirection.Input;
 						dbParam_ContractorID_Upd.ParameterName = "@ContractorID";
 						
-						if (Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContractorID"]) == 0)
+						if (Convert.IsDBNull(dtEquipmentSetReturns.Rows[i]["ContractorID"]) || Convert.ToInt32(dtEquipmentSetReturns.Rows[i]["ContractorID"]) == 0)
 						{
 							dbParam_ContractorID_Upd.Value = System.DBNull.Value;
 						}
