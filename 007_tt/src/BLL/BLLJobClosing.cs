@@ -128,13 +128,12 @@ namespace tt.BLL
                         param.DbType = DbType.DateTime;
                         param.Direction = System.Data.ParameterDirection.Input;
                         param.ParameterName = "@DateOut";
-                        // Empty or DBNull dates go as DBNull. Any other value goes as text in the
-                        // "dd/MM/yyyy hh:mm tt" form, which the provider converts back to a date
-                        // under its own culture rules.
+                        // Empty or DBNull dates go as DBNull. Any other value goes as a DateTime
+                        // value, so no culture rules apply to it.
                         if (JobEquipment.Rows[i]["DateOut"].ToString().Length == 0) {
                             param.Value = DBNull.Value;
                         } else {
-                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOut"]);
                         }
                         command.Parameters.Add(param);
                         
@@ -148,7 +147,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOutOfCommission"]).ToString("dd/MM/yyyy hh:mm tt");
+                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOutOfCommission"]);
                         }
                         command.Parameters.Add(param);
 
@@ -162,7 +161,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["LastDateReturned"]).ToString("dd/MM/yyyy hh:mm tt"); ;
+                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["LastDateReturned"]);
                         }
                         command.Parameters.Add(param);
 
@@ -301,11 +300,11 @@ namespace tt.BLL
                         param.Direction = System.Data.ParameterDirection.Input;
                         param.ParameterName = "@DateOut";
                         // The same date handling as equipment: an empty value becomes DBNull,
-                        // otherwise the date is sent as "dd/MM/yyyy hh:mm tt" text.
+                        // otherwise the date is sent as a DateTime value.
                         if (JobEquipment.Rows[i]["DateOut"].ToString().Length == 0) {
                             param.Value = DBNull.Value;
                         } else {
-                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOut"]);
                         }
                         command.Parameters.Add(param);
                         
@@ -319,7 +318,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOutOfCommission"]).ToString("dd/MM/yyyy hh:mm tt"); ;
+                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["DateOutOfCommission"]);
                         }
                         command.Parameters.Add(param);
 
@@ -333,7 +332,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["LastDateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                            param.Value = Convert.ToDateTime(JobEquipment.Rows[i]["LastDateReturned"]);
                         }
                         command.Parameters.Add(param);
 
