@@ -119,8 +119,8 @@ namespace tt.BLL
 
         /// <summary>
         /// Writes every added, modified or deleted row in "tblJobs" to the database, one
-        /// stored-procedure call per row, over one open connection and with no transaction. If a
-        /// call fails partway, the rows already sent stay written and AcceptChanges is not reached.
+        /// stored-procedure call per row, over one open connection in one transaction. If a call
+        /// fails partway, the transaction is not committed and AcceptChanges is not reached.
         /// </summary>
         public Boolean UpdateJobs(ref int intJobID, string strCurrentUser)
         {
@@ -140,6 +140,8 @@ namespace tt.BLL
             DbDataAdapter adapter = _factory.CreateDataAdapter();
 
             objConn.Open();
+            DbTransaction transaction = objConn.BeginTransaction();
+            command.Transaction = transaction;
 
             using (objConn)
             {
@@ -311,9 +313,9 @@ namespace tt.BLL
                         param.Value = Jobs.Rows[i]["JobID"];
                         command.Parameters.Add(param);
 
-                        // returnvalue is never changed from 0, so after an insert the caller's
-                        // intJobID is 0, not the id read above.
-                        intJobID = returnvalue;  // set the return value...
+                        // returnvalue keeps the id read above, so after an insert the caller's
+                        // intJobID is the inserted job's id.
+                        returnvalue = intJobID;  // set the return value...
                         adapter.InsertCommand = command;
                         result = adapter.InsertCommand.ExecuteNonQuery();
                     }
@@ -500,6 +502,7 @@ namespace tt.BLL
                 // This marks every row as Unchanged and removes deleted rows from the table. It
                 // runs only when every call above succeeded, so a later save never sends the same
                 // changes twice.
+                transaction.Commit();
                 Jobs.AcceptChanges(); //Keeping the database in sync after a batch update
             }
             return true;
