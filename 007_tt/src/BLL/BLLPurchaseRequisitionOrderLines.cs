@@ -105,6 +105,8 @@ namespace tt.BLL
                 cmd.Connection = conn;
                 DbDataAdapter dataAdapter = dbFactory.CreateDataAdapter();
                 conn.Open();
+                DbTransaction transaction = conn.BeginTransaction();
+                cmd.Transaction = transaction;
                 using (DbConnection connection = conn)
                 {
                     for (int i = 0; i < dtb.Rows.Count; i++)
@@ -161,15 +163,14 @@ namespace tt.BLL
                             parmExpectedDeliveryDate.Direction = ParameterDirection.Input;
                             parmExpectedDeliveryDate.ParameterName = "@ExpectedDeliveryDate";
                             // An empty ToString result means DBNull, and it is passed on as a
-                            // database null; otherwise the date is sent as "dd/MM/yyyy hh:mm tt"
-                            // text.
+                            // database null; otherwise the date is sent as a DateTime value.
                             if (dtb.Rows[i]["FirstOfExpectedDeliveryDate"].ToString().Length == 0)
                             {
                                 parmExpectedDeliveryDate.Value = DBNull.Value;
                             }
                             else
                             {
-                                parmExpectedDeliveryDate.Value = ((DateTime)dtb.Rows[i]["FirstOfExpectedDeliveryDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                parmExpectedDeliveryDate.Value = (DateTime)dtb.Rows[i]["FirstOfExpectedDeliveryDate"];
                             }
                             cmd.Parameters.Add(parmExpectedDeliveryDate);
 
@@ -200,10 +201,10 @@ namespace tt.BLL
                             parmOrderLineID.DbType = DbType.Int32;
                             parmOrderLineID.Direction = ParameterDirection.Input;
                             parmOrderLineID.ParameterName = "@OrderLineID";
-                            // Unlike the order ID, the new line ID is not written back to the row,
-                            // so after AcceptChanges the row's OrderLineID can differ from the
-                            // stored one until the table is reloaded.
+                            // Like the order ID, the new line ID is written back to the row, so
+                            // after AcceptChanges the row's OrderLineID is the stored one.
                             parmOrderLineID.Value = intNewOrderLineID;
+                            dtb.Rows[i]["OrderLineID"] = intNewOrderLineID;
                             cmd.Parameters.Add(parmOrderLineID);
 
                             DbParameter parmLocation = dbFactory.CreateParameter();
@@ -321,6 +322,7 @@ namespace tt.BLL
                     }
                     // Reached only when every command ran without throwing; it resets all row
                     // states so the same changes are not sent twice.
+                    transaction.Commit();
                     dtb.AcceptChanges();
                 }
             }
