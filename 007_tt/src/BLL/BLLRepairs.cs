@@ -214,9 +214,8 @@ namespace tt.BLL
                                 parameter_RepairID.DbType = DbType.Int32;
                                 parameter_RepairID.Direction = ParameterDirection.Input;
                                 parameter_RepairID.ParameterName = "@RepairID";
-                                // Uses the counter value computed above, not the row's RepairID,
-                                // so the id in the local row and the stored id can differ until
-                                // the data is reloaded.
+                                // Uses the counter value computed above, not the row's RepairID;
+                                // the local row is given the same id once the insert succeeds.
                                 parameter_RepairID.Value = intLastID;
                                 command.Parameters.Add(parameter_RepairID);
 
@@ -249,6 +248,8 @@ namespace tt.BLL
                                 adapter.InsertCommand = command;
 
                                 result = adapter.InsertCommand.ExecuteNonQuery();
+                                dt.Rows[i]["RepairID"] = intLastID;
+                                dt.Rows[i].AcceptChanges();
 
                                 // Now all the Additions to the Database should have been commited
                             }
@@ -345,6 +346,7 @@ namespace tt.BLL
                                 adapter.UpdateCommand = command;
 
                                 result = adapter.UpdateCommand.ExecuteNonQuery();
+                                dt.Rows[i].AcceptChanges();
 
                             }
 
@@ -386,6 +388,9 @@ namespace tt.BLL
                                 command.Parameters.Add(parameter_Location);
 
                                 result = command.ExecuteNonQuery();
+                                // Accepting a deletion removes the row, so the index steps back.
+                                dt.Rows[i].AcceptChanges();
+                                i--;
                             }
                         }
 
@@ -411,6 +416,7 @@ namespace tt.BLL
             catch (Exception ex)
             {
                 strErrorTxt = ex.Message;
+                return false;
             }
 
             return true;
