@@ -312,9 +312,10 @@ namespace tt.BLL
                             paramSupplierID.DbType = DbType.Int32;
                             paramSupplierID.Direction = ParameterDirection.Input;
                             paramSupplierID.ParameterName = "@SupplierID";
-                            // The row's own SupplierID column is neither read nor written here.
-                            // The in-memory row keeps whatever value it had when it was added.
+                            // The same ID is written to the row's own SupplierID column, so later
+                            // updates and deletes of this row use it.
                             paramSupplierID.Value = newID;
+                            dataTable.Rows[i]["SupplierID"] = newID;
                             cmdSuppliers.Parameters.Add(paramSupplierID);
 
                             da.InsertCommand = cmdSuppliers;
