@@ -212,7 +212,7 @@ namespace tt.BLL
                         param7.DbType = DbType.DateTime;
                         param7.Direction = ParameterDirection.Input;
                         param7.ParameterName = "@CreatedDate";
-                        param7.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param7.Value = DateTime.Now;
 
                         sc.Parameters.Add(param7);
 
@@ -231,6 +231,7 @@ namespace tt.BLL
                         param8.Direction = ParameterDirection.Input;
                         param8.ParameterName = "@UserID";
                         param8.Value = intLastID;
+                        dt.Rows[i]["UserID"] = intLastID;
                         sc.Parameters.Add(param8);
 
                         myDataAdapter.InsertCommand = sc;
@@ -312,7 +313,7 @@ namespace tt.BLL
                         param1.DbType = DbType.DateTime;
                         param1.Direction = ParameterDirection.Input;
                         param1.ParameterName = "@DeletedDate";
-                        param1.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param1.Value = DateTime.Now;
 
                         sc.Parameters.Add(param1);
 
