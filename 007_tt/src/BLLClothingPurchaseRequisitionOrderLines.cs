@@ -117,7 +117,9 @@ public class BLLClothingPurchaseRequisitionOrderLines
             {
                 conn.Open();
                 using (conn)
+                using (DbTransaction tran = conn.BeginTransaction())
                 {
+                    dbcmdSelect.Transaction = tran;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         if (dt.Rows[i].RowState == DataRowState.Added)
@@ -206,6 +208,7 @@ public class BLLClothingPurchaseRequisitionOrderLines
                             paramOrderLineID.Direction = ParameterDirection.Input;
                             paramOrderLineID.ParameterName = "@OrderLineID";
                             paramOrderLineID.Value = intCurrentID;
+                            dt.Rows[i]["OrderLineID"] = intCurrentID;
                             dbcmdSelect.Parameters.Add(paramOrderLineID);
 
                             DbParameter paramLocation = factory.CreateParameter();
@@ -324,8 +327,9 @@ public class BLLClothingPurchaseRequisitionOrderLines
                     }
 
                     // Runs only when every command succeeded. After an error the rows keep their
-                    // pending states, so a retry sends them all again, including any already
-                    // written.
+                    // pending states and the earlier writes are rolled back, so a retry sends
+                    // them all again.
+                    tran.Commit();
                     dt.AcceptChanges();
                 }
             }
