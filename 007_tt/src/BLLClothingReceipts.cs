@@ -199,11 +199,24 @@ public class BLLClothingReceipts
 
                     adapt.InsertCommand = cmd;
                     introwsaffected = adapt.InsertCommand.ExecuteNonQuery();
+                    dtClothingReceipts.Rows[i]["ReceiptID"] = intReceiptID;
                     // Stock and average cost are taken from the QtyInStock and AvCost columns as
-                    // loaded, not re-read from the database. Two inserted rows for the same item
-                    // in one save therefore both start from the same stock figure.
-                    UpdateReceiptsToInventory(Convert.ToInt32(dtClothingReceipts.Rows[i]["ItemID"]), Convert.ToInt32(dtClothingReceipts.Rows[i]["QtyReceived"]),
-                                            Convert.ToSingle(dtClothingReceipts.Rows[i]["Price"]), Convert.ToInt32(dtClothingReceipts.Rows[i]["QtyInStock"]), Convert.ToSingle(dtClothingReceipts.Rows[i]["AvCost"]));
+                    // loaded, not re-read from the database. Later inserted rows for the same item
+                    // in this save are moved on to the new stock figure and cost.
+                    int intItemID = Convert.ToInt32(dtClothingReceipts.Rows[i]["ItemID"]);
+                    int intQtyReceived = Convert.ToInt32(dtClothingReceipts.Rows[i]["QtyReceived"]);
+                    float sngReceiptPrice = Convert.ToSingle(dtClothingReceipts.Rows[i]["Price"]);
+                    int intStockBefore = Convert.ToInt32(dtClothingReceipts.Rows[i]["QtyInStock"]);
+                    float sngCostBefore = Convert.ToSingle(dtClothingReceipts.Rows[i]["AvCost"]);
+                    UpdateReceiptsToInventory(intItemID, intQtyReceived, sngReceiptPrice, intStockBefore, sngCostBefore);
+                    for (int j = i + 1; j < dtClothingReceipts.Rows.Count; j++)
+                    {
+                        if (dtClothingReceipts.Rows[j].RowState == DataRowState.Added && Convert.ToInt32(dtClothingReceipts.Rows[j]["ItemID"]) == intItemID)
+                        {
+                            dtClothingReceipts.Rows[j]["QtyInStock"] = intStockBefore + intQtyReceived;
+                            dtClothingReceipts.Rows[j]["AvCost"] = (intStockBefore * sngCostBefore + intQtyReceived * sngReceiptPrice) / (intQtyReceived + intStockBefore);
+                        }
+                    }
 
                 }
                 if (dtClothingReceipts.Rows[i].RowState == DataRowState.Modified)
