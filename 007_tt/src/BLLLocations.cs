@@ -109,9 +109,10 @@ namespace tt
                             if (intNewID < 0) { intNewID = 0; }
                         }
 
-                        // The ID is computed here and not read from the row, so the local row
-                        // keeps whatever LocationID it had.
+                        // The ID is computed here and not read from the row, then written
+                        // back so the local row carries the same LocationID.
                         intNewID = intNewID + 1;
+                        dtLocations.Rows[i]["LocationID"] = intNewID;
 
                         //Set the stored procedure name
                         cmd.CommandText = "InsertLocation";
