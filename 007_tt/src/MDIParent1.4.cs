@@ -26,10 +26,9 @@ namespace tt
 
         private void ExitToolsStripMenuItem_Click(object sender, EventArgs e)
         {
-            // Environment.Exit ends the process at once, so FormClosing does not run. On this path
-            // the user settings, the backup and the application settings in MDIParent1_FormClosing
-            // are not written.
-            Environment.Exit(0);
+            // Close raises FormClosing, so on this path the user settings, the backup and the
+            // application settings in MDIParent1_FormClosing are written.
+            this.Close();
         }
 
         private void CascadeToolStripMenuItem_Click(object sender, EventArgs e)
@@ -378,7 +377,7 @@ namespace tt
             names = new System.Collections.ArrayList();
             tt.BLL.BLLScanUpload objBLLScanUpload = new tt.BLL.BLLScanUpload(false, ref strError);
             objBLLScanUpload.LoadStandardBarcodes();
-            for (int i = 0; i < objBLLScanUpload.StandardBarcodesTable.Rows.Count - 1; i++)
+            for (int i = 0; i < objBLLScanUpload.StandardBarcodesTable.Rows.Count; i++)
             {
                 names.Add(new Barcode(objBLLScanUpload.StandardBarcodesTable.Rows[i]["Label"].ToString(),
                                       objBLLScanUpload.StandardBarcodesTable.Rows[i]["Code"].ToString()));
