@@ -159,9 +159,9 @@ namespace tt
                     al.Add(sb.ToString());
                 }
 
-                // The cleaned strings go into a new list, so this field no longer points at the
-                // caller's list and the caller keeps the raw codes.
-                arBarcodes = al;
+                // The cleaned strings replace the raw codes in the caller's list.
+                arBarcodes.Clear();
+                arBarcodes.AddRange(al);
             }
         }
     }
