@@ -226,6 +226,13 @@ namespace tt.Tests
             Assert.Equal("1:-:-", db.Scalar("SELECT CONCAT_WS(':', StatusID, IFNULL(JobID, '-'), IFNULL(DateOut, '-')) FROM tblEquipment WHERE EquipmentID = 2 AND DateOutOfCommission IS NULL"));
             Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tblHistory WHERE EquipmentID = 2")));
             Assert.Equal(new[] { "Location 99999994", "Barcode 1002" }, Process(MDIParent1.ScanType.Issue, "99999994 1002" + strWhen + "1"));
+
+            // A container put in a container comes back out when scanned there again.
+            db.Execute("INSERT INTO tblContainers (ContainerID, ContainersDesc, BarcodeNo, BarcodeSuffix, Location) VALUES (4, 'Red Box', '4', 'C', 1)");
+            Assert.Empty(Process(MDIParent1.ScanType.Issue, "3C 4C" + strWhen + "1"));
+            Assert.Equal("3", Convert.ToString(db.Scalar("SELECT InContainerID FROM tblContainers WHERE ContainerID = 4 AND DateOut IS NOT NULL")));
+            Assert.Empty(Process(MDIParent1.ScanType.Issue, "3C 4C" + strWhen + "1"));
+            Assert.Equal("-:-", db.Scalar("SELECT CONCAT_WS(':', IFNULL(InContainerID, '-'), IFNULL(DateOut, '-')) FROM tblContainers WHERE ContainerID = 4"));
             Ui.Run(() => main.Close(), f => Ui.Press(f, "No") || Ui.Press(f, "OK"));
         }
 
@@ -244,6 +251,9 @@ namespace tt.Tests
             Assert.Equal("-:5:2026-05-03 08:15", Holder(db, 2));
             // A quantity that is not a number is reported and the record skipped.
             Assert.Equal(new[] { "Error in quantity 1001 5J" }, Process(MDIParent1.ScanType.Issue, "5J 1001 03052026 0815 M x"));
+            // A cut-off record is passed over and the rest of the batch is still saved.
+            Process(MDIParent1.ScanType.Issue, "2E 1001", "2E 1002 03052026 0815 M 1");
+            Assert.StartsWith("2:-:", Holder(db, 2));
             Ui.Run(() => main.Close(), f => Ui.Press(f, "No") || Ui.Press(f, "OK"));
         }
     }

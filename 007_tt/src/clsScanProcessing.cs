@@ -141,8 +141,9 @@ namespace tt
                                 bIsIssue = false;
                                 break;
                             case MDIParent1.ScanType.Transfer:
-                                TransferToStoreTransaction(strLocation, strBarcode, DateTime.Now);
-                                break;
+                                if (!TransferToStoreTransaction(strLocation, strBarcode, bUseThisDate ? _dtdatetouse : dt))
+                                    bReturnValue = false;
+                                continue;
                         }
 
                         // A barcode is treated as a consumable if it ends in "U" or is longer than
@@ -281,7 +282,7 @@ namespace tt
             // empty field and shift every later index.
             strFieldSplitArray = strData[intRecordNo].ToString().Split();
 
-            if (strFieldSplitArray.Count() > 0)
+            if (strFieldSplitArray.Count() > 5)
             {
                 strLocation = strFieldSplitArray[0].ToString();
                 strBarcode = strFieldSplitArray[1].ToString();
@@ -323,6 +324,12 @@ namespace tt
                     su.ScanErrorsTable.Rows.Add(row);
                     bResult = false;
                 }
+            }
+            else
+            {
+                strLocation = string.Empty;
+                strBarcode = string.Empty;
+                bResult = strData[intRecordNo].ToString().Trim().Length == 0;
             }
             
             return bResult;
@@ -910,15 +917,15 @@ namespace tt
                         {
                             if (dvContainersAsItems[intContIndex]["DateOut"].ToString().Length > 0) //if date out has a value then it is out otherwise it would be blank
                             {
-                                // This compares the scanned item's own ContainerID with the
-                                // location container's ID. A container scanned at its own location
-                                // counts as returned.
-                                if (dvContainersAsItems[intContIndex]["ContainerID"].ToString() == dvContainerBarcodes[intContRow]["ContainerID"].ToString())
+                                // This compares the container holding the scanned item with the
+                                // location container's ID. A container scanned at the container
+                                // holding it counts as returned.
+                                if (dvContainersAsItems[intContIndex]["InContainerID"].ToString() == dvContainerBarcodes[intContRow]["ContainerID"].ToString())
                                 {
                                     strLastWith = dvContainerBarcodes[intContRow]["ContainerName"].ToString();
                                     addHistory(strLastWith, 0, dt, Convert.ToDateTime(dvContainersAsItems[intContIndex]["DateOut"]), Convert.ToInt32(dvContainersAsItems[intContIndex]["ContainerID"]), dvContainersAsItems[intContIndex]["HireRate"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvContainersAsItems[intContIndex]["HireRate"]), 0, 0, Convert.ToInt32(dvContainerBarcodes[intContRow]["ContainerID"]), 0);
                                     dvContainersAsItems[intContIndex]["DateOut"] = System.DBNull.Value;
-                                    dvContainersAsItems[intContIndex]["ContainerID"] = System.DBNull.Value;
+                                    dvContainersAsItems[intContIndex]["InContainerID"] = System.DBNull.Value;
                                     dvContainersAsItems[intContIndex]["LastDateReturned"] = dt;
                                 }
                                 else
@@ -1583,12 +1590,15 @@ namespace tt
                 else if (ContainerID > 0)
                 {
                     row["ContainerID"] = ContainerID;
+                    dvContainersAsItems.Sort = "ContainerID";
                     int intRow2 = dvContainersAsItems.Find(ContainerID);
                     if (intRow2 != -1)
                     {
-                        dvContainersAsItems[intRow2]["HireRate"] = dvContainersAsItems[intRow2]["HireRate"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvContainersAsItems[intRow2]["HireRate"]) + intQty;
-                        dvContainersAsItems[intRow2]["Weight"] = dvContainersAsItems[intRow2]["Weight"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvContainersAsItems[intRow2]["Weight"]) + intQty;
+                        int intSignedQty = bIsIssue ? intQty : intQty * -1;
+                        dvContainersAsItems[intRow2]["HireRate"] = (dvContainersAsItems[intRow2]["HireRate"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvContainersAsItems[intRow2]["HireRate"])) + (dvEquipmentSetBarcodes[intRow]["HireRate"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvEquipmentSetBarcodes[intRow]["HireRate"])) * intSignedQty;
+                        dvContainersAsItems[intRow2]["Weight"] = (dvContainersAsItems[intRow2]["Weight"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvContainersAsItems[intRow2]["Weight"])) + (dvEquipmentSetBarcodes[intRow]["Weight"].ToString().Length == 0 ? 0 : Convert.ToSingle(dvEquipmentSetBarcodes[intRow]["Weight"])) * intSignedQty;
                     }
+                    dvContainersAsItems.Sort = "Barcode";
                 }
                 else if (ContractorID > 0)
                     row["ContractorID"] = ContractorID;
@@ -1650,9 +1660,8 @@ namespace tt
                             int intEmpRow = dvEmployeeBarcodes.Find(Convert.ToInt32(dvEquipmentLocations[intRow]["EmployeeID"]));
                             if (intEmpRow != -1)
                             {
-                                // The return date here is the current clock time, not the scan or
-                                // batch date.
-                                addHistory(dvEmployeeBarcodes[intEmpRow]["EmployeeName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, 0, Convert.ToInt32(dvEmployeeBarcodes[intEmpRow]["EmployeeID"]), 0, 0);
+                                // The return date here is the scan or batch date passed in.
+                                addHistory(dvEmployeeBarcodes[intEmpRow]["EmployeeName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), dt, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, 0, Convert.ToInt32(dvEmployeeBarcodes[intEmpRow]["EmployeeID"]), 0, 0);
                                 dvEquipmentLocations[intRow]["LastWith"] = dvEmployeeBarcodes[intEmpRow]["EmployeeName"].ToString();
                             }
                             dvEmployeeBarcodes.Sort = "Barcode";
@@ -1663,7 +1672,7 @@ namespace tt
                             int intJobRow = dvJobBarcodes.Find(Convert.ToInt32(dvEquipmentLocations[intRow]["JobID"]));
                             if (intJobRow != -1)
                             {
-                                addHistory(dvJobBarcodes[intJobRow]["FullJobName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, Convert.ToInt32(dvJobBarcodes[intJobRow]["JobID"]), 0, 0, 0);
+                                addHistory(dvJobBarcodes[intJobRow]["FullJobName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), dt, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, Convert.ToInt32(dvJobBarcodes[intJobRow]["JobID"]), 0, 0, 0);
                                 dvEquipmentLocations[intRow]["LastWith"] = dvJobBarcodes[intJobRow]["FullJobName"].ToString();
 
                             }
@@ -1675,7 +1684,7 @@ namespace tt
                             int intContRow = dvContainerBarcodes.Find(Convert.ToInt32(dvEquipmentLocations[intRow]["ContainerID"]));
                             if (intContRow != -1)
                             {
-                                addHistory(dvContainerBarcodes[intContRow]["ContainerName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, 0, 0, Convert.ToInt32(dvContainerBarcodes[intContRow]["ContainerID"]), 0);
+                                addHistory(dvContainerBarcodes[intContRow]["ContainerName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), dt, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, 0, 0, Convert.ToInt32(dvContainerBarcodes[intContRow]["ContainerID"]), 0);
                                 dvEquipmentLocations[intRow]["LastWith"] = dvContainerBarcodes[intContRow]["ContainerName"].ToString();
                             }
                             dvContainerBarcodes.Sort = "Barcode";
@@ -1686,14 +1695,20 @@ namespace tt
                             int intContractorRow = dvContractorBarcodes.Find(Convert.ToInt32(dvEquipmentLocations[intRow]["ContractorID"]));
                             if (intContractorRow != -1)
                             {
-                                addHistory(dvContractorBarcodes[intContractorRow]["ContractorName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, 0, 0, 0, Convert.ToInt32(dvContractorBarcodes[intContractorRow]["ContractorID"]));
+                                addHistory(dvContractorBarcodes[intContractorRow]["ContractorName"].ToString(), Convert.ToInt32(dvEquipmentLocations[intRow]["EquipmentID"]), dt, Convert.ToDateTime(dvEquipmentLocations[intRow]["DateOut"]), 0, 0, 0, 0, 0, Convert.ToInt32(dvContractorBarcodes[intContractorRow]["ContractorID"]));
                                 dvEquipmentLocations[intRow]["LastWith"] = dvContractorBarcodes[intContractorRow]["ContractorName"].ToString();
                             }
                             dvContractorBarcodes.Sort = "Barcode";
                         }
+                        dvEquipmentLocations[intRow]["EmployeeID"] = System.DBNull.Value;
+                        dvEquipmentLocations[intRow]["JobID"] = System.DBNull.Value;
+                        dvEquipmentLocations[intRow]["ContainerID"] = System.DBNull.Value;
+                        dvEquipmentLocations[intRow]["ContractorID"] = System.DBNull.Value;
+                        dvEquipmentLocations[intRow]["DateOut"] = System.DBNull.Value;
+                        dvEquipmentLocations[intRow]["LastDateReturned"] = dt;
                     }
-                    // The location is set whether or not the item was out. DateOut and the holder
-                    // columns are not cleared here.
+                    // The location is set whether or not the item was out. An item that was out
+                    // has its DateOut and holder columns cleared above.
                     dvEquipmentLocations[intRow]["Location"] = strLocation;
 
                     // Equipment is saved straight away so the new location is available to the
