@@ -55,6 +55,9 @@ namespace tt
                     Cursor.Current = Cursors.WaitCursor;
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
+                        dt.Rows[i]["LastName"] = dt.Rows[i]["LastName"].ToString().Trim();
+                        dt.Rows[i]["Initials"] = dt.Rows[i]["Initials"].ToString().Trim();
+                        dt.Rows[i]["FirstName"] = dt.Rows[i]["FirstName"].ToString().Trim();
                         if (!SearchEmployees(dt.Rows[i]))
                         {
                             // IDs are taken one at a time, so n new people get the n IDs above the
@@ -151,6 +154,9 @@ namespace tt
                     drv["MobileNo"] = dr["MobileNo"];
                     drv["Position"] = dr["Position"];
                     drv["EmployeeNo"] = dr["EmployeeNo"];
+                    dr["LastName"] = drv["LastName"].ToString().Trim();
+                    dr["Initials"] = drv["Initials"].ToString().Trim();
+                    dr["FirstName"] = drv["FirstName"].ToString().Trim();
                     if (pelleria.com.au.globals.Globals.gblbMakeEmpNoBarcodeNoEmployeeImports)
                     {
                         if (dr["EmployeeNo"].ToString().Trim().Length > 0)
