@@ -165,14 +165,15 @@ namespace tt
             {
                 m_task.GetSerialPortNames(ref m_comlist);
 
-                // Every port is configured and probed in turn with no early exit. bResult stays
-                // true once any port answers, and m_task is left set to the last port probed.
+                // Every port is configured and probed in turn until one answers. bResult is then
+                // true and m_task is left set to the port that answered.
                 for (i = 0; i < m_comlist.Count; i++)
                 {
                     m_task.SerialPortSetting(m_comlist[i], 9600, Parity.None, 8, StopBits.One);
                     if (GetDeviceInfo())
                     {
                         bResult = true;
+                        break;
                     }
                 }
             }
@@ -248,10 +249,11 @@ namespace tt
         private void PDXDataArrived(string PDX, bool Header)  // Have to marshal to the correct thread
         {
             // arTransactions is a plain ArrayList, so the Add happens only on the UI thread. The
-            // write to txtStatus below still runs once on the calling thread after Invoke returns.
+            // write to txtStatus below also runs only on the UI thread.
             if (this.InvokeRequired)
             {
                 this.Invoke(new InvokePDXDataArrived(PDXDataArrived), PDX, Header);
+                return;
             }
             else
             {
@@ -272,11 +274,12 @@ namespace tt
             ArrayList tempAR = new ArrayList();
 
             // Invoke blocks the reader's thread until the UI thread finishes this whole method,
-            // including the message boxes. The status write after the if block then runs on both
-            // threads.
+            // including the message boxes. The status write after the if block then runs only on
+            // the UI thread.
             if (this.InvokeRequired)
             {
                 this.Invoke(new InvokePDXDataRecvCompleted(PDXDataRecvCompleted), Result);
+                return;
             }
             else
             {
@@ -298,15 +301,13 @@ namespace tt
                     if (sb.ToString().Length > 0)
                     {
                         // Once ETX bytes become spaces, records beginning with "DATA" are dropped
-                        // as header records. A record shorter than four characters makes Substring
-                        // throw here.
-                        if (sb.ToString().Substring(0, 4) != "DATA")
+                        // as header records.
+                        if (!sb.ToString().StartsWith("DATA", StringComparison.Ordinal))
                         {
                             // The character just before the last one is tested, so for "T123 0 "
                             // that is '0' and the record is dropped as an end record. Every other
-                            // non-empty record is kept. A one-character record makes Substring
-                            // throw.
-                            if (sb.ToString().Substring(sb.ToString().Length - 2, 1) != "0")
+                            // non-empty record is kept, including a one-character record.
+                            if (sb.ToString().Length < 2 || sb.ToString().Substring(sb.ToString().Length - 2, 1) != "0")
                             {
                                 tempAR.Add(sb.ToString());
                             }
@@ -318,9 +319,6 @@ namespace tt
                 // handed to ProcessScanData.
                 this.arTransactions = tempAR;
 
-                // The buffer on channel 1 is cleared only after every record has been copied out
-                // of arTransactions, which is the same channel GetPDX(1, 5) reads from.
-                m_task.ClearDataBuffer(1);
                 // Equipment locations and job barcodes are loaded before clsScanAuditProcessing is
                 // built from su.
                 su = new BLL.BLLScanUpload(false, ref strError);
@@ -342,6 +340,13 @@ namespace tt
                     {
                         MessageBox.Show("Data upload failed - Error Message - " + strError + " Please report this error to support", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                }
+
+                // The buffer on channel 1 is cleared only after a successful transfer whose records
+                // were processed without an error, and it is the same channel GetPDX(1, 5) reads from.
+                if (Result && strError.Length == 0)
+                {
+                    m_task.ClearDataBuffer(1);
                 }
             }
             txtStatus.Text = "Completed";
