@@ -97,9 +97,10 @@ namespace tt
     }
 
     /// <summary>
-    /// Runs on the UI thread once the download finishes. It filters the received records, clears
-    /// the reader and then processes the scans. The reader is cleared before processing starts, so
-    /// a processing failure does not put the scans back on the device.
+    /// Runs on the UI thread once the download finishes. It filters the received records,
+    /// processes the scans and then clears the reader. The reader is cleared once ProcessScanData
+    /// returns (it saves the batch even when single scans fail), so a failed receive or an
+    /// exception during processing leaves the scans on the device.
     /// </summary>
     private void DataRecvCompleted(bool Result)
     {
@@ -116,6 +117,12 @@ namespace tt
         }
         else
         { 
+            if (!Result)
+            {
+                MessageBox.Show("Receive Data fail !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.None);
+                return;
+            }
+
             //convert into a text file containing scans
             foreach (object o in arTransactions)
             {
@@ -135,13 +142,12 @@ namespace tt
 
                 if (sb.ToString().Length > 0)
                 {
-                    // Substring(0, 4) throws if a non-empty record is shorter than 4 characters.
-                    if (sb.ToString().Substring(0, 4) != "DATA")   //handle error records from reader - look for "DATA" at the start which tells us this is an error record
+                    if (!sb.ToString().StartsWith("DATA", StringComparison.Ordinal))   //handle error records from reader - look for "DATA" at the start which tells us this is an error record
                     {
                         // Reads the second-to-last character as the record's processed flag, so a
                         // record ending in "0x" has already been uploaded. Example: "... 0\r" is
-                        // skipped.
-                        if (sb.ToString().Substring(sb.ToString().Length - 2, 1) != "0")   //only get the unprocessed records
+                        // skipped. A one-character record is kept.
+                        if (sb.ToString().Length < 2 || sb.ToString().Substring(sb.ToString().Length - 2, 1) != "0")   //only get the unprocessed records
                         {
                             //strip out the double spaces because these will cause us grief and trouble later on!
                             string s1 = PELLERIAUtilities.StripMultipleSpaces(sb.ToString());
@@ -158,9 +164,6 @@ namespace tt
             }
             else
             {
-                //now clear the buffer in the reader
-                j = m_TaskGen.ClearDataBuffer(1);
-
                 BLLScanUpload clSU = new BLLScanUpload(true, ref strError);
                 if (radUseThisDate.Checked)
                 {
@@ -174,7 +177,10 @@ namespace tt
                 }
 
                 //now we call the class to do all the dirty work!
-                if (!clSP.ProcessScanData(alAllScans, this._type, ref strError))
+                bool bProcessed = clSP.ProcessScanData(alAllScans, this._type, ref strError);
+                //now clear the buffer in the reader
+                j = m_TaskGen.ClearDataBuffer(1);
+                if (!bProcessed)
                 {
                     // If ProcessScanData returns false but leaves strError empty, processing
                     // finished and some individual scans failed. Those failures are recorded in
@@ -196,11 +202,6 @@ namespace tt
                     PELLERIAUtilities.beep();
                     MessageBox.Show("Data upload successfully processed", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     txtStatus.Text = "Completed";
-
-                    // The receive result is only reported when the upload succeeds. It is not
-                    // checked when there are no scans or when processing fails.
-                    if (!Result)
-                        MessageBox.Show("Receive Data fail !!", "System Message", MessageBoxButtons.OK, MessageBoxIcon.None);
                 }
             } 
         }
@@ -305,6 +306,7 @@ namespace tt
         {
             // The handlers must be attached before GetPDX starts the transfer, so the first data
             // events are not missed.
+            arTransactions.Clear();
             AddUploadHandler();
 
           //call the get method and put the event handler in place which will then process the data that we get
