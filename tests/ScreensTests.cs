@@ -283,6 +283,15 @@ INSERT INTO tblConsumableIssues (ConsumableIssueID, EmployeeID, ItemID, QtyIssue
             Assert.Equal(new[] { "1 1 1 0 Ann Lee", "2 2 1 0 Ann Lee", "3 3 0 1 J100 - Bridge" },
                 Query(db, "SELECT HistoryID, EquipmentID, EmployeeID, JobID, LastWith FROM tblHistory WHERE DATE(DateReturned) = CURDATE() AND DateOut IS NOT NULL ORDER BY HistoryID")
                     .Select(r => string.Join(" ", r)));
+
+            // With two destinations chosen, the first in the form's order takes the items.
+            Click(TestDb.Item<ToolStripMenuItem>(main, "TransferToolStripMenuItem"));
+            dialog = Application.OpenForms.OfType<dlgTransfer>().Single();
+            Ui.Named<ComboBox>(dialog, "cboEmployeesFrom").SelectedValue = 2;
+            Ui.Named<ComboBox>(dialog, "cboJobsTo").SelectedValue = 1;
+            Ui.Named<ComboBox>(dialog, "cboContainersTo").SelectedValue = 1;
+            Assert.Contains(Click(Ui.Named<Button>(dialog, "btnOK")), s => s.Contains("2 items were transferred"));
+            Assert.Equal("1,1", db.Scalar("SELECT GROUP_CONCAT(JobID ORDER BY EquipmentID) FROM tblEquipment WHERE EquipmentID <= 2 AND EmployeeID IS NULL"));
             Close(main);
         }
 

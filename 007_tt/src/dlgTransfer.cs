@@ -146,7 +146,7 @@ namespace tt
                                 }
                             }
                             
-                            if (Convert.ToInt32(cboJobsTo.SelectedValue) > 0)
+                            else if (Convert.ToInt32(cboJobsTo.SelectedValue) > 0)
                             {
                                 for (int inti = 0; inti < intCount1; inti++)
                                 {
@@ -160,7 +160,7 @@ namespace tt
                                 }
                             }
                             
-                            if (Convert.ToInt32(cboContainersTo.SelectedValue) > 0)
+                            else if (Convert.ToInt32(cboContainersTo.SelectedValue) > 0)
                             {
                                 for (int inti = 0; inti < intCount1; inti++)
                                 {
@@ -193,7 +193,7 @@ namespace tt
                                     }
                                 }
                                 
-                                if (Convert.ToInt32(cboJobsTo.SelectedValue) > 0)
+                                else if (Convert.ToInt32(cboJobsTo.SelectedValue) > 0)
                                 {
                                     for (int inti = 0; inti < intCount1; inti++)
                                     {
@@ -203,7 +203,7 @@ namespace tt
                                     }
                                 }
                                 
-                                if (Convert.ToInt32(cboContainersTo.SelectedValue) > 0)
+                                else if (Convert.ToInt32(cboContainersTo.SelectedValue) > 0)
                                 {
                                     for (int inti = 0; inti < intCount1; inti++)
                                     {
@@ -238,7 +238,7 @@ namespace tt
                                     }
                                 }
                                 
-                                if (Convert.ToInt32(cboJobsTo.SelectedValue) > 0)
+                                else if (Convert.ToInt32(cboJobsTo.SelectedValue) > 0)
                                 {
                                     for (int inti = 0; inti < intCount1; inti++)
                                     {
@@ -249,7 +249,7 @@ namespace tt
                                     }
                                 }
 
-                                if (Convert.ToInt32(cboContainersTo.SelectedValue) > 0)
+                                else if (Convert.ToInt32(cboContainersTo.SelectedValue) > 0)
                                 {
                                     for (int inti = 0; inti < intCount1; inti++)
                                     {
