@@ -433,6 +433,7 @@ namespace tt
 
                 bsEquipmentSets.RemoveCurrent();
                 eq.UpdateEquipmentSets(System.Security.Principal.WindowsIdentity.GetCurrent().Name, ref rows);
+                SetMenus(dvEquipmentFiltered);
             }
 
         }
