@@ -207,7 +207,7 @@ namespace tt
             else
             {
                 // TryParse keeps a row without a numeric ID from becoming the default.
-                if (int.TryParse(dataGridView1.SelectedRows[0].Cells["LocationID"].Value.ToString(), out intLocationID))
+                if (int.TryParse(Convert.ToString(dataGridView1.SelectedRows[0].Cells["LocationID"].Value), out intLocationID))
                 {
                     // Only the in-memory global is set; nothing in this method saves it.
                     Globals.gblLocationID = Convert.ToInt32(dataGridView1.SelectedRows[0].Cells["LocationID"].Value.ToString());
