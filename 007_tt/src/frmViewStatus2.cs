@@ -153,6 +153,7 @@ namespace tt
                     this.toolStripcboDestinations.ComboBox.ValueMember = "ContractorID";
                     this.toolStripcboDestinations.ComboBox.SelectedIndex = 0;
                     this.toolStripcboDestinations.Enabled = true;
+                    this.toolStripCheckBox2.Enabled = true;
                     dvContractors.Sort = "ContractorFullName";
                     equipment.LoadViewStatus(BLLViewStatus.DestinationType.ByContractor);
                     dvEquipmentFiltered.RowFilter = "";
@@ -218,6 +219,7 @@ namespace tt
 
                 case "CURRENT":
                     toolStripcboDestinations.Enabled = false;
+                    strFilter = "";
                     break;
 
                 case "BY EMPLOYEE":
@@ -365,10 +367,9 @@ namespace tt
         private void toolStripbtnPrint_Click(object sender, EventArgs e)
         {
             string strHeader;
-            // SelectedText is the highlighted text in the combo's edit box, not the selected item.
-            // When nothing is highlighted it is empty, and the header falls to the destination
-            // branch.
-            switch (this.toolStripcboView.SelectedText.ToUpper())
+            // The header is chosen from the text of the selected view. Any other view falls to
+            // the destination branch.
+            switch (this.toolStripcboView.Text.ToUpper())
             {
                 case "UNALLOCATED":
                     strHeader = "All Unallocated Items";
@@ -385,7 +386,7 @@ namespace tt
             }
             // The report gets a detached copy of the filtered rows through ToTable. Changing the
             // filter after the report opens does not alter it.
-            frmRptEquipmentStatusForm test = new frmRptEquipmentStatusForm(this.dvEquipmentFiltered.ToTable(), this.toolStripcboView.SelectedText, strHeader);
+            frmRptEquipmentStatusForm test = new frmRptEquipmentStatusForm(this.dvEquipmentFiltered.ToTable(), this.toolStripcboView.Text, strHeader);
             test.Show();
         }
 
