@@ -68,8 +68,8 @@ namespace pelleria.com.au.utilities
         //Fills a string with a number of spaces
         public static string space(int intLength)
         {
-            StringBuilder strResult = new StringBuilder(255);
-            strResult.Append(' ', 255);
+            StringBuilder strResult = new StringBuilder(intLength);
+            strResult.Append(' ', intLength);
             return strResult.ToString();
         }
 
@@ -330,12 +330,14 @@ namespace pelleria.com.au.utilities
         {
             string strFind;
             string strDBColumnName = string.Empty;
+            bool bolFound = false;
+            bool bolWasLast = bs.Position == bs.Count - 1;
 
             bs.Position = bs.Position + 1;
 
             strTextToFind = StripEscapeCharacters(strTextToFind);
 
-            while (bs.Position + 1 < bs.Count)
+            while (!bolWasLast && bs.Position < bs.Count)
             {
                 if (dgv.Columns[intSearchColumnIndex].Name == "BarcodeNo") //as dgv doesnt have "Barcode" column
                 {
@@ -363,6 +365,7 @@ namespace pelleria.com.au.utilities
                         if (strFind.Substring(0, strTextToFind.Length).ToUpper() == strTextToFind.ToUpper()) //Search found
                         {
                             dgv.FirstDisplayedScrollingRowIndex = bs.Position;
+                            bolFound = true;
                             break;
                         }
                         else
@@ -401,6 +404,7 @@ namespace pelleria.com.au.utilities
                         if (strFind.Substring(0, strTextToFind.Length).ToUpper() == strTextToFind.ToUpper()) //Search found
                         {
                             dgv.FirstDisplayedScrollingRowIndex = bs.Position;
+                            bolFound = true;
                             break;
                         }
                         else
@@ -434,7 +438,7 @@ namespace pelleria.com.au.utilities
                 }
             }
 
-            if (bs.Position == bs.Count - 1)
+            if (!bolFound)
             {
                 bs.Position = 0;
                 IsLastRecord = true;
