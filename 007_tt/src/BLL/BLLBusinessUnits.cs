@@ -85,9 +85,10 @@ namespace tt.BLL
                 command.CommandType = System.Data.CommandType.StoredProcedure;
                 command.Connection = conn;
                 System.Data.Common.DbDataAdapter adptr = objFactory.CreateDataAdapter();
-                // Opened once, so every row is sent over the same connection, with no transaction
-                // around them.
+                // Opened once, so every row is sent over the same connection, in one transaction.
                 conn.Open();
+                System.Data.Common.DbTransaction transaction = conn.BeginTransaction();
+                command.Transaction = transaction;
 
                 // Each row is checked against Added, Modified and Deleted; a row is in only one
                 // state, so at most one procedure runs per row.
@@ -156,6 +157,7 @@ namespace tt.BLL
                         // The ID is computed here and sent to the insert procedure, not generated
                         // by the database.
                         param4.Value = intRecordID;
+                        dttemp.Rows[i]["BusinessUnitID"] = intRecordID;
                         command.Parameters.Add(param4);
 
 
@@ -241,8 +243,9 @@ namespace tt.BLL
 
                 }
                 // Runs only if every row was sent without an exception. Deleted rows are then
-                // removed and the rest marked unchanged. After a failure part-way, rows already
-                // written keep their pending state and would be sent again on the next save.
+                // removed and the rest marked unchanged. After a failure part-way the transaction is
+                // not committed, so the rows keep their pending state and are all sent again.
+                transaction.Commit();
                 dttemp.AcceptChanges();
             }
             return true;

@@ -344,6 +344,7 @@ namespace tt.BLL
                         // The new ItemID is sent explicitly, so the stored procedure does not
                         // generate one itself.
                         paramItemID.Value = intItemID;
+                        tbl.Rows[i]["ItemID"] = intItemID;
 
                         sqlCMD.Parameters.Add(paramItemID);
 

@@ -160,7 +160,7 @@ namespace tt.BLL
         /// <summary>
         /// Saves every Added, Modified and Deleted row of the loaded table through one stored
         /// procedure call per row on one open connection, then marks all rows unchanged. It always
-        /// returns true; failures surface only as exceptions, with no transaction around the rows.
+        /// returns true; failures surface only as exceptions, and one transaction holds the rows.
         /// </summary>
         public bool UpdateConsumables(string strCurrentUser, ref int intNewID)
         {
@@ -183,6 +183,8 @@ namespace tt.BLL
             // The connection opens before the using block, so an exception raised while opening
             // leaves it undisposed; inside the block it is disposed even when a row fails.
             connection.Open();
+            DbTransaction transaction = connection.BeginTransaction();
+            updateCommand.Transaction = transaction;
 
             using (connection)
             {
@@ -588,9 +590,10 @@ namespace tt.BLL
                         result = updateCommand.ExecuteNonQuery();
                     }
                 }
-                // AcceptChanges runs only after every row has been sent, so if any stored
-                // procedure throws, the table keeps its Added, Modified and Deleted states and the
-                // whole batch can be sent again, including rows that already reached the database.
+                // AcceptChanges runs only after every row has been sent and committed, so if any
+                // stored procedure throws, the table keeps its Added, Modified and Deleted states
+                // and the whole batch, none of it kept, can be sent again.
+                transaction.Commit();
                 table.AcceptChanges();
             }
             return true;

@@ -158,6 +158,7 @@ namespace tt.BLL
                         employeeClothingID.Direction = ParameterDirection.Input;
                         employeeClothingID.ParameterName = "@EmployeeClothingID";
                         employeeClothingID.Value = NextID;
+                        tblInput.Rows[i]["EmployeeClothingID"] = NextID;
                         cmd.Parameters.Add(employeeClothingID);
                         
 
