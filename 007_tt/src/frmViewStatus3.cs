@@ -181,6 +181,7 @@ namespace tt
                     toolStripcboDestinations.ComboBox.ValueMember = "ContractorID";
                     toolStripcboDestinations.ComboBox.SelectedIndex = 0;
                     toolStripcboDestinations.ComboBox.Enabled = true;
+                    toolStripCheckBox2.Enabled = true;
                     break;
                 default:
                     toolStripcboDestinations.ComboBox.Enabled = false;
