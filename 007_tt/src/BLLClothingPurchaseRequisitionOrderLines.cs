@@ -175,7 +175,7 @@ public class BLLClothingPurchaseRequisitionOrderLines
                             }
                             else
                             {
-                                paramExpectedDeliveryDate.Value = ((DateTime)dt.Rows[i]["FirstOfExpectedDeliveryDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                paramExpectedDeliveryDate.Value = (DateTime)dt.Rows[i]["FirstOfExpectedDeliveryDate"];
                             }
                             dbcmdSelect.Parameters.Add(paramExpectedDeliveryDate);
 
@@ -192,7 +192,7 @@ public class BLLClothingPurchaseRequisitionOrderLines
                             paramCreatedDate.DbType = DbType.DateTime;
                             paramCreatedDate.Direction = ParameterDirection.Input;
                             paramCreatedDate.ParameterName = "@CreatedDate";
-                            paramCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            paramCreatedDate.Value = DateTime.Now;
                             dbcmdSelect.Parameters.Add(paramCreatedDate);
 
                             DbParameter paramCreatedBy = factory.CreateParameter();
@@ -258,7 +258,7 @@ public class BLLClothingPurchaseRequisitionOrderLines
                             }
                             else
                             {
-                                paramExpectedDeliveryDate.Value = ((DateTime)dt.Rows[i]["FirstOfExpectedDeliveryDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                paramExpectedDeliveryDate.Value = (DateTime)dt.Rows[i]["FirstOfExpectedDeliveryDate"];
                             }
                             dbcmdSelect.Parameters.Add(paramExpectedDeliveryDate);
 
@@ -296,7 +296,7 @@ public class BLLClothingPurchaseRequisitionOrderLines
                             paramDeletedDate.DbType = DbType.DateTime;
                             paramDeletedDate.Direction = ParameterDirection.Input;
                             paramDeletedDate.ParameterName = "@DeletedDate";
-                            paramDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            paramDeletedDate.Value = DateTime.Now;
                             dbcmdSelect.Parameters.Add(paramDeletedDate);
 
                             DbParameter paramDeletedBy = factory.CreateParameter();

@@ -149,9 +149,7 @@ public class BLLClothingReceipts
                     DateReceivedParameter.DbType = System.Data.DbType.DateTime;
                     DateReceivedParameter.Direction = System.Data.ParameterDirection.Input;
                     DateReceivedParameter.ParameterName = "@DateReceived";
-                    // Dates are passed as text in day/month/year 12-hour form, so the database has
-                    // to parse them in the same order. Seconds are dropped.
-                    DateReceivedParameter.Value = ((DateTime)dtClothingReceipts.Rows[i]["DateReceived"]).ToString("dd/MM/yyyy hh:mm tt");
+                    DateReceivedParameter.Value = (DateTime)dtClothingReceipts.Rows[i]["DateReceived"];
                     cmd.Parameters.Add(DateReceivedParameter);
 
                     DbParameter QtyReceivedParameter = fact.CreateParameter();
@@ -180,7 +178,7 @@ public class BLLClothingReceipts
                     CreatedDateParameter.Direction = System.Data.ParameterDirection.Input;
                     CreatedDateParameter.ParameterName = "@CreatedDate";
                     // The created and deleted stamps come from the local clock of this machine.
-                    CreatedDateParameter.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                    CreatedDateParameter.Value = DateTime.Now;
                     cmd.Parameters.Add(CreatedDateParameter);
 
                     DbParameter CreatedByParameter = fact.CreateParameter();
@@ -228,7 +226,7 @@ public class BLLClothingReceipts
                     DateReceivedParameter.DbType = System.Data.DbType.DateTime;
                     DateReceivedParameter.Direction = System.Data.ParameterDirection.Input;
                     DateReceivedParameter.ParameterName = "@DateReceived";
-                    DateReceivedParameter.Value = ((DateTime)dtClothingReceipts.Rows[i]["DateReceived"]).ToString("dd/MM/yyyy hh:mm tt");
+                    DateReceivedParameter.Value = (DateTime)dtClothingReceipts.Rows[i]["DateReceived"];
                     cmd.Parameters.Add(DateReceivedParameter);
 
                     DbParameter QtyReceivedParameter = fact.CreateParameter();
@@ -271,7 +269,7 @@ public class BLLClothingReceipts
                     DeletedDateParameter.DbType = System.Data.DbType.DateTime;
                     DeletedDateParameter.Direction = System.Data.ParameterDirection.Input;
                     DeletedDateParameter.ParameterName = "@DeletedDate";
-                    DeletedDateParameter.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                    DeletedDateParameter.Value = DateTime.Now;
                     cmd.Parameters.Add(DeletedDateParameter);
 
                     DbParameter DeletedByParameter = fact.CreateParameter();

@@ -150,7 +150,7 @@ namespace tt
                         param4.DbType = System.Data.DbType.DateTime;
                         param4.Direction = System.Data.ParameterDirection.Input;
                         param4.ParameterName = "@CreatedDate";
-                        param4.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param4.Value = DateTime.Now;
                         cmd.Parameters.Add(param4);
 
                         //Created By
@@ -209,7 +209,7 @@ namespace tt
                         param1.DbType = System.Data.DbType.DateTime;
                         param1.Direction = System.Data.ParameterDirection.Input;
                         param1.ParameterName = "@DeletedDate";
-                        param1.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param1.Value = DateTime.Now;
                         cmd.Parameters.Add(param1);
 
                         //deleted by

@@ -128,9 +128,8 @@ namespace tt.BLL
                         param1.DbType = DbType.DateTime;
                         param1.Direction = ParameterDirection.Input;
                         param1.ParameterName = "@CreatedDate";
-                        // The time is sent as text in day-first, 12-hour form with AM/PM, and the
-                        // provider must convert it to match the DbType.DateTime parameter.
-                        param1.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        // The time is sent as a DateTime value, matching the DbType.DateTime parameter.
+                        param1.Value = System.DateTime.Now;
                         command.Parameters.Add(param1);
 
                         System.Data.Common.DbParameter param2;
@@ -209,7 +208,7 @@ namespace tt.BLL
                         param1.DbType = DbType.DateTime;
                         param1.Direction = ParameterDirection.Input;
                         param1.ParameterName = "@DeletedDate";
-                        param1.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param1.Value = System.DateTime.Now;
                         command.Parameters.Add(param1);
 
                         System.Data.Common.DbParameter param2;

@@ -164,9 +164,7 @@ namespace tt.BLL
                     paramCreatedDate.DbType = DbType.DateTime;
                     paramCreatedDate.Direction = ParameterDirection.Input;
                     paramCreatedDate.ParameterName = "@CreatedDate";
-                    // The value is sent as text in day/month/year order with a 12-hour clock and
-                    // AM/PM.
-                    paramCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                    paramCreatedDate.Value = DateTime.Now;
                    
                     cmd.Parameters.Add(paramCreatedDate);
 
@@ -242,7 +240,7 @@ namespace tt.BLL
                     paramDeletedDate.DbType = DbType.DateTime;
                     paramDeletedDate.Direction = ParameterDirection.Input;
                     paramDeletedDate.ParameterName = "@DeletedDate";
-                    paramDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                    paramDeletedDate.Value = DateTime.Now;
                    
                     cmd.Parameters.Add(paramDeletedDate);
 
@@ -339,7 +337,7 @@ namespace tt.BLL
                         paramCreatedDate.DbType = DbType.DateTime;
                         paramCreatedDate.Direction = ParameterDirection.Input;
                         paramCreatedDate.ParameterName = "@CreatedDate";
-                        paramCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramCreatedDate.Value = DateTime.Now;
 
                         cmd.Parameters.Add(paramCreatedDate);
 
@@ -420,7 +418,7 @@ namespace tt.BLL
                         paramDeletedDate.DbType = DbType.DateTime;
                         paramDeletedDate.Direction = ParameterDirection.Input;
                         paramDeletedDate.ParameterName = "@DeletedDate";
-                        paramDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramDeletedDate.Value = DateTime.Now;
 
                         cmd.Parameters.Add(paramDeletedDate);
 

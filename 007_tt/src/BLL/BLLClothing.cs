@@ -314,10 +314,7 @@ namespace tt.BLL
                         paramCreatedDate.DbType = DbType.DateTime;
                         paramCreatedDate.Direction = ParameterDirection.Input;
                         paramCreatedDate.ParameterName = "@CreatedDate";
-                        // The timestamp is sent as day-first text with a 12-hour clock, although
-                        // the parameter type is DateTime. How it is parsed depends on the provider
-                        // and the server's culture.
-                        paramCreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramCreatedDate.Value = System.DateTime.Now;
 
                         sqlCMD.Parameters.Add(paramCreatedDate);
 
@@ -466,7 +463,7 @@ namespace tt.BLL
                         paramCreatedDate.ParameterName = "@CreatedDate";
                         // An update also overwrites the created date and user with the current
                         // time and user.
-                        paramCreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramCreatedDate.Value = System.DateTime.Now;
 
                         sqlCMD.Parameters.Add(paramCreatedDate);
 
@@ -514,7 +511,7 @@ namespace tt.BLL
                         paramDeletedDate.DbType = DbType.DateTime;
                         paramDeletedDate.Direction = ParameterDirection.Input;
                         paramDeletedDate.ParameterName = "@DeletedDate";
-                        paramDeletedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramDeletedDate.Value = System.DateTime.Now;
 
                         sqlCMD.Parameters.Add(paramDeletedDate);
 

@@ -166,10 +166,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            // The date is sent as text in day-first, 12-hour form, so the server
-                            // must parse that order. Minutes are the finest unit kept; seconds are
-                            // dropped.
-                            paramOrderDate.Value = ((DateTime)dt.Rows[i]["OrderDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                            paramOrderDate.Value = (DateTime)dt.Rows[i]["OrderDate"];
                         }
                         dbcmdSelect.Parameters.Add(paramOrderDate);
 
@@ -200,7 +197,7 @@ namespace tt.BLL
                         paramCreatedDate.DbType = DbType.DateTime;
                         paramCreatedDate.Direction = ParameterDirection.Input;
                         paramCreatedDate.ParameterName = "@CreatedDate";
-                        paramCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramCreatedDate.Value = DateTime.Now;
                         dbcmdSelect.Parameters.Add(paramCreatedDate);
 
                         DbParameter paramCreatedBy = factory.CreateParameter();
@@ -260,7 +257,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            paramOrderDate.Value = ((DateTime)dt.Rows[i]["OrderDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                            paramOrderDate.Value = (DateTime)dt.Rows[i]["OrderDate"];
                         }
                         dbcmdSelect.Parameters.Add(paramOrderDate);
 
@@ -330,7 +327,7 @@ namespace tt.BLL
                         paramDeletedDate.DbType = DbType.DateTime;
                         paramDeletedDate.Direction = ParameterDirection.Input;
                         paramDeletedDate.ParameterName = "@DeletedDate";
-                        paramDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramDeletedDate.Value = DateTime.Now;
                         dbcmdSelect.Parameters.Add(paramDeletedDate);
 
                         DbParameter paramDeletedBy = factory.CreateParameter();

@@ -687,10 +687,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            // The date is sent as text in day/month/year 12-hour form with AM/PM,
-                            // not as a DateTime. The provider turns it back into a date, so the
-                            // day and month order it expects must match this format.
-                            pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                            pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]);
                         }
                         command.Parameters.Add(pDateOut);
 
@@ -705,7 +702,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                            pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]);
                         }
                         command.Parameters.Add(pDateInn);
 
@@ -789,9 +786,8 @@ namespace tt.BLL
                         pCreatedDate.DbType = DbType.DateTime;
                         pCreatedDate.Direction = ParameterDirection.Input;
                         pCreatedDate.ParameterName = "@CreatedDate";
-                        // Created and deleted stamps use local machine time in the same text form
-                        // as the other dates.
-                        pCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        // Created and deleted stamps use local machine time.
+                        pCreatedDate.Value = DateTime.Now;
                         command.Parameters.Add(pCreatedDate);
 
                         //--INSERT CREATEDBY--//
@@ -830,7 +826,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                            pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]);
                         }
                         command.Parameters.Add(pDateOut);
 
@@ -845,7 +841,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                            pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]);
                         }
                         command.Parameters.Add(pDateInn);
 
@@ -938,7 +934,7 @@ namespace tt.BLL
                         pDeletedDate.DbType = DbType.DateTime;
                         pDeletedDate.Direction = ParameterDirection.Input;
                         pDeletedDate.ParameterName = "@DeletedDate";
-                        pDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        pDeletedDate.Value = DateTime.Now;
                         command.Parameters.Add(pDeletedDate);
 
                         //--DELETE DELETEDBY--//
@@ -1034,7 +1030,7 @@ namespace tt.BLL
                         pDateOut.Direction = ParameterDirection.Input;
                         pDateOut.ParameterName = "@DateOut";
                         if (MyTable.Rows[a]["DateOut"].ToString().Length == 0) pDateOut.Value = DBNull.Value;
-                        else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                        else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]);
                         command.Parameters.Add(pDateOut);
 
                         //--INSERT DATERETURNED--//
@@ -1043,7 +1039,7 @@ namespace tt.BLL
                         pDateInn.Direction = ParameterDirection.Input;
                         pDateInn.ParameterName = "@DateReturned";
                         if (MyTable.Rows[a]["DateReturned"].ToString().Length == 0) pDateInn.Value = DBNull.Value;
-                        else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                        else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]);
                         command.Parameters.Add(pDateInn);
 
                         //--INSERT LASTWITH--//
@@ -1123,7 +1119,7 @@ namespace tt.BLL
                         pCreatedDate.DbType = DbType.DateTime;
                         pCreatedDate.Direction = ParameterDirection.Input;
                         pCreatedDate.ParameterName = "@CreatedDate";
-                        pCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        pCreatedDate.Value = DateTime.Now;
                         command.Parameters.Add(pCreatedDate);
 
                         myDbDataAdapter.InsertCommand = command;
@@ -1150,7 +1146,7 @@ namespace tt.BLL
                         {
                             pDateOut.Value = DBNull.Value;
                         }
-                        else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                        else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]);
                         command.Parameters.Add(pDateOut);
 
                         //--UPDATE DATERETURNED--//
@@ -1162,7 +1158,7 @@ namespace tt.BLL
                         {
                             pDateInn.Value = DBNull.Value;
                         }
-                        else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                        else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]);
                         command.Parameters.Add(pDateInn);
 
                         //--UPDATE LASTWITH--//
@@ -1244,7 +1240,7 @@ namespace tt.BLL
                         pDeletedDate.DbType = DbType.DateTime;
                         pDeletedDate.Direction = ParameterDirection.Input;
                         pDeletedDate.ParameterName = "@DeletedDate";
-                        pDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        pDeletedDate.Value = DateTime.Now;
                         command.Parameters.Add(pDeletedDate);
 
                         //--DELETE DELETED BY--//
@@ -1341,7 +1337,7 @@ namespace tt.BLL
                         pDateOut.DbType = DbType.DateTime;
                         pDateOut.Direction = ParameterDirection.Input;
                         pDateOut.ParameterName = "@DateOut";
-                        if (MyTable.Rows[a]["DateOut"].ToString().Length == 0) pDateOut.Value = DBNull.Value; else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                        if (MyTable.Rows[a]["DateOut"].ToString().Length == 0) pDateOut.Value = DBNull.Value; else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]);
                         command.Parameters.Add(pDateOut);
 
                         //--INSERT DATERETURNED--//
@@ -1349,7 +1345,7 @@ namespace tt.BLL
                         pDateInn.DbType = DbType.DateTime;
                         pDateInn.Direction = ParameterDirection.Input;
                         pDateInn.ParameterName = "@DateReturned";
-                        if (MyTable.Rows[a]["DateReturned"].ToString().Length == 0) pDateInn.Value = DBNull.Value; else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                        if (MyTable.Rows[a]["DateReturned"].ToString().Length == 0) pDateInn.Value = DBNull.Value; else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]);
                         command.Parameters.Add(pDateInn);
 
                         //--INSERT LASTWITH--//
@@ -1430,7 +1426,7 @@ namespace tt.BLL
                         pCreatedDate.DbType = DbType.DateTime;
                         pCreatedDate.Direction = ParameterDirection.Input;
                         pCreatedDate.ParameterName = "@CreatedDate";
-                        pCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        pCreatedDate.Value = DateTime.Now;
                         command.Parameters.Add(pCreatedDate);
 
                         //--INSERT CREATED BY--//
@@ -1507,7 +1503,7 @@ namespace tt.BLL
                         pDateOut.DbType = DbType.DateTime;
                         pDateOut.Direction = ParameterDirection.Input;
                         pDateOut.ParameterName = "@DateOut";
-                        if (MyTable.Rows[a]["DateOut"].ToString().Length == 0) pDateOut.Value = DBNull.Value; else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                        if (MyTable.Rows[a]["DateOut"].ToString().Length == 0) pDateOut.Value = DBNull.Value; else pDateOut.Value = Convert.ToDateTime(MyTable.Rows[a]["DateOut"]);
                         command.Parameters.Add(pDateOut);
 
                         //--INSERT DATERETURNED--//
@@ -1515,7 +1511,7 @@ namespace tt.BLL
                         pDateInn.DbType = DbType.DateTime;
                         pDateInn.Direction = ParameterDirection.Input;
                         pDateInn.ParameterName = "@DateReturned";
-                        if (MyTable.Rows[a]["DateReturned"].ToString().Length == 0) pDateInn.Value = DBNull.Value; else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                        if (MyTable.Rows[a]["DateReturned"].ToString().Length == 0) pDateInn.Value = DBNull.Value; else pDateInn.Value = Convert.ToDateTime(MyTable.Rows[a]["DateReturned"]);
                         command.Parameters.Add(pDateInn);
 
                         //--INSERT LASTWITH--//
@@ -1595,7 +1591,7 @@ namespace tt.BLL
                         pCreatedDate.DbType = DbType.DateTime;
                         pCreatedDate.Direction = ParameterDirection.Input;
                         pCreatedDate.ParameterName = "@CreatedDate";
-                        pCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        pCreatedDate.Value = DateTime.Now;
                         command.Parameters.Add(pCreatedDate);
 
                         myDbDataAdapter.InsertCommand = command;

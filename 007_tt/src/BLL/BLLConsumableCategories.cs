@@ -140,10 +140,7 @@ namespace tt.BLL
                         CreatedDateP.DbType = System.Data.DbType.DateTime;
                         CreatedDateP.Direction = System.Data.ParameterDirection.Input;
                         CreatedDateP.ParameterName = "@CreatedDate";
-                        // The timestamp is sent as text in day/month/year 12-hour form, for
-                        // example 05/03/2024 02:07 PM, and the provider converts it to DateTime;
-                        // that conversion depends on the database's date settings.
-                        CreatedDateP.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        CreatedDateP.Value = DateTime.Now;
                         cmDB.Parameters.Add(CreatedDateP);
 
                         System.Data.Common.DbParameter CreatedByP = factory.CreateParameter();
@@ -218,7 +215,7 @@ namespace tt.BLL
                         DeletedDateP.DbType = System.Data.DbType.DateTime;
                         DeletedDateP.Direction = System.Data.ParameterDirection.Input;
                         DeletedDateP.ParameterName = "@DeletedDate";
-                        DeletedDateP.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        DeletedDateP.Value = DateTime.Now;
                         cmDB.Parameters.Add(DeletedDateP);
 
                         System.Data.Common.DbParameter DeletedByP = factory.CreateParameter();

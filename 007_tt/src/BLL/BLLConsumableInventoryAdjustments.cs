@@ -145,11 +145,11 @@ namespace tt.BLL
                         // always carry a date.
                         if (dt.Rows[i]["AdjustmentDate"].ToString().Length == 0)
                         {
-                            parameter_AdjustmentDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            parameter_AdjustmentDate.Value = DateTime.Now;
                         }
                         else
                         {
-                            parameter_AdjustmentDate.Value = Convert.ToDateTime(dt.Rows[i]["AdjustmentDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                            parameter_AdjustmentDate.Value = Convert.ToDateTime(dt.Rows[i]["AdjustmentDate"]);
                         }
                         command.Parameters.Add(parameter_AdjustmentDate);
 
@@ -182,7 +182,7 @@ namespace tt.BLL
                         parameter_CreatedDate.DbType = DbType.DateTime;
                         parameter_CreatedDate.Direction = ParameterDirection.Input;
                         parameter_CreatedDate.ParameterName = "@CreatedDate";
-                        parameter_CreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        parameter_CreatedDate.Value = DateTime.Now;
                         command.Parameters.Add(parameter_CreatedDate);
 
                         DbParameter parameter_CreatedBy = factory.CreateParameter();
@@ -230,11 +230,11 @@ namespace tt.BLL
                         {
                             // Updates also fill an empty adjustment date with the save time, which
                             // overwrites a blank with the current time.
-                            parameter_AdjustmentDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            parameter_AdjustmentDate.Value = DateTime.Now;
                         }
                         else
                         {
-                            parameter_AdjustmentDate.Value = Convert.ToDateTime(dt.Rows[i]["AdjustmentDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                            parameter_AdjustmentDate.Value = Convert.ToDateTime(dt.Rows[i]["AdjustmentDate"]);
                         }
                         command.Parameters.Add(parameter_AdjustmentDate);
 
@@ -291,7 +291,7 @@ namespace tt.BLL
                         parameter_DeletedDate.DbType = DbType.DateTime;
                         parameter_DeletedDate.Direction = ParameterDirection.Input;
                         parameter_DeletedDate.ParameterName = "@DeletedDate";
-                        parameter_DeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        parameter_DeletedDate.Value = DateTime.Now;
                         command.Parameters.Add(parameter_DeletedDate);
 
                         DbParameter parameter_DeletedBy = factory.CreateParameter();

@@ -329,11 +329,7 @@ namespace tt.BLL
                         dbParameter8.DbType = DbType.DateTime;
                         dbParameter8.Direction = ParameterDirection.Input;
                         dbParameter8.ParameterName = "@CreatedDate";
-                        // The timestamp goes in as text with a day-first format and a 12-hour
-                        // clock. The provider converts it to DateTime using the current culture,
-                        // so a machine with month-first settings can misread it or fail on it. The
-                        // AM/PM marker is also culture dependent.
-                        dbParameter8.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        dbParameter8.Value = System.DateTime.Now;
                         dbCommand.Parameters.Add(dbParameter8);
 
                         // Create Paramter @CreatedBy str
@@ -485,7 +481,7 @@ namespace tt.BLL
                         dbParameter8.DbType = DbType.DateTime;
                         dbParameter8.Direction = ParameterDirection.Input;
                         dbParameter8.ParameterName = "@CreatedDate";
-                        dbParameter8.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        dbParameter8.Value = System.DateTime.Now;
                         dbCommand.Parameters.Add(dbParameter8);
 
                         // Create Paramter @CreatedBy str
@@ -539,7 +535,7 @@ namespace tt.BLL
                         dbParameter10.ParameterName = "@DeletedDate";
                         // DeletedDate and DeletedBy are passed to the procedure along with the
                         // key.
-                        dbParameter10.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        dbParameter10.Value = System.DateTime.Now;
                         dbCommand.Parameters.Add(dbParameter10);
 
                         // Create Paramter @DeletedBy str
@@ -615,10 +611,9 @@ namespace tt.BLL
                         dbParameter0.DbType = DbType.DateTime;
                         dbParameter0.Direction = ParameterDirection.Input;
                         dbParameter0.ParameterName = "@DateFrom";
-                        // Both dates go in as day-first text and so depend on the current culture
-                        // when converted. The time part is kept to the minute, so dtTo needs the
-                        // latest wanted time on the last day, not midnight.
-                        dbParameter0.Value = Convert.ToDateTime(dtFrom).ToString("dd/MM/yyyy hh:mm tt");
+                        // Both dates go in as DateTime values, so dtTo needs the latest wanted time on
+                        // the last day, not midnight.
+                        dbParameter0.Value = Convert.ToDateTime(dtFrom);
                         dbCommand.Parameters.Add(dbParameter0);
 
                         // Create Parameter DateTo
@@ -626,7 +621,7 @@ namespace tt.BLL
                         dbParameter1.DbType = DbType.DateTime;
                         dbParameter1.Direction = ParameterDirection.Input;
                         dbParameter1.ParameterName = "@DateTo";
-                        dbParameter1.Value = Convert.ToDateTime(dtTo).ToString("dd/MM/yyyy hh:mm tt");
+                        dbParameter1.Value = Convert.ToDateTime(dtTo);
                         dbCommand.Parameters.Add(dbParameter1);
 
                         // Parameter 2 - ID

@@ -139,10 +139,8 @@ namespace tt.BLL
                                 parmOrderDate.DbType = DbType.DateTime;
                                 parmOrderDate.Direction = ParameterDirection.Input;
                                 parmOrderDate.ParameterName = "@OrderDate";
-                                // The date is sent as text in "dd/MM/yyyy hh:mm tt" form, e.g.
-                                // 05/03/2024 02:30 PM, and the server has to read it as day first;
-                                // the cast throws if OrderDate is DBNull.
-                                parmOrderDate.Value = ((DateTime)dtb.Rows[i]["OrderDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                // The cast throws if OrderDate is DBNull.
+                                parmOrderDate.Value = (DateTime)dtb.Rows[i]["OrderDate"];
                                 cmd.Parameters.Add(parmOrderDate);
 
                                 DbParameter parmPrinted = dbFactory.CreateParameter();
@@ -165,7 +163,7 @@ namespace tt.BLL
                                 parmCreatedDate.DbType = DbType.DateTime;
                                 parmCreatedDate.Direction = ParameterDirection.Input;
                                 parmCreatedDate.ParameterName = "@CreatedDate";
-                                parmCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                parmCreatedDate.Value = DateTime.Now;
                                 cmd.Parameters.Add(parmCreatedDate);
 
                                 DbParameter parmCreatedBy = dbFactory.CreateParameter();
@@ -227,7 +225,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    parmOrderDate.Value = ((DateTime)dtb.Rows[i]["OrderDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    parmOrderDate.Value = (DateTime)dtb.Rows[i]["OrderDate"];
                                 }
                                 cmd.Parameters.Add(parmOrderDate);
 
@@ -284,7 +282,7 @@ namespace tt.BLL
                                 parmDeletedDate.DbType = DbType.DateTime;
                                 parmDeletedDate.Direction = ParameterDirection.Input;
                                 parmDeletedDate.ParameterName = "@DeletedDate";
-                                parmDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                parmDeletedDate.Value = DateTime.Now;
                                 cmd.Parameters.Add(parmDeletedDate);
 
                                 DbParameter parmDeletedBy = dbFactory.CreateParameter();

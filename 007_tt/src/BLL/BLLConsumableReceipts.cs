@@ -198,10 +198,8 @@ namespace tt.BLL
                         paramDateordered.DbType = System.Data.DbType.DateTime;
                         paramDateordered.Direction = System.Data.ParameterDirection.Input;
                         paramDateordered.ParameterName = "@DateReceived";
-                        // The date is sent as text formatted dd/MM/yyyy with a 12-hour clock and
-                        // AM/PM, so the provider has to convert it back. Seconds are dropped, and
-                        // a DBNull DateReceived throws InvalidCastException at the cast.
-                        paramDateordered.Value = ((System.DateTime)czTable.Rows[i]["DateReceived"]).ToString("dd/MM/yyyy hh:mm tt");
+                        // A DBNull DateReceived throws InvalidCastException at the cast.
+                        paramDateordered.Value = (System.DateTime)czTable.Rows[i]["DateReceived"];
                         tblCmd.Parameters.Add(paramDateordered);
 
                         paramQtyReceived = factory.CreateParameter();
@@ -229,7 +227,7 @@ namespace tt.BLL
                         paramCreatedDate.DbType = System.Data.DbType.DateTime;
                         paramCreatedDate.Direction = System.Data.ParameterDirection.Input;
                         paramCreatedDate.ParameterName = "@CreatedDate";
-                        paramCreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramCreatedDate.Value = System.DateTime.Now;
                         tblCmd.Parameters.Add(paramCreatedDate);
 
                         paramCreatedBy = factory.CreateParameter();
@@ -273,7 +271,7 @@ namespace tt.BLL
                         paramDateordered.DbType = System.Data.DbType.DateTime;
                         paramDateordered.Direction = System.Data.ParameterDirection.Input;
                         paramDateordered.ParameterName = "@DateReceived";
-                        paramDateordered.Value = ((System.DateTime)czTable.Rows[i]["DateReceived"]).ToString("dd/MM/yyyy hh:mm tt");
+                        paramDateordered.Value = (System.DateTime)czTable.Rows[i]["DateReceived"];
                         tblCmd.Parameters.Add(paramDateordered);
 
 
@@ -323,7 +321,7 @@ namespace tt.BLL
                         paramDeletedDate.DbType = System.Data.DbType.DateTime;
                         paramDeletedDate.Direction = System.Data.ParameterDirection.Input;
                         paramDeletedDate.ParameterName = "@DeletedDate";
-                        paramDeletedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramDeletedDate.Value = System.DateTime.Now;
                         tblCmd.Parameters.Add(paramDeletedDate);
 
                         paramDeletedBy = factory.CreateParameter();

@@ -356,11 +356,7 @@ namespace tt.BLL
                         parJ.DbType = DbType.DateTime;
                         parJ.Direction = ParameterDirection.Input;
                         parJ.ParameterName = "@CreatedDate";
-                        // The date is sent as text in day/month/year, 12-hour form, such as
-                        // "05/03/2024 02:30 PM" for 14:30, so the provider or server must parse it
-                        // as day-first; reading it month-first swaps day and month for days up to
-                        // 12.
-                        parJ.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        parJ.Value = System.DateTime.Now;
                         updateCommand.Parameters.Add(parJ);
 
                         DbParameter parK = factory.CreateParameter();
@@ -558,9 +554,7 @@ namespace tt.BLL
                         parX.DbType = DbType.DateTime;
                         parX.Direction = ParameterDirection.Input;
                         parX.ParameterName = "@DeletedDate";
-                        // Uses the same day-first, 12-hour text format as the insert's created
-                        // date, so both audit dates depend on the same parsing.
-                        parX.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        parX.Value = System.DateTime.Now;
                         updateCommand.Parameters.Add(parX);
 
                         DbParameter parXX = factory.CreateParameter();

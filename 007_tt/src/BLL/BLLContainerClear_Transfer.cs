@@ -183,7 +183,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            LastDateReturnedParam.Value = Convert.ToDateTime(dtChanges.Rows[i]["LastDateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                            LastDateReturnedParam.Value = Convert.ToDateTime(dtChanges.Rows[i]["LastDateReturned"]);
                         }
                         command.Parameters.Add(LastDateReturnedParam);
 
@@ -795,7 +795,7 @@ namespace tt.BLL
                         CreatedDateParam.DbType = DbType.DateTime;
                         CreatedDateParam.Direction = ParameterDirection.Input;
                         CreatedDateParam.ParameterName = "@CreatedDate";
-                        CreatedDateParam.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        CreatedDateParam.Value = DateTime.Now;
                         command.Parameters.Add(CreatedDateParam);
 
                         System.Data.Common.DbParameter CreatedByParam = objSDbProviderFactory.CreateParameter();

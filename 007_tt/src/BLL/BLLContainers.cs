@@ -464,12 +464,9 @@ namespace tt.BLL
                         }
                         else
                         {
-                            // Dates are sent as formatted text, not as DateTime values. "hh" is
-                            // the 12-hour clock and "tt" adds the AM/PM marker, so the day comes
-                            // first and the hour is paired with its marker. The server has to
-                            // parse this text back with a day-first reading. An empty cell,
-                            // including DBNull, becomes DBNull instead.
-                            dbParam_DateOut.Value = Convert.ToDateTime((dt.Rows[i]["DateOut"])).ToString("dd/MM/yyyy hh:mm tt");
+                            // Dates are sent as DateTime values. An empty cell, including DBNull,
+                            // becomes DBNull instead.
+                            dbParam_DateOut.Value = Convert.ToDateTime((dt.Rows[i]["DateOut"]));
                         }
                         comm.Parameters.Add(dbParam_DateOut);
 
@@ -483,7 +480,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            dbParam_LastDateReturned.Value = Convert.ToDateTime((dt.Rows[i]["LastDateReturned"])).ToString("dd/MM/yyyy hh:mm tt");
+                            dbParam_LastDateReturned.Value = Convert.ToDateTime((dt.Rows[i]["LastDateReturned"]));
                         }
                         comm.Parameters.Add(dbParam_LastDateReturned);
 
@@ -518,7 +515,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            dbParam_DateOutOfCommission.Value = Convert.ToDateTime((dt.Rows[i]["DateOutOfCommission"])).ToString("dd/MM/yyyy hh:mm tt");
+                            dbParam_DateOutOfCommission.Value = Convert.ToDateTime((dt.Rows[i]["DateOutOfCommission"]));
                         }
                         comm.Parameters.Add(dbParam_DateOutOfCommission);
 
@@ -563,7 +560,7 @@ namespace tt.BLL
                         dbParam_CreatedDate.DbType = System.Data.DbType.DateTime;
                         dbParam_CreatedDate.Direction = System.Data.ParameterDirection.Input;
                         dbParam_CreatedDate.ParameterName = "@CreatedDate";
-                        dbParam_CreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        dbParam_CreatedDate.Value = System.DateTime.Now;
                         comm.Parameters.Add(dbParam_CreatedDate);
 
                         DbParameter dbParam_CreatedBy = factory.CreateParameter();
@@ -709,7 +706,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            dbParam_DateOut.Value = Convert.ToDateTime((dt.Rows[i]["DateOut"])).ToString("dd/MM/yyyy hh:mm tt");
+                            dbParam_DateOut.Value = Convert.ToDateTime((dt.Rows[i]["DateOut"]));
                         }
                         comm.Parameters.Add(dbParam_DateOut);
 
@@ -723,7 +720,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            dbParam_LastDateReturned.Value = Convert.ToDateTime((dt.Rows[i]["LastDateReturned"])).ToString("dd/MM/yyyy hh:mm tt");
+                            dbParam_LastDateReturned.Value = Convert.ToDateTime((dt.Rows[i]["LastDateReturned"]));
                         }
                         comm.Parameters.Add(dbParam_LastDateReturned);
 
@@ -760,7 +757,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            dbParam_DateOutOfCommission.Value = Convert.ToDateTime((dt.Rows[i]["DateOutOfCommission"])).ToString("dd/MM/yyyy hh:mm tt");
+                            dbParam_DateOutOfCommission.Value = Convert.ToDateTime((dt.Rows[i]["DateOutOfCommission"]));
                         }
                         comm.Parameters.Add(dbParam_DateOutOfCommission);
 
@@ -838,7 +835,7 @@ namespace tt.BLL
                         dbParam_DeletedDate.DbType = DbType.DateTime;
                         dbParam_DeletedDate.Direction = ParameterDirection.Input;
                         dbParam_DeletedDate.ParameterName = "@DeletedDate";
-                        dbParam_DeletedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        dbParam_DeletedDate.Value = System.DateTime.Now;
                         comm.Parameters.Add(dbParam_DeletedDate);
 
                         DbParameter dbParam_DeletedBy = factory.CreateParameter();

@@ -506,7 +506,7 @@ namespace tt.BLL
                         parDeletedDate.DbType = DbType.DateTime;
                         parDeletedDate.Direction = ParameterDirection.Input;
                         parDeletedDate.ParameterName = "@DeletedDate";
-                        parDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        parDeletedDate.Value = DateTime.Now;
                         myCommand.Parameters.Add(parDeletedDate);
 
                         DbParameter parDeletedBy = dbFactory.CreateParameter();

@@ -165,7 +165,6 @@ namespace tt.BLL
                         myParameter.DbType = DbType.DateTime;
                         myParameter.Direction = ParameterDirection.Input;
                         myParameter.ParameterName = "@CreatedDate";
-                        //de-localise the time
                         myParameter.Value = System.DateTime.Now;
                         command.Parameters.Add(myParameter);
 
@@ -254,7 +253,6 @@ namespace tt.BLL
                         myParameter.DbType = DbType.DateTime;
                         myParameter.Direction = ParameterDirection.Input;
                         myParameter.ParameterName = "@DeletedDate";
-                        //de-localise the time
                         myParameter.Value = System.DateTime.Now;
                         command.Parameters.Add(myParameter);
 

@@ -166,10 +166,7 @@ namespace tt.BLL
                         createdDate.DbType = DbType.DateTime;
                         createdDate.Direction = ParameterDirection.Input;
                         createdDate.ParameterName = "@CreatedDate";
-                        // The timestamp is passed as text in the form dd/MM/yyyy hh:mm tt, for
-                        // example 05/03/2024 02:30 PM, and the provider converts it to DateTime.
-                        // Seconds are dropped.
-                        createdDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        createdDate.Value = DateTime.Now;
                         cmd.Parameters.Add(createdDate);
 
                         DbParameter createdBy = factory.CreateParameter();
@@ -234,7 +231,7 @@ namespace tt.BLL
                         deletedDate.DbType = DbType.DateTime;
                         deletedDate.Direction = ParameterDirection.Input;
                         deletedDate.ParameterName = "@DeletedDate";
-                        deletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        deletedDate.Value = DateTime.Now;
                         cmd.Parameters.Add(deletedDate);
 
                         DbParameter deletedBy = factory.CreateParameter();

@@ -315,7 +315,7 @@ namespace tt.BLL
                                     paramCreatedDate.DbType = System.Data.DbType.DateTime;
                                     paramCreatedDate.Direction = System.Data.ParameterDirection.Input;
                                     paramCreatedDate.ParameterName = "@CreatedDate";
-                                    paramCreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                    paramCreatedDate.Value = System.DateTime.Now;
                                     tblCmd.Parameters.Add(paramCreatedDate);
 
                                     paramCreatedBy = factory.CreateParameter();
@@ -491,7 +491,7 @@ namespace tt.BLL
                                 paramCreatedDate.DbType = System.Data.DbType.DateTime;
                                 paramCreatedDate.Direction = System.Data.ParameterDirection.Input;
                                 paramCreatedDate.ParameterName = "@DeletedDate";
-                                paramCreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                paramCreatedDate.Value = System.DateTime.Now;
                                 tblCmd.Parameters.Add(paramCreatedDate);
 
                                 paramCreatedBy = factory.CreateParameter();

@@ -224,12 +224,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    // Sent as text in day-first, 12-hour form, for example 14:30
-                                    // becomes "02:30 PM" after the dd/MM/yyyy part. Seconds are
-                                    // dropped. The provider must read this string as day-first, or
-                                    // values with a day of 12 or less are read with day and month
-                                    // swapped.
-                                    paramDatePurchased.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DatePurchased"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDatePurchased.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DatePurchased"]);
                                 }
                                 comGeneric.Parameters.Add(paramDatePurchased);
 
@@ -252,7 +247,7 @@ namespace tt.BLL
                                 }
                                 else 
                                 {
-                                    paramDateOutOfCommission.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DateOutOfCommission"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDateOutOfCommission.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DateOutOfCommission"]);
                                 }
                                 comGeneric.Parameters.Add(paramDateOutOfCommission);
 
@@ -342,7 +337,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramLastDateReturned.Value = Convert.ToDateTime(tableGeneric.Rows[i]["LastDateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramLastDateReturned.Value = Convert.ToDateTime(tableGeneric.Rows[i]["LastDateReturned"]);
                                 }
                                 comGeneric.Parameters.Add(paramLastDateReturned);
 
@@ -387,7 +382,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramNextDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["NextDueDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramNextDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["NextDueDate"]);
                                 }
                                 comGeneric.Parameters.Add(paramNextDueDate);
 
@@ -486,7 +481,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DueDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DueDate"]);
                                 }
                                 comGeneric.Parameters.Add(paramDueDate);
 
@@ -508,7 +503,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramTestAndTagDue.Value = Convert.ToDateTime(tableGeneric.Rows[i]["TestAndTagDue"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramTestAndTagDue.Value = Convert.ToDateTime(tableGeneric.Rows[i]["TestAndTagDue"]);
                                 }
                                 comGeneric.Parameters.Add(paramTestAndTagDue);
                                 
@@ -559,7 +554,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramSubIssueDateOut.Value = Convert.ToDateTime(tableGeneric.Rows[i]["SubIssueDateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramSubIssueDateOut.Value = Convert.ToDateTime(tableGeneric.Rows[i]["SubIssueDateOut"]);
                                 }
                                 comGeneric.Parameters.Add(paramSubIssueDateOut);
 
@@ -567,10 +562,9 @@ namespace tt.BLL
                                 paramCreatedDate.DbType = DbType.DateTime;
                                 paramCreatedDate.Direction = ParameterDirection.Input;
                                 paramCreatedDate.ParameterName = "@CreatedDate";
-                                // Stamped from the client machine's clock at save time, in the
-                                // same day-first text form as the row dates. Every row in one save
-                                // gets nearly the same time.
-                                paramCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                // Stamped from the client machine's clock at save time. Every row in
+                                // one save gets nearly the same time.
+                                paramCreatedDate.Value = DateTime.Now;
                                 comGeneric.Parameters.Add(paramCreatedDate);
 
                                 DbParameter paramCreatedBy = factory.CreateParameter();
@@ -671,14 +665,14 @@ namespace tt.BLL
                                 paramDatePurchased.Direction = ParameterDirection.Input;
                                 paramDatePurchased.ParameterName = "@DatePurchased";
                                 // Same date rule as the insert: empty or before 1960 becomes null,
-                                // otherwise day-first text.
+                                // otherwise the date itself.
                                 if (tableGeneric.Rows[i]["DatePurchased"].ToString().Length == 0 || Convert.ToDateTime(tableGeneric.Rows[i]["DatePurchased"]).Year < 1960)
                                 {
                                     paramDatePurchased.Value = DBNull.Value;
                                 }
                                 else
                                 {
-                                    paramDatePurchased.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DatePurchased"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDatePurchased.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DatePurchased"]);
                                 }
                                 comGeneric.Parameters.Add(paramDatePurchased);
 
@@ -699,7 +693,7 @@ namespace tt.BLL
                                 }
                                 else 
                                 {
-                                    paramDateOutOfCommission.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DateOutOfCommission"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDateOutOfCommission.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DateOutOfCommission"]);
                                 }
                                 comGeneric.Parameters.Add(paramDateOutOfCommission);
 
@@ -773,7 +767,7 @@ namespace tt.BLL
                                 }
                                 else 
                                 {
-                                    paramDateOut.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDateOut.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DateOut"]);
                                 }
                                 comGeneric.Parameters.Add(paramDateOut);
 
@@ -787,7 +781,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramLastDateReturned.Value = Convert.ToDateTime(tableGeneric.Rows[i]["LastDateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramLastDateReturned.Value = Convert.ToDateTime(tableGeneric.Rows[i]["LastDateReturned"]);
                                 }
                                 comGeneric.Parameters.Add(paramLastDateReturned);
 
@@ -829,7 +823,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramNextDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["NextDueDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramNextDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["NextDueDate"]);
                                 }
                                 comGeneric.Parameters.Add(paramNextDueDate);
 
@@ -922,7 +916,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DueDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramDueDate.Value = Convert.ToDateTime(tableGeneric.Rows[i]["DueDate"]);
                                 }
                                 comGeneric.Parameters.Add(paramDueDate);
 
@@ -943,7 +937,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramTestAndTagDue.Value = Convert.ToDateTime(tableGeneric.Rows[i]["TestAndTagDue"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramTestAndTagDue.Value = Convert.ToDateTime(tableGeneric.Rows[i]["TestAndTagDue"]);
                                 }
                                 comGeneric.Parameters.Add(paramTestAndTagDue);
 
@@ -993,7 +987,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    paramSubIssueDateOut.Value = Convert.ToDateTime(tableGeneric.Rows[i]["SubIssueDateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    paramSubIssueDateOut.Value = Convert.ToDateTime(tableGeneric.Rows[i]["SubIssueDateOut"]);
                                 }
                                 comGeneric.Parameters.Add(paramSubIssueDateOut);
                                               
@@ -1042,8 +1036,8 @@ namespace tt.BLL
                                 paramDeletedDate.DbType = DbType.DateTime;
                                 paramDeletedDate.Direction = ParameterDirection.Input;
                                 paramDeletedDate.ParameterName = "@DeletedDate";
-                                // Client clock time, in the same day-first text form.
-                                paramDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                // Client clock time.
+                                paramDeletedDate.Value = DateTime.Now;
                                 comGeneric.Parameters.Add(paramDeletedDate);
 
                                 DbParameter paramDeletedBy = factory.CreateParameter();

@@ -275,7 +275,7 @@ namespace tt.BLL
 						dbParam_CreatedDate.DbType = DbType.DateTime;
 						dbParam_CreatedDate.Direction = ParameterDirection.Input;
 						dbParam_CreatedDate.ParameterName = "@CreatedDate";
-						dbParam_CreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+						dbParam_CreatedDate.Value = System.DateTime.Now;
 						dbCommand.Parameters.Add(dbParam_CreatedDate);
 						
 						DbParameter dbParam_CreatedBy = dbFactory.CreateParameter();
@@ -461,7 +461,7 @@ namespace tt.BLL
 						dbParam_DeletedDate.DbType = DbType.DateTime;
 						dbParam_DeletedDate.Direction = ParameterDirection.Input;
 						dbParam_DeletedDate.ParameterName = "@DeletedDate";
-						dbParam_DeletedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+						dbParam_DeletedDate.Value = System.DateTime.Now;
 						dbCommand.Parameters.Add(dbParam_DeletedDate);
 						
 						DbParameter dbParam_DeletedBy = dbFactory.CreateParameter();
@@ -674,7 +674,7 @@ namespace tt.BLL
 						dbParam_CreatedDate.DbType = DbType.DateTime;
 						dbParam_CreatedDate.Direction = ParameterDirection.Input;
 						dbParam_CreatedDate.ParameterName = "@CreatedDate";
-						dbParam_CreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+						dbParam_CreatedDate.Value = System.DateTime.Now;
 						dbCommand.Parameters.Add(dbParam_CreatedDate);
 						
 						DbParameter dbParam_CreatedBy = dbFactory.CreateParameter();
@@ -795,7 +795,7 @@ namespace tt.BLL
 						dbParam_ReturnDate_Upd.DbType = DbType.DateTime;
 						dbParam_ReturnDate_Upd.Direction = ParameterDirection.Input;
 						dbParam_ReturnDate_Upd.ParameterName = "@ReturnDate";
-						dbParam_ReturnDate_Upd.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+						dbParam_ReturnDate_Upd.Value = System.DateTime.Now;
 						dbCommand.Parameters.Add(dbParam_ReturnDate_Upd);
 						
 						
@@ -803,7 +803,7 @@ namespace tt.BLL
 						dbParam_CreatedDate_Upd.DbType = DbType.DateTime;
 						dbParam_CreatedDate_Upd.Direction = ParameterDirection.Input;
 						dbParam_CreatedDate_Upd.ParameterName = "@CreatedDate";
-						dbParam_CreatedDate_Upd.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+						dbParam_CreatedDate_Upd.Value = System.DateTime.Now;
 						dbCommand.Parameters.Add(dbParam_CreatedDate_Upd);
 						
 						DbParameter dbParam_CreatedBy_Upd = dbFactory.CreateParameter();
@@ -846,7 +846,7 @@ namespace tt.BLL
 						dbParam_DeletedDate.DbType = DbType.DateTime;
 						dbParam_DeletedDate.Direction = ParameterDirection.Input;
 						dbParam_DeletedDate.ParameterName = "@DeletedDate";
-						dbParam_DeletedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+						dbParam_DeletedDate.Value = System.DateTime.Now;
 						dbCommand.Parameters.Add(dbParam_DeletedDate);
 						
 						DbParameter dbParam_DeletedBy = dbFactory.CreateParameter();

@@ -323,10 +323,7 @@ namespace tt.BLL
                         param15.DbType = System.Data.DbType.DateTime;
                         param15.Direction = System.Data.ParameterDirection.Input;
                         param15.ParameterName = "@CreatedDate";
-                        // The timestamp is sent as a day-first text string with a 12-hour clock,
-                        // which the provider must convert to DateTime. For example, 2:05 pm shows
-                        // as "02:05 PM".
-                        param15.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param15.Value = DateTime.Now;
                         cmd.Parameters.Add(param15);
 
                         //Created By
@@ -511,7 +508,7 @@ namespace tt.BLL
                         param1.DbType = System.Data.DbType.DateTime;
                         param1.Direction = System.Data.ParameterDirection.Input;
                         param1.ParameterName = "@DeletedDate";
-                        param1.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param1.Value = DateTime.Now;
                         cmd.Parameters.Add(param1);
 
                         //deleted by

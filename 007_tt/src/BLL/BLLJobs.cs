@@ -286,10 +286,7 @@ namespace tt.BLL
                         param.DbType = DbType.DateTime;
                         param.Direction = System.Data.ParameterDirection.Input;
                         param.ParameterName = "@CreatedDate";
-                        // A formatted text string is sent for a DateTime parameter. The provider
-                        // has to convert it, so the result depends on the culture in use. With
-                        // "hh" and "tt", 14:05 becomes "02:05 PM".
-                        param.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param.Value = System.DateTime.Now;
                         command.Parameters.Add(param);
                         
                         param = _factory.CreateParameter();
@@ -470,7 +467,7 @@ namespace tt.BLL
                         param.DbType = DbType.DateTime;
                         param.Direction = System.Data.ParameterDirection.Input;
                         param.ParameterName = "@DeletedDate";
-                        param.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        param.Value = System.DateTime.Now;
                         command.Parameters.Add(param);
 
                         param = _factory.CreateParameter();

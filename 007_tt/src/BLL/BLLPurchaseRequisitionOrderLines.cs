@@ -187,7 +187,7 @@ namespace tt.BLL
                             parmCreatedDate.DbType = DbType.DateTime;
                             parmCreatedDate.Direction = ParameterDirection.Input;
                             parmCreatedDate.ParameterName = "@CreatedDate";
-                            parmCreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            parmCreatedDate.Value = DateTime.Now;
                             cmd.Parameters.Add(parmCreatedDate);
 
                             DbParameter parmCreatedBy = dbFactory.CreateParameter();
@@ -254,7 +254,7 @@ namespace tt.BLL
                             }
                             else
                             {
-                                parmExpectedDeliveryDate.Value = ((DateTime)dtb.Rows[i]["FirstOfExpectedDeliveryDate"]).ToString("dd/MM/yyyy hh:mm tt");
+                                parmExpectedDeliveryDate.Value = (DateTime)dtb.Rows[i]["FirstOfExpectedDeliveryDate"];
                             }
                             cmd.Parameters.Add(parmExpectedDeliveryDate);
 
@@ -293,7 +293,7 @@ namespace tt.BLL
                             parmDeletedDate.DbType = DbType.DateTime;
                             parmDeletedDate.Direction = ParameterDirection.Input;
                             parmDeletedDate.ParameterName = "@DeletedDate";
-                            parmDeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            parmDeletedDate.Value = DateTime.Now;
                             cmd.Parameters.Add(parmDeletedDate);
 
                             DbParameter parmDeletedBy = dbFactory.CreateParameter();

@@ -167,11 +167,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    // The date is sent as text, day first with a 12-hour clock,
-                                    // for example 2:05 PM becomes "02:05 PM". The provider has to
-                                    // parse it back into a DateTime, and the AM/PM marker follows
-                                    // the current culture.
-                                    parameter_DateOut.Value = Convert.ToDateTime(dt.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    parameter_DateOut.Value = Convert.ToDateTime(dt.Rows[i]["DateOut"]);
                                 }
                                 command.Parameters.Add(parameter_DateOut);
 
@@ -185,7 +181,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    parameter_DateReturned.Value = Convert.ToDateTime(dt.Rows[i]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    parameter_DateReturned.Value = Convert.ToDateTime(dt.Rows[i]["DateReturned"]);
                                 }
                                 command.Parameters.Add(parameter_DateReturned);
 
@@ -232,9 +228,8 @@ namespace tt.BLL
                                 parameter_CreatedDate.DbType = DbType.DateTime;
                                 parameter_CreatedDate.Direction = ParameterDirection.Input;
                                 parameter_CreatedDate.ParameterName = "@CreatedDate";
-                                // The creation stamp is the local clock at save time, formatted
-                                // like the other dates.
-                                parameter_CreatedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                // The creation stamp is the local clock at save time.
+                                parameter_CreatedDate.Value = DateTime.Now;
                                 command.Parameters.Add(parameter_CreatedDate);
 
                                 DbParameter parameter_CreatedBy = factory.CreateParameter();
@@ -287,7 +282,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    parameter_DateOut.Value = Convert.ToDateTime(dt.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    parameter_DateOut.Value = Convert.ToDateTime(dt.Rows[i]["DateOut"]);
                                 }
                                 command.Parameters.Add(parameter_DateOut);
 
@@ -301,7 +296,7 @@ namespace tt.BLL
                                 }
                                 else
                                 {
-                                    parameter_DateReturned.Value = Convert.ToDateTime(dt.Rows[i]["DateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                                    parameter_DateReturned.Value = Convert.ToDateTime(dt.Rows[i]["DateReturned"]);
                                 }
                                 command.Parameters.Add(parameter_DateReturned);
 
@@ -361,7 +356,7 @@ namespace tt.BLL
                                 parameter_DeletedDate.DbType = DbType.DateTime;
                                 parameter_DeletedDate.Direction = ParameterDirection.Input;
                                 parameter_DeletedDate.ParameterName = "@DeletedDate";
-                                parameter_DeletedDate.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                                parameter_DeletedDate.Value = DateTime.Now;
                                 command.Parameters.Add(parameter_DeletedDate);
 
                                 DbParameter parameter_DeletedBy = factory.CreateParameter();

@@ -907,12 +907,7 @@ namespace tt.BLL
                         paramItem12.DbType = DbType.DateTime;
                         paramItem12.Direction = ParameterDirection.Input;
                         paramItem12.ParameterName = "@CreatedDate";
-                        // The time is sent as text, day first, on a 12-hour clock with an AM/PM
-                        // marker, while the parameter type is DateTime. The provider must convert
-                        // that text back into a date, and how it reads the day and the month
-                        // depends on the culture in use. The same applies to every date formatted
-                        // this way below.
-                        paramItem12.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramItem12.Value = DateTime.Now;
                         cmd.Parameters.Add(paramItem12);
 
                         DbParameter paramItem13 = fact.CreateParameter();
@@ -1044,14 +1039,14 @@ namespace tt.BLL
                         paramItem8.ParameterName = "@IssueDate";
                         // IssueDate and CreatedDate are both the time at which the row is written,
                         // not the time of the scan. The scanned time is not taken from the row.
-                        paramItem8.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramItem8.Value = DateTime.Now;
                         cmd.Parameters.Add(paramItem8);
 
                         DbParameter paramItem9 = fact.CreateParameter();
                         paramItem9.DbType = DbType.DateTime;
                         paramItem9.Direction = ParameterDirection.Input;
                         paramItem9.ParameterName = "@CreatedDate";
-                        paramItem9.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramItem9.Value = DateTime.Now;
                         cmd.Parameters.Add(paramItem9);
 
                         DbParameter paramItem10 = fact.CreateParameter();
@@ -1214,7 +1209,7 @@ namespace tt.BLL
                         paramItem10.DbType = DbType.DateTime;
                         paramItem10.Direction = ParameterDirection.Input;
                         paramItem10.ParameterName = "@CreatedDate";
-                        paramItem10.Value = DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                        paramItem10.Value = DateTime.Now;
                         cmd.Parameters.Add(paramItem10);
 
                         DbParameter paramItem11 = fact.CreateParameter();
@@ -1432,10 +1427,10 @@ namespace tt.BLL
                         }
                         else
                         {
-                            // The stored date is read back and sent as day-first text on a 12-hour
-                            // clock. Convert.ToDateTime throws if the value in the column cannot
-                            // be read as a date.
-                            paramItem4.Value = Convert.ToDateTime(oTable.Rows[i]["DateOut"]).ToString("dd/MM/yyyy hh:mm tt");
+                            // The stored date is read back and sent as a DateTime value.
+                            // Convert.ToDateTime throws if the value in the column cannot be read
+                            // as a date.
+                            paramItem4.Value = Convert.ToDateTime(oTable.Rows[i]["DateOut"]);
                         }
                         cmd.Parameters.Add(paramItem4);
 
@@ -1449,7 +1444,7 @@ namespace tt.BLL
                         }
                         else
                         {
-                            paramItem5.Value = Convert.ToDateTime(oTable.Rows[i]["LastDateReturned"]).ToString("dd/MM/yyyy hh:mm tt");
+                            paramItem5.Value = Convert.ToDateTime(oTable.Rows[i]["LastDateReturned"]);
                         }
                         cmd.Parameters.Add(paramItem5);
 

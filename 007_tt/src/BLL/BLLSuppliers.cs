@@ -283,10 +283,7 @@ namespace tt.BLL
                             CreatedDate.DbType = DbType.DateTime;
                             CreatedDate.Direction = ParameterDirection.Input;
                             CreatedDate.ParameterName = "@CreatedDate";
-                            // The value is a text string with a 12-hour clock and AM/PM marker,
-                            // for example "05/03/2024 02:30 PM". The provider turns it into
-                            // DbType.DateTime when the command runs.
-                            CreatedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            CreatedDate.Value = System.DateTime.Now;
                             cmdSuppliers.Parameters.Add(CreatedDate);
 
                             DbParameter CreatedBy;
@@ -471,8 +468,7 @@ namespace tt.BLL
                             DeletedDate.DbType = DbType.DateTime;
                             DeletedDate.Direction = ParameterDirection.Input;
                             DeletedDate.ParameterName = "@DeletedDate";
-                            // This uses the same text date format as CreatedDate.
-                            DeletedDate.Value = System.DateTime.Now.ToString("dd/MM/yyyy hh:mm tt");
+                            DeletedDate.Value = System.DateTime.Now;
                             cmdSuppliers.Parameters.Add(DeletedDate);
 
                             DbParameter DeletedBy;

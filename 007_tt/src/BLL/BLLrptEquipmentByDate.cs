@@ -8,8 +8,8 @@ namespace tt.BLL
 {
     /// <summary>
     /// Loads an equipment report for a period at the current site when constructed: strQuery is
-    /// qryrptEquipmentIssuesByDate or qryrptEquipmentReturnsByDate. Dates go as day-first text;
-    /// dtTo is the last wanted minute.
+    /// qryrptEquipmentIssuesByDate or qryrptEquipmentReturnsByDate. Dates go as DateTime values;
+    /// dtTo is the last wanted time.
     /// </summary>
     class BLLrptEquipmentByDate
     {
@@ -41,13 +41,13 @@ namespace tt.BLL
                 DbParameter myParameter = factory.CreateParameter();
                 myParameter.DbType = DbType.String;
                 myParameter.ParameterName = "@DateFrom";
-                myParameter.Value = dtFrom.ToString("dd/MM/yyyy hh:mm tt");
+                myParameter.Value = dtFrom;
                 command.Parameters.Add(myParameter);
 
                 myParameter = factory.CreateParameter();
                 myParameter.DbType = DbType.String;
                 myParameter.ParameterName = "@DateTo";
-                myParameter.Value = dtTo.ToString("dd/MM/yyyy hh:mm tt");
+                myParameter.Value = dtTo;
                 command.Parameters.Add(myParameter);
 
                 myParameter = factory.CreateParameter();
