@@ -81,7 +81,7 @@ namespace tt.Tests
             return Shown<TReport>(main);
         }
 
-        /// <summary>A handler of MDIParent1.4.cs: the dialog is modal and the handler opens the report.</summary>
+        /// <summary>A handler of MDIParent1.Menus.cs: the dialog is modal and the handler opens the report.</summary>
         private static string FromHandler<TReport>(MDIParent1 main, string strHandler, Func<Form, bool> answer) where TReport : Form
         {
             Ui.Run(() => typeof(MDIParent1).GetMethod(strHandler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null, EventArgs.Empty }),
