@@ -10,12 +10,12 @@ namespace tt.Tests
     /// </summary>
     public class FirstCommitClassesTests
     {
-        // A cell that edits with JallaLin.CalendarEditingControl1 (no column or cell of its own exists).
+        // A cell that edits with CalendarEditingControl.CalendarEditingControl1 (no column or cell of its own exists).
         private class CalendarCell : DataGridViewCell
         {
             public override Type EditType
             {
-                get { return typeof(MDIParent1).Assembly.GetType("JallaLin.CalendarEditingControl1", true); }
+                get { return typeof(MDIParent1).Assembly.GetType("CalendarEditingControl.CalendarEditingControl1", true); }
             }
 
             public override Type FormattedValueType
@@ -58,13 +58,13 @@ namespace tt.Tests
         [Fact]
         public void ShortDateColumnKeepsDayMonthYear()
         {
-            Assert.Equal("05/03/2024", TypeDate(new pelleria.com.au.QuameVia.QuameVia(), "5/3/2024"));
+            Assert.Equal("05/03/2024", TypeDate(new pelleria.com.au.PELLERIADataGridViewShortDateColumn.PELLERIADataGridViewShortDateColumn(), "5/3/2024"));
         }
 
         [Fact]
         public void DateTimeColumnKeepsDayMonthYearAndTime()
         {
-            Assert.Equal("05/03/2024 02:05 PM", TypeDate(new pelleria.com.au.RalreNex.RalreNex(), "5/3/2024 2:05 PM"));
+            Assert.Equal("05/03/2024 02:05 PM", TypeDate(new pelleria.com.au.PELLERIADataGridViewDateTimeColumn.PELLERIADataGridViewDateTimeColumn(), "5/3/2024 2:05 PM"));
         }
 
         [Fact]

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using pelleria.com.au.NorvoVio;
+using pelleria.com.au.PELLERIAAppSettings;
 using Xunit;
 
 namespace tt.Tests
@@ -14,14 +14,14 @@ namespace tt.Tests
             Directory.CreateDirectory(strFolder);
             string strError = string.Empty;
 
-            NorvoVio saved = new NorvoVio { strApplicationName = "ToolTrakka", strSavePath = strFolder };
+            PELLERIAAppSettings saved = new PELLERIAAppSettings { strApplicationName = "ToolTrakka", strSavePath = strFolder };
             saved.alValues.Add(new PELLERIANameValuePair { strName = "DataProvider", strValue = "MySqlConnector" });
             saved.alValues.Add(new PELLERIANameValuePair { strName = "Location", strValue = "1" });
             Assert.True(saved.Update("Location", "2", ref strError));
             Assert.False(saved.Update("NoSuchKey", "x", ref strError));
             Assert.True(saved.Save(ref strError), strError);
 
-            NorvoVio loaded = new NorvoVio { strApplicationName = "ToolTrakka", strSavePath = strFolder };
+            PELLERIAAppSettings loaded = new PELLERIAAppSettings { strApplicationName = "ToolTrakka", strSavePath = strFolder };
             Assert.True(loaded.Load(ref strError), strError);
             Assert.Equal("MySqlConnector", loaded.GetValueByKey("DataProvider"));
             Assert.Equal("2", loaded.GetValueByKey("Location"));

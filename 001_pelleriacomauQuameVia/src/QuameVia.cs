@@ -4,7 +4,7 @@ using System.Windows.Forms;
 
 using pelleria.com.au.PELLERIADateTimeTextBox;
 
-namespace pelleria.com.au.QuameVia
+namespace pelleria.com.au.PELLERIADataGridViewShortDateColumn
 {
     /// <summary>
     /// Editing control hosted by the grid in date cells; it tracks its row and grid and reports
@@ -187,7 +187,7 @@ namespace pelleria.com.au.QuameVia
     /// <summary>
     /// Grid column whose cells edit short dates through the masked date text box.
     /// </summary>
-    public class QuameVia : DataGridViewColumn
+    public class PELLERIADataGridViewShortDateColumn : DataGridViewColumn
     {
         #region private Member
 
@@ -200,7 +200,7 @@ namespace pelleria.com.au.QuameVia
         #endregion
 
 
-        public QuameVia()
+        public PELLERIADataGridViewShortDateColumn()
             : base()
         {
             // Cells of this column use the date editing cell, which in turn requests the date
@@ -258,7 +258,7 @@ namespace pelleria.com.au.QuameVia
     {
 
         #region Private member
-        private QuameVia _pcolumn;
+        private PELLERIADataGridViewShortDateColumn _pcolumn;
         #endregion
 
 
@@ -288,7 +288,7 @@ namespace pelleria.com.au.QuameVia
 
 
             // Throws if the cell is hosted in a column of any other type.
-            _pcolumn = (QuameVia)this.OwningColumn;
+            _pcolumn = (PELLERIADataGridViewShortDateColumn)this.OwningColumn;
             // The grid creates the editing control from EditType, so this cast matches the type it
             // returns.
             PELLERIADataGridViewShortDateEditingControl dteditor = (PELLERIADataGridViewShortDateEditingControl)this.DataGridView.EditingControl;

@@ -2,12 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 
-namespace pelleria.com.au.RalreNex
+namespace pelleria.com.au.PELLERIADataGridViewDateTimeColumn
 {
     class PELLERIADataGridViewDateTimeEditCell : tt.EditTypeTextBoxCell
     {
         #region private vars
-        private RalreNex _pcolumn;
+        private PELLERIADataGridViewDateTimeColumn _pcolumn;
         #endregion
 
         public PELLERIADataGridViewDateTimeEditCell()
@@ -23,7 +23,7 @@ namespace pelleria.com.au.RalreNex
         {
             base.InitializeEditingControl(rowindex, initialFormattedValue, dataGridViewCellStyle);
 
-            _pcolumn = (RalreNex)this.OwningColumn;
+            _pcolumn = (PELLERIADataGridViewDateTimeColumn)this.OwningColumn;
 
             var ps_control = (PELLERIADataGridViewDateTimeEditingControl)DataGridView.EditingControl;
 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using pelleria.com.au.PELLERIADateTimeTextBox;
 
-namespace pelleria.com.au.RalreNex
+namespace pelleria.com.au.PELLERIADataGridViewDateTimeColumn
 {
     /// <summary>
     /// Editing control the grid hosts while a date-time cell is being edited; the grid creates it

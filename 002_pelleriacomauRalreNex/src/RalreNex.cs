@@ -3,12 +3,12 @@ using System.Windows.Forms;
 using pelleria.com.au.PELLERIADateTimeTextBox;
 
 
-namespace pelleria.com.au.RalreNex
+namespace pelleria.com.au.PELLERIADataGridViewDateTimeColumn
 {
     /// <summary>
     /// Grid column whose cells edit through the masked date-time box.
     /// </summary>
-    public class RalreNex : DataGridViewColumn
+    public class PELLERIADataGridViewDateTimeColumn : DataGridViewColumn
     {
         #region private vars
         private PELLERIADateTimeTextBox.PELLERIADateTimeTextBox.DateFormat _dateformat;
@@ -22,7 +22,7 @@ namespace pelleria.com.au.RalreNex
 
         #endregion
 
-        public RalreNex()
+        public PELLERIADataGridViewDateTimeColumn()
         {
             // Every cell the column creates is cloned from this template, so cells in this column
             // use the date-time editor.

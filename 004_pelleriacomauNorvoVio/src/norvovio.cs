@@ -4,7 +4,7 @@ using System.Collections;
 using System.IO;
 using System.Xml.Serialization;
 
-namespace pelleria.com.au.NorvoVio
+namespace pelleria.com.au.PELLERIAAppSettings
 {
 	// NameValuePair - Wrapper class for value pairs
 	// AKA "lightweight value collection"
@@ -49,7 +49,7 @@ namespace pelleria.com.au.NorvoVio
 	} // end of NameValuePair
 
 
-	public class NorvoVio
+	public class PELLERIAAppSettings
 	{
 		// Holds the actual data
 		private ArrayList values = new ArrayList();
@@ -57,7 +57,7 @@ namespace pelleria.com.au.NorvoVio
 		private string strsavepath;
 
 		// Constructor
-		public NorvoVio()
+		public PELLERIAAppSettings()
 		{
 		} // end of constructor
 
@@ -271,5 +271,5 @@ namespace pelleria.com.au.NorvoVio
 			// Lookup cannot tell a missing name from a stored value of "Not Found".
 			return "Not Found";
 		} // end of GetValueByKey
-	}// end of class NorvoVio
-}// end of namespace pelleria.com.au.NorvoVio
+	}// end of class PELLERIAAppSettings
+}// end of namespace pelleria.com.au.PELLERIAAppSettings

@@ -31,7 +31,7 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
  		}
 
 		[
-		Category("IxvaRio"),
+		Category("PELLERIADateTimeTextBox"),
 		Description("TheFormat that the text box can accept")
 		]
 		public DateFormat CurrentFormat
@@ -47,7 +47,7 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 		}
 
 		[
-		Category("IxvaRio"),
+		Category("PELLERIADateTimeTextBox"),
 		Description("The string to set and retrieve the date/time")
 		]
 		public string Value

@@ -1,5 +1,5 @@
-// Base of the text-box cells that edit with their own control (001 QuameVia's and 002 RalreNex's
-// date cells). Under Mono, DataGridViewTextBoxCell.InitializeEditingControl puts its own text box
+// Base of the text-box cells that edit with their own control (the date cells of
+// PELLERIADataGridViewShortDateColumn and PELLERIADataGridViewDateTimeColumn). Under Mono, DataGridViewTextBoxCell.InitializeEditingControl puts its own text box
 // in the grid in place of the cell's EditType control, and the grid tells an editing control its
 // grid and row only after the cell has filled it in; this puts the control back and tells it first.
 using System;

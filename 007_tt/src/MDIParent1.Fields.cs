@@ -4,7 +4,7 @@ using System.Reflection;
 using TaskGenNet;
 using PELLERIANumericTextBoxColumn;
 using PELLERIADateTimeTextBox;
-using pelleria.com.au.NorvoVio;
+using pelleria.com.au.PELLERIAAppSettings;
 using PELLERIADataGridViewDateTimeColumn;
 using PELLERIA_LM;
 using pelleria.com.au.UserSettings;
@@ -31,7 +31,7 @@ namespace tt
         private UserSettingsManager usersettings = UserSettingsManager.GetUserSettingsManager(Application.ProductName);
         private PELLERIA_LM.lm lm = new PELLERIA_LM.lm();
         private string strError = string.Empty;
-        public pelleria.com.au.NorvoVio.NorvoVio AppSettings = new pelleria.com.au.NorvoVio.NorvoVio();
+        public pelleria.com.au.PELLERIAAppSettings.PELLERIAAppSettings AppSettings = new pelleria.com.au.PELLERIAAppSettings.PELLERIAAppSettings();
         string strHeading = "Employee Barcodes"; 
 
         public MDIParent1()

@@ -4,7 +4,7 @@ using System.Data.Common;
 using System.IO;
 using System.Windows.Forms;
 using pelleria.com.au;
-using NorvoVio = pelleria.com.au.NorvoVio;
+using PELLERIAAppSettings = pelleria.com.au.PELLERIAAppSettings;
 using pelleria.com.au.globals;
 using pelleria.com.au.utilities;
 using tt.BLL;
@@ -76,7 +76,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ProductVersion") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ProductVersion";
                             nvpNameValuePair.strValue = strCurrentVersion.ToString();
@@ -86,7 +86,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("ConnectionStringPrefix") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "ConnectionStringPrefix";
 							nvpNameValuePair.strValue = Globals.DefaultConnectionStringPrefix;
@@ -96,7 +96,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("ConnectionStringSuffix") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "ConnectionStringSuffix";
 							nvpNameValuePair.strValue = Globals.DefaultConnectionStringSuffix;
@@ -106,7 +106,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("PathToData") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "PathToData";
                             nvpNameValuePair.strValue = AppSettings.strSavePath;
@@ -116,7 +116,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("DataFileName") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "DataFileName";
 							nvpNameValuePair.strValue = Globals.DefaultDatabaseName;
@@ -126,7 +126,7 @@ namespace tt
                         
                         if (AppSettings.GetValueByKey("DataProvider") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "DataProvider";
                             nvpNameValuePair.strValue = "System.Data.OleDb";
@@ -136,7 +136,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("CurrentConnectionString") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "CurrentConnectionString";
 							nvpNameValuePair.strValue = Globals.DefaultConnectionStringPrefix + AppSettings.strSavePath + Globals.DefaultDatabaseName + Globals.DefaultConnectionStringSuffix;
@@ -146,7 +146,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ShowBarcodeReaderWarnings") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ShowBarcodeReaderWarnings";
                             // Default is True for existing users and so they don't have to go and tick it on each meachine
@@ -157,7 +157,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ComPort") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ComPort";
                             nvpNameValuePair.strValue = "0";
@@ -167,7 +167,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("Location") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "Location";
                             nvpNameValuePair.strValue = "1";
@@ -177,7 +177,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("StripLeadingZeros") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "StripLeadingZeros";
                             nvpNameValuePair.strValue = "true";
@@ -187,7 +187,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ConsumablePOPrefix") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ConsumablePOPrefix";
                             nvpNameValuePair.strValue = string.Empty;
@@ -197,7 +197,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ConsumablePOCurrentNumber") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ConsumablePOCurrentNumber";
                             nvpNameValuePair.strValue = "0";
@@ -207,7 +207,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ClothingPOPrefix") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ClothingPOPrefix";
                             nvpNameValuePair.strValue = string.Empty;
@@ -217,7 +217,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ClothingPOCurrentNumber") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ClothingPOCurrentNumber";
                             nvpNameValuePair.strValue = "0";
@@ -227,7 +227,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ShowMaintenanceDueDateReminders") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ShowMaintenanceDueDateReminders";
                             nvpNameValuePair.strValue = "true";
@@ -237,7 +237,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("DisableDueItems") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "DisableDueItems";
                             nvpNameValuePair.strValue = "false";
@@ -247,7 +247,7 @@ namespace tt
 						
 						if (AppSettings.GetValueByKey("ClothingPOCurrentNumber") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "ClothingPOCurrentNumber";
 							nvpNameValuePair.strValue = "0";
@@ -257,7 +257,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("ClothingPOPrefix") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "ClothingPOPrefix";
 							nvpNameValuePair.strValue = string.Empty;
@@ -267,7 +267,7 @@ namespace tt
 
 						if (AppSettings.GetValueByKey("BarcodeHeader") == "Not Found")
 						{
-							NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+							PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
 							nvpNameValuePair.strName = "BarcodeHeader";
 							nvpNameValuePair.strValue = Globals.CompanyName;
@@ -277,7 +277,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("UseWindowsLogins") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "UseWindowsLogins";
                             nvpNameValuePair.strValue = "true";
@@ -287,7 +287,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("DeleteMissingEmployeeImports") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "DeleteMissingEmployeeImports";
                             nvpNameValuePair.strValue = "false";
@@ -297,7 +297,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("MakeEmpNoBarcodeNoEmployeeImports") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "MakeEmpNoBarcodeNoEmployeeImports";
                             nvpNameValuePair.strValue = "false";
@@ -307,7 +307,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("ScanDateConversionType") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "ScanDateConversionType";
                             nvpNameValuePair.strValue = ((int)Globals.ConvDateType.DDMMYY).ToString();
@@ -317,7 +317,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("Advance") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "Advance";
                             nvpNameValuePair.strValue = "false";
@@ -327,7 +327,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("KioskPort") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "KioskPort";
                             nvpNameValuePair.strValue = "4";
@@ -337,7 +337,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("BackupOnShutdown") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "BackupOnShutdown";
                             nvpNameValuePair.strValue = "false";
@@ -347,7 +347,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("gblShowBackuponForm") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "gblShowBackuponForm";
                             nvpNameValuePair.strValue = "true";
@@ -357,7 +357,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("BackupPath") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "BackupPath";
                             nvpNameValuePair.strValue = string.Empty;
@@ -367,7 +367,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("gblbOnlyEquipment") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "gblbOnlyEquipment";
                             nvpNameValuePair.strValue = "false";
@@ -377,7 +377,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("NumberOfBackups") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "NumberOfBackups";
                             nvpNameValuePair.strValue = "2";
@@ -387,7 +387,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("blZebex") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "blZebex";
                             nvpNameValuePair.strValue = "false";
@@ -397,7 +397,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("blZebex") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "blZebex";
                             nvpNameValuePair.strValue = "false";
@@ -407,7 +407,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("CurrentBarcodeSystem") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "CurrentBarcodeSystem";
                             nvpNameValuePair.strValue = "TCP/IP";
@@ -417,7 +417,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("Port") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "Port";
                             nvpNameValuePair.strValue = "13000";
@@ -427,7 +427,7 @@ namespace tt
 
                         if (AppSettings.GetValueByKey("IPAddressHost") == "Not Found")
                         {
-                            NorvoVio.PELLERIANameValuePair nvpNameValuePair = new NorvoVio.PELLERIANameValuePair();
+                            PELLERIAAppSettings.PELLERIANameValuePair nvpNameValuePair = new PELLERIAAppSettings.PELLERIANameValuePair();
 
                             nvpNameValuePair.strName = "IPAddressHost";
                             nvpNameValuePair.strValue = "8.8.8.8";

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
-namespace JallaLin
+namespace CalendarEditingControl
 {
     class CalendarEditingControl1 : DateTimePicker, IDataGridViewEditingControl
     {
