@@ -3,7 +3,7 @@
 
 namespace PELLERIA_LM
 {
-    /// <summary>The licence manager of 003_LicenseManagement under the name MDIParent1 uses.</summary>
+    /// <summary>The licence manager of LicenseManagement under the name MDIParent1 uses.</summary>
     public class lm : LicenseManagement.LicenseManager
     {
     }
