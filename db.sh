@@ -1,6 +1,6 @@
 #!/bin/sh
 # Starts the project's own MariaDB server on 127.0.0.1 unless it already answers, and with a
-# database name given, creates that database from 007_tt/src/App_Data/*.sql when it is absent.
+# database name given, creates that database from tt/src/App_Data/*.sql when it is absent.
 # Data folder: $TT_DB_DIR (default ~/.tt-mariadb); port: $TT_DB_PORT (default 3307).
 # The program and the tests connect as user tt (password tt) from 127.0.0.1.
 set -e
@@ -29,5 +29,5 @@ sql -e "CREATE USER IF NOT EXISTS 'tt'@'127.0.0.1' IDENTIFIED BY 'tt';
         GRANT ALL PRIVILEGES ON \`tt%\`.* TO 'tt'@'127.0.0.1';"
 if [ -n "$1" ] && [ -z "$(sql -N -e "SHOW DATABASES LIKE '$1'")" ]; then
     sql -e "CREATE DATABASE \`$1\` CHARACTER SET utf8mb4"
-    cat "$HERE"/007_tt/src/App_Data/*.sql | sql "$1"
+    cat "$HERE"/tt/src/App_Data/*.sql | sql "$1"
 fi

@@ -3,7 +3,7 @@
 # writes the settings that point the program at it when there are none, and runs it under Mono.
 set -e
 cd "$(dirname "$0")"
-dotnet build 007_tt/tt.csproj -nologo -v q
+dotnet build tt/tt.csproj -nologo -v q
 ./db.sh tt
 SETTINGS=/usr/share/pelleria.com.au/ToolTrakka/7
 if [ ! -f "$SETTINGS/ToolTrakka.config" ]; then
@@ -22,5 +22,5 @@ if [ ! -f "$SETTINGS/ToolTrakka.config" ]; then
     } >"$SETTINGS/ToolTrakka.config"
 fi
 export MONO_IOMAP=all LANG=en_AU.UTF-8 MONO_WINFORMS_XIM_STYLE=disabled
-cd 007_tt/bin/Debug/net48
+cd tt/bin/Debug/net48
 exec mono tt.exe "$@"
