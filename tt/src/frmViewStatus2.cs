@@ -386,8 +386,8 @@ namespace tt
             }
             // The report gets a detached copy of the filtered rows through ToTable. Changing the
             // filter after the report opens does not alter it.
-            frmRptEquipmentStatusForm test = new frmRptEquipmentStatusForm(this.dvEquipmentFiltered.ToTable(), this.toolStripcboView.Text, strHeader);
-            test.Show();
+            frmRptEquipmentStatusForm frmReport = new frmRptEquipmentStatusForm(this.dvEquipmentFiltered.ToTable(), this.toolStripcboView.Text, strHeader);
+            frmReport.Show();
         }
 
 

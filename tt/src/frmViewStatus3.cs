@@ -393,34 +393,34 @@ namespace tt
 
         private void toolStripbtnPrint_Click(object sender, EventArgs e)
         {
-            string strVar;
-            frmRptEquipmentStatusForm frm;
+            string strHeader;
+            frmRptEquipmentStatusForm frmReport;
 
             // The view's text (not SelectedText, which is empty once the combo loses its
             // highlight) decides the report title and the heading passed to the report.
             switch (toolStripcboView.ComboBox.Text.ToUpper())
             {
                 case "ALLOCATED":
-                    strVar = "All Allocated Items";
+                    strHeader = "All Allocated Items";
                     break;
                 case "UNALLOCATED":
-                    strVar = "All Unallocated Items";
+                    strHeader = "All Unallocated Items";
                     break;
                 case "CURRENT":
-                    strVar = "All Current Items";
+                    strHeader = "All Current Items";
                     break;
                 case "DUE FOR MAINT./CALIB.":
-                    strVar = "All Items Due for Calibration or Maintenance";
+                    strHeader = "All Items Due for Calibration or Maintenance";
                     break;
                 default:
-                    strVar = "For " + toolStripcboDestinations.ComboBox.Text;
+                    strHeader = "For " + toolStripcboDestinations.ComboBox.Text;
                     break;
             }
 
             // ToTable copies only the rows that pass the current RowFilter and sort, so the report
             // matches the grid.
-            frm = new frmRptEquipmentStatusForm(dvEquipmentFiltered.ToTable(), toolStripcboView.ComboBox.Text,strVar);
-            frm.Show();
+            frmReport = new frmRptEquipmentStatusForm(dvEquipmentFiltered.ToTable(), toolStripcboView.ComboBox.Text,strHeader);
+            frmReport.Show();
         }
 
         private void toolStripcboDestinations_SelectedIndexChanged(object sender, EventArgs e)

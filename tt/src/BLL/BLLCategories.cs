@@ -82,10 +82,10 @@ namespace tt.BLL
                 {
                     // The filter is built by joining strings, so it only works while CategoryID
                     // holds a number.
-                    var cust = ds.Tables["GetCategories"].Select("CategoryID = " +
+                    var drMatchingCategories = ds.Tables["GetCategories"].Select("CategoryID = " +
                                                                    ds.Tables["GetSubCategories"].Rows[x]["CategoryID"]);
 
-                    if (cust.Length == 0)
+                    if (drMatchingCategories.Length == 0)
                     {
                         ds.Tables["GetSubCategories"].Rows[x].Delete();
                     }

@@ -301,14 +301,14 @@ namespace tt.BLL
                         parameter_DeletedBy.Value = strCurrentUser;
                         command.Parameters.Add(parameter_DeletedBy);
 
-                        DbParameter parameter_CompetitionID = factory.CreateParameter();
-                        parameter_CompetitionID.DbType = DbType.String;
-                        parameter_CompetitionID.Direction = ParameterDirection.Input;
-                        parameter_CompetitionID.ParameterName = "@adjustmentID";
+                        DbParameter parameter_AdjustmentID = factory.CreateParameter();
+                        parameter_AdjustmentID.DbType = DbType.String;
+                        parameter_AdjustmentID.Direction = ParameterDirection.Input;
+                        parameter_AdjustmentID.ParameterName = "@adjustmentID";
                         // A deleted row only exposes its Original values, so the key is read from
                         // that version.
-                        parameter_CompetitionID.Value = dt.Rows[i]["AdjustmentID", DataRowVersion.Original];
-                        command.Parameters.Add(parameter_CompetitionID);
+                        parameter_AdjustmentID.Value = dt.Rows[i]["AdjustmentID", DataRowVersion.Original];
+                        command.Parameters.Add(parameter_AdjustmentID);
 
                         DbParameter parameter_Location = factory.CreateParameter();
                         parameter_Location.DbType = DbType.Int32;

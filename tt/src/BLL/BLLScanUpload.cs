@@ -30,7 +30,7 @@ namespace tt.BLL
         /// Holds the row count from the last ExecuteNonQuery in the update and insert methods.
         /// Nothing reads it back.
         /// </summary>
-        private int intTest;
+        private int intRowsAffected;
 
         //datsets
         public DataSet dsScanUploads = new tt.DataSets.dsScanUpload();
@@ -742,7 +742,7 @@ namespace tt.BLL
 
                         obja.UpdateCommand = cmd;
 
-                        intTest = obja.UpdateCommand.ExecuteNonQuery();
+                        intRowsAffected = obja.UpdateCommand.ExecuteNonQuery();
                     }
                 }
 
@@ -921,7 +921,7 @@ namespace tt.BLL
 
                         // Added rows are not marked Unchanged after they are inserted, so a second
                         // call inserts them again with new IDs.
-                        intTest = obja.InsertCommand.ExecuteNonQuery();
+                        intRowsAffected = obja.InsertCommand.ExecuteNonQuery();
                     }
                 }
             }
@@ -1074,7 +1074,7 @@ namespace tt.BLL
 
                         // As in InsertHistory, the rows stay Added, with no transaction and no
                         // check of the returned row count.
-                        intTest = obja.InsertCommand.ExecuteNonQuery();
+                        intRowsAffected = obja.InsertCommand.ExecuteNonQuery();
                     }
                 }
             }
@@ -1237,7 +1237,7 @@ namespace tt.BLL
 
                         obja.InsertCommand = cmd;
 
-                        intTest = obja.InsertCommand.ExecuteNonQuery();
+                        intRowsAffected = obja.InsertCommand.ExecuteNonQuery();
                     }
                 }
             }
@@ -1304,7 +1304,7 @@ namespace tt.BLL
 
                         obja.UpdateCommand = cmd;
 
-                        intTest = obja.UpdateCommand.ExecuteNonQuery();
+                        intRowsAffected = obja.UpdateCommand.ExecuteNonQuery();
                     }
                 }
 

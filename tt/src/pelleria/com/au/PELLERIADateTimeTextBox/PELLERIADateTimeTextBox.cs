@@ -147,7 +147,7 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 			get
 			{
 				string strIn;
-				DateTime intDate;
+				DateTime dtValue;
 				switch (_format)
 				{
 					case DateFormat.Time24:
@@ -161,9 +161,9 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							{
 								// TryParse uses the current culture, so whether "13/02/2024"
 								// parses as a date depends on the machine's day/month order.
-								if (DateTime.TryParse(strIn,out intDate))
+								if (DateTime.TryParse(strIn,out dtValue))
 								{
-									strRetValue=intDate.ToString("HH:mm");
+									strRetValue=dtValue.ToString("HH:mm");
 								}
 								else
 								{
@@ -186,9 +186,9 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							strIn=Text;
 							if (strIn.Trim()!="" & strIn.Trim()!="//")
 							{
-								if (DateTime.TryParse(strIn,out intDate))
+								if (DateTime.TryParse(strIn,out dtValue))
 								{
-									strRetValue=intDate.ToString("dd/MM/yyyy");
+									strRetValue=dtValue.ToString("dd/MM/yyyy");
 								}
 								else
 								{
@@ -213,9 +213,9 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							strIn=Text;
 							if (strIn.Trim()!="" & strIn.Trim()!="::")
 							{
-								if (DateTime.TryParse(strIn,out intDate))
+								if (DateTime.TryParse(strIn,out dtValue))
 								{
-									strRetValue=intDate.ToString("hh:mm tt");
+									strRetValue=dtValue.ToString("hh:mm tt");
 								}
 								else
 								{
@@ -241,9 +241,9 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							// because of the IndexOf check above.
 							if (strIn.Trim()!="" & strIn.Trim()!="// :AM" & strIn.Trim()!="// :PM")
 							{
-								if (DateTime.TryParse(strIn,out intDate))
+								if (DateTime.TryParse(strIn,out dtValue))
 								{
-									strRetValue=intDate.ToString("dd/MM/yyyy hh:mm tt");
+									strRetValue=dtValue.ToString("dd/MM/yyyy hh:mm tt");
 								}
 								else
 								{
@@ -266,9 +266,9 @@ namespace pelleria.com.au.PELLERIADateTimeTextBox
 							strIn=Text;
 							if (strIn.Trim()!="" & strIn.Trim()!="// :")
 							{
-								if (DateTime.TryParse(strIn,out intDate))
+								if (DateTime.TryParse(strIn,out dtValue))
 								{
-									strRetValue=intDate.ToString("dd/MM/yyyy HH:mm");
+									strRetValue=dtValue.ToString("dd/MM/yyyy HH:mm");
 								}
 								else
 								{

@@ -5,10 +5,10 @@ using Xunit;
 namespace tt.Tests
 {
     /// <summary>
-    /// The grid date columns and the calendar editing control of the first commit that no screen
+    /// The grid date columns and the calendar editing control that no screen
     /// uses: a date typed into a cell is kept in the form the column gives.
     /// </summary>
-    public class FirstCommitClassesTests
+    public class GridDateColumnsTests
     {
         // A cell that edits with CalendarEditingControl.CalendarEditingControl1 (no column or cell of its own exists).
         private class CalendarCell : DataGridViewCell
