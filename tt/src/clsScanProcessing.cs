@@ -284,8 +284,8 @@ namespace tt
 
             if (strFieldSplitArray.Count() > 5)
             {
-                strLocation = strFieldSplitArray[0].ToString();
-                strBarcode = strFieldSplitArray[1].ToString();
+                strLocation = strFieldSplitArray[0];
+                strBarcode = strFieldSplitArray[1];
                 
                 // Leading zeros are removed before the caller appends a location suffix. For
                 // example, "000123" becomes "123", and later "123E".
@@ -300,20 +300,20 @@ namespace tt
                 // exception instead of returning false.
                 if (Globals.gblstrCurrentBarcodeSystem == "TCP/IP")
                 {
-                    dt = Convert.ToDateTime(strFieldSplitArray[2].ToString() + " " +strFieldSplitArray[3].ToString() + " " + strFieldSplitArray[4].ToString());
+                    dt = Convert.ToDateTime(strFieldSplitArray[2] + " " +strFieldSplitArray[3] + " " + strFieldSplitArray[4]);
                 }
                 else
                 {
                 //The date is in the format MMDDYYYY HHMM, or DDMMYYYY HHMM when the date conversion setting is not 0
-                    if(Globals.gblintScanDateConversion == 0)
-                        DateTime.TryParseExact(strFieldSplitArray[2].ToString() + " " + strFieldSplitArray[3].ToString(), "MMddyyyy HHmm", null, DateTimeStyles.None, out dt);
+                    if(Globals.gblintScanDateConversion == (int)Globals.ConvDateType.MMDDYY)
+                        DateTime.TryParseExact(strFieldSplitArray[2] + " " + strFieldSplitArray[3], "MMddyyyy HHmm", null, DateTimeStyles.None, out dt);
                     else
-                        DateTime.TryParseExact(strFieldSplitArray[2].ToString() + " " + strFieldSplitArray[3].ToString(), "ddMMyyyy HHmm", null, DateTimeStyles.None, out dt);
+                        DateTime.TryParseExact(strFieldSplitArray[2] + " " + strFieldSplitArray[3], "ddMMyyyy HHmm", null, DateTimeStyles.None, out dt);
                 }
 
                 // The quantity is required for every record, even for equipment scans that ignore
                 // it.
-                if (!int.TryParse(strFieldSplitArray[5].ToString(), out intQty))
+                if (!int.TryParse(strFieldSplitArray[5], out intQty))
                 {
                     //quantity not valid, record the error
                     DataRow row;
@@ -533,7 +533,7 @@ namespace tt
                     // full barcode, including the suffix.
                     case "C": //This is a container piece of equipment
                         //Is it currently operating as a piece of equipment going through here?
-                        int intContIndex = dvContainersAsItems.Find(strBarcode.ToString());
+                        int intContIndex = dvContainersAsItems.Find(strBarcode);
 
                         if (intContIndex != -1)
                         {
@@ -731,7 +731,7 @@ namespace tt
                 {
                     case "C": //This is a container piece of equipment
                         //Is it currently operating as a piece of equipment going through here?
-                        int intContRow = dvContainersAsItems.Find(strBarcode.ToString());
+                        int intContRow = dvContainersAsItems.Find(strBarcode);
 
                         if (intContRow != -1)
                         {
@@ -911,7 +911,7 @@ namespace tt
                 {
                     case "C": //This is a container piece of equipment
                         //Is it currently operating as a piece of equipment going through here?
-                        int intContIndex = dvContainersAsItems.Find(strBarcode.ToString());
+                        int intContIndex = dvContainersAsItems.Find(strBarcode);
 
                         if (intContIndex != -1)
                         {
@@ -1091,7 +1091,7 @@ namespace tt
                 {
                     case "C": //This is a container piece of equipment
                         //Is it currently operating as a piece of equipment going through here?
-                        int intContIndex = dvContainersAsItems.Find(strBarcode.ToString());
+                        int intContIndex = dvContainersAsItems.Find(strBarcode);
 
                         if (intContIndex != -1)
                         {

@@ -23,7 +23,7 @@ namespace tt
             cboBarcodeSystem.SelectedItem = Globals.gblstrCurrentBarcodeSystem == strTCPIP ? strTCPIP : strSerial;
             // The list's index is the ConvDateType value; clsScanProcessing reads any value but 0 as DDMMYY.
             cboScanDateConversion.Items.AddRange(Enum.GetNames(typeof(Globals.ConvDateType)));
-            cboScanDateConversion.SelectedIndex = Globals.gblintScanDateConversion == 0 ? 0 : 1;
+            cboScanDateConversion.SelectedIndex = Globals.gblintScanDateConversion == (int)Globals.ConvDateType.MMDDYY ? 0 : 1;
             txtPort.Text = Globals.gblintport;
             txtComPort.Text = Globals.gblstrComPort;
             txtKioskPort.Text = Globals.gblstrKioskPort;

@@ -141,7 +141,7 @@ namespace tt
                                     addHistory(dvEquipmentLocations[0]["EmployeeName"].ToString(), Convert.ToInt32(dvEquipmentLocations[0]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[0]["DateOut"]), 0, 0, 0, Convert.ToInt32(dvEquipmentLocations[0]["EmployeeID"]), 0, 0);
                                     // Lastwith takes the display text of the source combo, not the
                                     // ID.
-                                    dvEquipmentLocations[0]["Lastwith"] = cboEmployeesFrom.Text.ToString();
+                                    dvEquipmentLocations[0]["Lastwith"] = cboEmployeesFrom.Text;
                                     dvEquipmentLocations[0]["EmployeeID"] = Convert.ToInt32(cboEmployeesTo.SelectedValue) ;
                                 }
                             }
@@ -152,7 +152,7 @@ namespace tt
                                 {
                                     addHistory(dvEquipmentLocations[0]["EmployeeName"].ToString(), Convert.ToInt32(dvEquipmentLocations[0]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[0]["DateOut"]), 0, 0, 0, Convert.ToInt32(dvEquipmentLocations[0]["EmployeeID"]), 0, 0);
                                     dvEquipmentLocations[0]["JobID"] = Convert.ToInt32(cboJobsTo.SelectedValue);
-                                    dvEquipmentLocations[0]["Lastwith"] = cboEmployeesFrom.Text.ToString();
+                                    dvEquipmentLocations[0]["Lastwith"] = cboEmployeesFrom.Text;
                                     // Clearing EmployeeID is what moves the row out of the
                                     // employee filter. It also means the item is held by the job
                                     // only.
@@ -166,7 +166,7 @@ namespace tt
                                 {
                                     addHistory(dvEquipmentLocations[0]["EmployeeName"].ToString(), Convert.ToInt32(dvEquipmentLocations[0]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[0]["DateOut"]), 0, 0, 0, Convert.ToInt32(dvEquipmentLocations[0]["EmployeeID"]), 0, 0);
                                     dvEquipmentLocations[0]["ContainerID"] = Convert.ToInt32(cboContainersTo.SelectedValue);
-                                    dvEquipmentLocations[0]["Lastwith"] = cboEmployeesFrom.Text.ToString();
+                                    dvEquipmentLocations[0]["Lastwith"] = cboEmployeesFrom.Text;
                                     dvEquipmentLocations[0]["EmployeeID"] = System.DBNull.Value;
                                 }
                             }
@@ -188,7 +188,7 @@ namespace tt
                                         // holder IDs are passed as 0.
                                         addHistory(dvEquipmentLocations[0]["FullJobName"].ToString(), Convert.ToInt32(dvEquipmentLocations[0]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[0]["DateOut"]), 0, 0, Convert.ToInt32(dvEquipmentLocations[0]["JobID"]), 0, 0, 0);
                                         dvEquipmentLocations[0]["EmployeeID"] = Convert.ToInt32(cboEmployeesTo.SelectedValue);
-                                        dvEquipmentLocations[0]["Lastwith"] = cboJobsFrom.Text.ToString();
+                                        dvEquipmentLocations[0]["Lastwith"] = cboJobsFrom.Text;
                                         dvEquipmentLocations[0]["JobID"] = System.DBNull.Value;
                                     }
                                 }
@@ -198,7 +198,7 @@ namespace tt
                                     for (int inti = 0; inti < intCount1; inti++)
                                     {
                                         addHistory(dvEquipmentLocations[0]["FullJobName"].ToString(), Convert.ToInt32(dvEquipmentLocations[0]["EquipmentID"]), DateTime.Now, Convert.ToDateTime(dvEquipmentLocations[0]["DateOut"]), 0, 0, Convert.ToInt32(dvEquipmentLocations[0]["JobID"]), 0, 0, 0);
-                                        dvEquipmentLocations[0]["Lastwith"] = cboJobsFrom.Text.ToString();
+                                        dvEquipmentLocations[0]["Lastwith"] = cboJobsFrom.Text;
                                         dvEquipmentLocations[0]["JobID"] = Convert.ToInt32(cboJobsTo.SelectedValue); ;
                                     }
                                 }

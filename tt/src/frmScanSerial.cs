@@ -80,7 +80,7 @@ namespace tt
             if (Globals.gblstrCurrentBarcodeSystem == "TCP/IP")
                 strDate = dt.ToString("d") + " " + dt.ToString("hh:mm") + " " + dt.ToString("tt");
             else
-                strDate = dt.ToString(Globals.gblintScanDateConversion == 0 ? "MMddyyyy HHmm" : "ddMMyyyy HHmm") + " M";
+                strDate = dt.ToString(Globals.gblintScanDateConversion == (int)Globals.ConvDateType.MMDDYY ? "MMddyyyy HHmm" : "ddMMyyyy HHmm") + " M";
             ArrayList alScan = new ArrayList();
             alScan.Add(strLocation + " " + strBarcode + " " + strDate + " " + intQty);
 

@@ -613,7 +613,7 @@ namespace tt.BLL
                         dbParameter0.ParameterName = "@DateFrom";
                         // Both dates go in as DateTime values, so dtTo needs the latest wanted time on
                         // the last day, not midnight.
-                        dbParameter0.Value = Convert.ToDateTime(dtFrom);
+                        dbParameter0.Value = dtFrom;
                         dbCommand.Parameters.Add(dbParameter0);
 
                         // Create Parameter DateTo
@@ -621,7 +621,7 @@ namespace tt.BLL
                         dbParameter1.DbType = DbType.DateTime;
                         dbParameter1.Direction = ParameterDirection.Input;
                         dbParameter1.ParameterName = "@DateTo";
-                        dbParameter1.Value = Convert.ToDateTime(dtTo);
+                        dbParameter1.Value = dtTo;
                         dbCommand.Parameters.Add(dbParameter1);
 
                         // Parameter 2 - ID

@@ -26,7 +26,7 @@ namespace pelleria.com.au.PELLERIADataGridViewDateTimeColumn
         {
             // Every cell the column creates is cloned from this template, so cells in this column
             // use the date-time editor.
-            CellTemplate = (DataGridViewCell)(new PELLERIADataGridViewDateTimeEditCell());
+            CellTemplate = new PELLERIADataGridViewDateTimeEditCell();
         }
         
         #region public properties
