@@ -208,7 +208,7 @@ namespace tt
 
             // Take the sorted column before rebinding, because a new DataSource drops the grid's
             // sort. It is then put back in ascending order whatever its direction was.
-            DataGridViewColumn dTemp = dataGridView1.SortedColumn ;
+            DataGridViewColumn colSorted = dataGridView1.SortedColumn ;
             frmEquipmentSetsModal FESM = new frmEquipmentSetsModal(eq, intID);
             if ( FESM.ShowDialog() == DialogResult.OK )
             {
@@ -236,9 +236,9 @@ namespace tt
                         dgvCurrentRow.Cells["SubCategory"].Value = dvSubCats[intSubCatFound]["subCategoryDesc"];
                     }
 
-                if (dTemp != null)
+                if (colSorted != null)
                 {
-                    dataGridView1.Sort(dTemp, ListSortDirection.Ascending);                                                          
+                    dataGridView1.Sort(colSorted, ListSortDirection.Ascending);                                                          
                 }
 
                 // This will make the current position (if updated successfully) to display the chnages of the sorting etc 

@@ -86,8 +86,8 @@ namespace tt.BLL
         public bool UpdateConsumableCategories(string strCurrentUser)
         {
             DataTable table = ds.Tables["GetConsumableCategories"];
-            int intArt = 0;
-            int ConsArtID = 0;
+            int intRowsAffected = 0;
+            int intNewConsumableCategoryID = 0;
             //create the connection object for the query
             string strProvider = pelleria.com.au.globals.Globals.DataProvider;
             System.Data.Common.DbProviderFactory factory = System.Data.Common.DbProviderFactories.GetFactory(strProvider);
@@ -116,16 +116,16 @@ namespace tt.BLL
                         // The next free ID is fetched only once per save, on the first added row;
                         // each later added row takes the previous value plus one, so three new
                         // rows after a maximum of 40 get 41, 42 and 43.
-                        if (ConsArtID == 0)
+                        if (intNewConsumableCategoryID == 0)
                         {
-                            ConsArtID = pelleria.com.au.utilities.PELLERIAUtilities.GetLastID("GetMaxConsumableCategoryID");
+                            intNewConsumableCategoryID = pelleria.com.au.utilities.PELLERIAUtilities.GetLastID("GetMaxConsumableCategoryID");
                             // A negative result from the lookup is treated as an empty table, so
                             // the first category saved gets ID 1.
-                            if (ConsArtID < 0) { ConsArtID = 0; }
+                            if (intNewConsumableCategoryID < 0) { intNewConsumableCategoryID = 0; }
                         }
                         // The ID is incremented before use, so the new row never reuses the
                         // current maximum.
-                        ConsArtID++;
+                        intNewConsumableCategoryID++;
                         cmDB.CommandText = "InsertConsumableCategory";
                         cmDB.Parameters.Clear();
 
@@ -161,14 +161,14 @@ namespace tt.BLL
                         ConsumableCategoryIDP.DbType = System.Data.DbType.Int32;
                         ConsumableCategoryIDP.Direction = System.Data.ParameterDirection.Input;
                         ConsumableCategoryIDP.ParameterName = "@ConsumableCategoryID";
-                        ConsumableCategoryIDP.Value = ConsArtID;
-                        table.Rows[intLoop]["ConsumableCategoryID"] = ConsArtID;
+                        ConsumableCategoryIDP.Value = intNewConsumableCategoryID;
+                        table.Rows[intLoop]["ConsumableCategoryID"] = intNewConsumableCategoryID;
                         cmDB.Parameters.Add(ConsumableCategoryIDP);
                         
                         // The command is run directly with ExecuteNonQuery; assigning it to the
                         // adapter does not make the adapter run it.
                         daDB.InsertCommand = cmDB;
-                        intArt = daDB.InsertCommand.ExecuteNonQuery();
+                        intRowsAffected = daDB.InsertCommand.ExecuteNonQuery();
                         // End Adding the data 
 
                     }
@@ -201,7 +201,7 @@ namespace tt.BLL
                         cmDB.Parameters.Add(LocationP2);
 
                         daDB.UpdateCommand = cmDB;
-                        intArt = daDB.UpdateCommand.ExecuteNonQuery();
+                        intRowsAffected = daDB.UpdateCommand.ExecuteNonQuery();
                     }
 
                     if (table.Rows[intLoop].RowState == DataRowState.Deleted)
@@ -241,7 +241,7 @@ namespace tt.BLL
                         LocationP3.Value = pelleria.com.au.globals.Globals.gblLocationID;
                         cmDB.Parameters.Add(LocationP3);
 
-                        intArt = cmDB.ExecuteNonQuery();
+                        intRowsAffected = cmDB.ExecuteNonQuery();
                     }
                 }
                 // AcceptChanges runs only after every row has been sent; it turns Added and

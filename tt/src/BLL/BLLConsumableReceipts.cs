@@ -115,14 +115,14 @@ namespace tt.BLL
         public bool UpdateConsumableReceipts(string strCurrentUser)
         {
 
-            System.Data.DataTable czTable;
+            System.Data.DataTable dtReceipts;
             int intRecordsAffected;
 
             int intMaxID = 0;
 
             // Deleted rows stay in Rows with RowState Deleted until AcceptChanges, which is why
             // the loop can still find them by index.
-            czTable = ds.Tables["GetConsumableReceiptsByOrderIDOrderLineID"];
+            dtReceipts = ds.Tables["GetConsumableReceiptsByOrderIDOrderLineID"];
 
             string strDataProviderName = pelleria.com.au.globals.Globals.DataProvider; ;
             System.Data.Common.DbProviderFactory factory = System.Data.Common.DbProviderFactories.GetFactory(strDataProviderName);
@@ -154,9 +154,9 @@ namespace tt.BLL
             connection.Open();
             try
             {
-                for (int i = 0; i < czTable.Rows.Count; i++)
+                for (int i = 0; i < dtReceipts.Rows.Count; i++)
                 {
-                    if (czTable.Rows[i].RowState == System.Data.DataRowState.Added)
+                    if (dtReceipts.Rows[i].RowState == System.Data.DataRowState.Added)
                     {
                         // The highest ID is fetched once per save, on the first added row, and
                         // then incremented locally for each further added row. For example, if the
@@ -199,21 +199,21 @@ namespace tt.BLL
                         paramDateordered.Direction = System.Data.ParameterDirection.Input;
                         paramDateordered.ParameterName = "@DateReceived";
                         // A DBNull DateReceived throws InvalidCastException at the cast.
-                        paramDateordered.Value = (System.DateTime)czTable.Rows[i]["DateReceived"];
+                        paramDateordered.Value = (System.DateTime)dtReceipts.Rows[i]["DateReceived"];
                         tblCmd.Parameters.Add(paramDateordered);
 
                         paramQtyReceived = factory.CreateParameter();
                         paramQtyReceived.DbType = System.Data.DbType.Int32;
                         paramQtyReceived.Direction = System.Data.ParameterDirection.Input;
                         paramQtyReceived.ParameterName = "@QtyReceived";
-                        paramQtyReceived.Value = czTable.Rows[i]["QtyReceived"];
+                        paramQtyReceived.Value = dtReceipts.Rows[i]["QtyReceived"];
                         tblCmd.Parameters.Add(paramQtyReceived);
 
                         paramPrice = factory.CreateParameter();
                         paramPrice.DbType = System.Data.DbType.Single;
                         paramPrice.Direction = System.Data.ParameterDirection.Input;
                         paramPrice.ParameterName = "@Price";
-                        paramPrice.Value = czTable.Rows[i]["Price"];
+                        paramPrice.Value = dtReceipts.Rows[i]["Price"];
                         tblCmd.Parameters.Add(paramPrice);
 
                         paramReceiptID = factory.CreateParameter();
@@ -250,15 +250,15 @@ namespace tt.BLL
                         adapter.InsertCommand = tblCmd;
 
                         intRecordsAffected = adapter.InsertCommand.ExecuteNonQuery();
-                        czTable.Rows[i]["ReceiptID"] = intMaxID;
+                        dtReceipts.Rows[i]["ReceiptID"] = intMaxID;
 
                         // Only newly added receipts feed stock, average cost and last cost.
                         // Editing or deleting a receipt does not change inventory. QtyInStock and
                         // AverageCost are read from the receipt row, so they must hold the item's
                         // current stock values when the row is saved.
-                        UpdateReceiptsToInventory(Convert.ToInt32(czTable.Rows[i]["ItemID"]), Convert.ToInt32(czTable.Rows[i]["QtyReceived"]), Convert.ToSingle(czTable.Rows[i]["Price"]), Convert.ToInt32(czTable.Rows[i]["QtyInStock"]), Convert.ToSingle(czTable.Rows[i]["AverageCost"]));
+                        UpdateReceiptsToInventory(Convert.ToInt32(dtReceipts.Rows[i]["ItemID"]), Convert.ToInt32(dtReceipts.Rows[i]["QtyReceived"]), Convert.ToSingle(dtReceipts.Rows[i]["Price"]), Convert.ToInt32(dtReceipts.Rows[i]["QtyInStock"]), Convert.ToSingle(dtReceipts.Rows[i]["AverageCost"]));
                     }
-                    else if (czTable.Rows[i].RowState == System.Data.DataRowState.Modified)
+                    else if (dtReceipts.Rows[i].RowState == System.Data.DataRowState.Modified)
                     {
 
                         // The receipt is located by its current ReceiptID together with the
@@ -271,7 +271,7 @@ namespace tt.BLL
                         paramDateordered.DbType = System.Data.DbType.DateTime;
                         paramDateordered.Direction = System.Data.ParameterDirection.Input;
                         paramDateordered.ParameterName = "@DateReceived";
-                        paramDateordered.Value = (System.DateTime)czTable.Rows[i]["DateReceived"];
+                        paramDateordered.Value = (System.DateTime)dtReceipts.Rows[i]["DateReceived"];
                         tblCmd.Parameters.Add(paramDateordered);
 
 
@@ -279,21 +279,21 @@ namespace tt.BLL
                         paramQtyReceived.DbType = System.Data.DbType.Int32;
                         paramQtyReceived.Direction = System.Data.ParameterDirection.Input;
                         paramQtyReceived.ParameterName = "@QtyReceived";
-                        paramQtyReceived.Value = czTable.Rows[i]["QtyReceived"];
+                        paramQtyReceived.Value = dtReceipts.Rows[i]["QtyReceived"];
                         tblCmd.Parameters.Add(paramQtyReceived);
 
                         paramPrice = factory.CreateParameter();
                         paramPrice.DbType = System.Data.DbType.Single;
                         paramPrice.Direction = System.Data.ParameterDirection.Input;
                         paramPrice.ParameterName = "@Price";
-                        paramPrice.Value = czTable.Rows[i]["Price"];
+                        paramPrice.Value = dtReceipts.Rows[i]["Price"];
                         tblCmd.Parameters.Add(paramPrice);
 
                         paramReceiptID = factory.CreateParameter();
                         paramReceiptID.DbType = System.Data.DbType.Int32;
                         paramReceiptID.Direction = System.Data.ParameterDirection.Input;
                         paramReceiptID.ParameterName = "@ReceiptID";
-                        paramReceiptID.Value = czTable.Rows[i]["ReceiptID"];
+                        paramReceiptID.Value = dtReceipts.Rows[i]["ReceiptID"];
                         tblCmd.Parameters.Add(paramReceiptID);
 
                         paramLocation = factory.CreateParameter();
@@ -308,7 +308,7 @@ namespace tt.BLL
 
                         intRecordsAffected = adapter.UpdateCommand.ExecuteNonQuery();
                     }
-                    else if (czTable.Rows[i].RowState == System.Data.DataRowState.Deleted)
+                    else if (dtReceipts.Rows[i].RowState == System.Data.DataRowState.Deleted)
                     {
 
                         tblCmd.CommandText = "DeleteConsumableReceipt";
@@ -337,7 +337,7 @@ namespace tt.BLL
                         paramReceiptID.ParameterName = "@ReceiptID";
                         // A deleted row only exposes its Original version; reading the current
                         // version would throw DeletedRowInaccessibleException.
-                        paramReceiptID.Value = czTable.Rows[i]["ReceiptID", System.Data.DataRowVersion.Original];
+                        paramReceiptID.Value = dtReceipts.Rows[i]["ReceiptID", System.Data.DataRowVersion.Original];
                         tblCmd.Parameters.Add(paramReceiptID);
 
                         paramLocation = factory.CreateParameter();
@@ -356,7 +356,7 @@ namespace tt.BLL
                 }
                 // Marks every row unchanged and removes deleted rows, so a repeated save sends
                 // nothing. This line runs only if every call succeeded.
-                czTable.AcceptChanges();
+                dtReceipts.AcceptChanges();
             }
             finally
             {
