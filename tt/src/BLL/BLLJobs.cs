@@ -126,7 +126,6 @@ namespace tt.BLL
         {
             DataTable Jobs = ds.Tables["tblJobs"];
             int result;
-            int returnvalue = 0;
 
             string strProvider = Globals.DataProvider;
             DbProviderFactory _factory = DbProviderFactories.GetFactory(strProvider);
@@ -310,9 +309,6 @@ namespace tt.BLL
                         param.Value = Jobs.Rows[i]["JobID"];
                         command.Parameters.Add(param);
 
-                        // returnvalue keeps the id read above, so after an insert the caller's
-                        // intJobID is the inserted job's id.
-                        returnvalue = intJobID;  // set the return value...
                         adapter.InsertCommand = command;
                         result = adapter.InsertCommand.ExecuteNonQuery();
                     }
