@@ -127,7 +127,7 @@ namespace tt.Tests
                 MDIParent1 main = TestDb.Start(new List<string>());
                 DateTime dtChosen = new DateTime(2026, 3, 5, 8, 15, 0);
                 bool bWarned = false;
-                List<string> seen = Ui.Run(() => TestDb.Item<ToolStripMenuItem>(main, "uploadAllIssuesToolStripMenuItem").PerformClick(), f =>
+                Func<Form, bool> answer = f =>
                 {
                     if (f is dlgBarcodeScanUpload2)
                     {
@@ -141,13 +141,14 @@ namespace tt.Tests
                         bWarned = true;
                         return Ui.Press(f, "OK");
                     }
-                    if (f.Text == "Success")
+                    if (f.Text.StartsWith("Success"))
                     {
                         Form upload = Application.OpenForms.OfType<dlgBarcodeScanUpload2>().Single();
                         upload.BeginInvoke(new Action(() => Ui.Press(upload, "Close")));
                     }
                     return Ui.Press(f, "OK");
-                });
+                };
+                List<string> seen = Ui.Run(() => TestDb.Item<ToolStripMenuItem>(main, "uploadAllIssuesToolStripMenuItem").PerformClick(), answer);
 
                 Assert.True(bWarned);
                 Assert.Contains(seen, s => s.StartsWith("Success: Data upload successfully processed"));
@@ -156,6 +157,13 @@ namespace tt.Tests
                 Assert.Equal("-:5:2026-03-05 08:15", Holder(db, 2));
                 Assert.Equal("Ann Lee:1:2026-01-02 09:00:2026-03-05 08:15", db.Scalar("SELECT CONCAT_WS(':', LastWith, EmployeeID, DATE_FORMAT(DateOut, '%Y-%m-%d %H:%i'), DATE_FORMAT(DateReturned, '%Y-%m-%d %H:%i')) FROM tblHistory WHERE EquipmentID = 1"));
                 Assert.Equal("", File.ReadAllText(strReader));
+
+                // Upload Transfers: the drill scanned at store 5's barcode goes back to the store.
+                db.Execute("INSERT INTO tblLocations (LocationID, LocationName, Barcode) VALUES (5, 'Yard', 5)");
+                File.WriteAllLines(strReader, new[] { "DATA\u0003HEADER\u0003", "5\u00031001\u000314122026\u00031040\u0003M\u00031\u0003" });
+                Assert.Contains(Ui.Run(() => TestDb.Item<ToolStripMenuItem>(main, "uploadTracsfersToolStripMenuItem").PerformClick(), answer), s => s.StartsWith("Success: "));
+                Assert.Equal("-:-:-", Holder(db, 1));
+                Assert.Equal(2, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tblHistory WHERE EquipmentID = 1")));
                 Ui.Run(() => main.Close(), f => Ui.Press(f, "No") || Ui.Press(f, "OK"));
             }
             finally

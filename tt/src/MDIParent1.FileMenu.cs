@@ -140,7 +140,7 @@ namespace tt
 
         /// <summary>
         /// This handler and uploadConsumableReturnsToolStripMenuItem1_Click open the upload dialog
-        /// with ScanType.Return, uploadTracsfersToolStripMenuItem_Click with ScanType.Issue.
+        /// with ScanType.Return, uploadTracsfersToolStripMenuItem_Click with ScanType.Transfer.
         /// </summary>
         private void uploadConsumableReturnsToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -291,7 +291,7 @@ namespace tt
 
         private void uploadTracsfersToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            dlgBarcodeScanUpload2 frm = new dlgBarcodeScanUpload2(ScanType.Issue);
+            dlgBarcodeScanUpload2 frm = new dlgBarcodeScanUpload2(ScanType.Transfer);
             frm.StartPosition = FormStartPosition.CenterScreen;
             frm.ShowDialog();
         }

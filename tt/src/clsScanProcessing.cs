@@ -123,9 +123,10 @@ namespace tt
                         // Everything except the last character is compared, so the special
                         // locations "99999992" to "99999998" (prefix "9999999") keep their form.
                         // For example, "1234" has no valid suffix and becomes "1234E", and
-                        // "99999996" stays unchanged. The empty-location check above guarantees
-                        // that Substring has at least one character to work with.
-                        if (strLocation.Substring(0, strLocation.Length - 1) != "9999999") //special location barcodes keep their form
+                        // "99999996" stays unchanged, as does the store barcode of a transfer. The
+                        // empty-location check above guarantees that Substring has at least one
+                        // character to work with.
+                        if (type != MDIParent1.ScanType.Transfer && strLocation.Substring(0, strLocation.Length - 1) != "9999999") //special location and store barcodes keep their form
                             if (strLocation.Substring(strLocation.Length - 1, 1).IndexOfAny(chrValid) == -1) //if no E, J, C or N postfix, add an E to the location
                                 strLocation += "E";
 
