@@ -169,8 +169,10 @@ namespace tt.BLL
             DbDataAdapter sqlda = factory.CreateDataAdapter();
 
             // The connection is opened once and shared by every insert, update and delete in the
-            // loop. There is no transaction, so rows saved before a failure stay saved.
+            // loop, in one transaction, so a failure part way saves none of the rows.
             cnn.Open();
+            DbTransaction transaction = cnn.BeginTransaction();
+            sqlCMD.Transaction = transaction;
 
             using (cnn)
             {
@@ -547,8 +549,9 @@ namespace tt.BLL
                 }
 
                 // Accepting changes clears every row state, so a second save sends nothing again.
-                // Because it runs only after the whole loop, a failure part way leaves all row
-                // states unchanged, including those of rows already written.
+                // Because it runs only after the whole loop is committed, a failure part way
+                // leaves all row states unchanged, and the next save sends them all again.
+                transaction.Commit();
                 tbl.AcceptChanges();
             }
 
