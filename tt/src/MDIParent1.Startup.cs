@@ -641,6 +641,7 @@ namespace tt
                                             Globals.strCurrentConnectionString = Globals.DefaultConnectionStringPrefix + Globals.PathToData + Globals.DataFileName + Globals.DefaultConnectionStringSuffix + Globals.PathToData + Globals.DefaultSystemDbFile;
                                             MessageBox.Show("A new empty database has been created successfully", "New Database Created", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
+                                            AppSettings.Update("PathToData", Globals.PathToData, ref strErrorString);
                                             if (AppSettings.Save(ref strErrorString) == false)
                                             {
                                                 MessageBox.Show("There was an error Saving the Application Settings - Please contact support re this", "Save Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
