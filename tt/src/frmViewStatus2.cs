@@ -104,7 +104,7 @@ namespace tt
                     this.toolStripcboDestinations.ComboBox.ValueMember = "EmployeeID";
                     // SelectedIndex 0 assumes the employee table has at least one row; an empty
                     // table makes this assignment throw. In SetFilter, an employee whose
-                    // EmployeeID is 0 leaves the filter unchanged.
+                    // EmployeeID is 0 shows every row that has an employee.
                     this.toolStripcboDestinations.ComboBox.SelectedIndex = 0;
                     dvEmployees.Sort = "EmployeeFullName";
                     this.toolStripcboDestinations.Enabled = true;
@@ -225,9 +225,10 @@ namespace tt
                 case "BY EMPLOYEE":
                     
                     // The selected destination row is cast without a null check, so this expects
-                    // an item to be selected. An EmployeeID of 0 keeps the previous filter.
+                    // an item to be selected. An EmployeeID of 0 shows every row that has an
+                    // employee, as in By Container.
                     if (Convert.ToInt32(((DataRowView)toolStripcboDestinations.SelectedItem).Row["EmployeeID"]) == 0)
-                    { break; }
+                    { strFilter = "EmployeeID is not null"; break; }
                     strFilter = "EmployeeID= " + ((DataRowView)toolStripcboDestinations.SelectedItem).Row["EmployeeID"];
                     if (toolStripcboCategories.SelectedIndex > 0)
                     {
