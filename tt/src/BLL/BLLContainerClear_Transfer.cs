@@ -377,9 +377,7 @@ namespace tt.BLL
                                     ContainerParam.DbType = DbType.Int32;
                                     ContainerParam.Direction = ParameterDirection.Input;
                                     ContainerParam.ParameterName = "@ContainerID";
-                                    // This sends the value of Globals.gblLocationID as
-                                    // @ContainerID, not a value from the row.
-                                    ContainerParam.Value = pelleria.com.au.globals.Globals.gblLocationID;
+                                    ContainerParam.Value = dtChanges.Rows[i]["ContainerID"];
                                     command.Parameters.Add(ContainerParam);
 
                                     System.Data.Common.DbParameter LocationParam = objSDbProviderFactory.CreateParameter();
