@@ -128,12 +128,13 @@ namespace tt
             StringBuilder sb = new StringBuilder();
             ArrayList al = new ArrayList();
 
-            // On failure the raw list is left as received and the error is only kept in
-            // strLocalError.
+            // On failure the user is told, as the upload dialog does, and the partial list is
+            // emptied so that no part of the batch is processed.
             if (!Result)
             {
                 strLocalError = "Incomplete Data Receive";
-
+                arBarcodes.Clear();
+                MessageBox.Show(strLocalError, "System Message", MessageBoxButtons.OK, MessageBoxIcon.None);
             }
             else
             {
