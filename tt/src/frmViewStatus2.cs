@@ -190,8 +190,7 @@ namespace tt
         /// <summary>
         /// Builds strFilter from the selected view, destination, category, sub category and the
         /// Equipment Only box. A category is only added when an entry after index 0 is picked, and
-        /// a sub category only when a category is also picked. When a branch does not assign
-        /// strFilter, the text from the previous call is kept.
+        /// a sub category only when a category is also picked.
         /// </summary>
         private void SetFilter()
         {
@@ -244,8 +243,7 @@ namespace tt
                     break;
 
                 case "BY JOB":
-                    // Index 0 of the job list never sets a job filter, so the previous filter is
-                    // applied again.
+                    // Index 0 of the job list shows every row that has a job, as in By Container.
                     if (toolStripcboDestinations.SelectedIndex >= 1)
                     {
                         strFilter = "JobID = " + ((DataRowView)toolStripcboDestinations.SelectedItem).Row["JobID"];
@@ -258,6 +256,8 @@ namespace tt
                         if (this.toolStripCheckBox2.isChecked)
                         { strFilter += " and type = 'Equipment'"; }
                     }
+                    else
+                    { strFilter = "JobID is not null"; }
                     // A length greater than 1 stands in for "not empty" here. Any filter built
                     // above is far longer than one character.
                     if (strFilter.Length > 1)
