@@ -525,11 +525,12 @@ namespace tt
         }
 
         /// <summary>
-        /// Runs the closing logic by hand before exiting, because Environment.Exit ends the process
-        /// without raising FormClosing.
+        /// Closes the open windows (so each saves its edits) and runs the closing logic by hand
+        /// before exiting, because Environment.Exit ends the process without raising FormClosing.
         /// </summary>
         private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
         {
+            foreach (Form frmChild in this.MdiChildren) frmChild.Close();
             // The click's EventArgs is passed where the closing handler expects closing arguments,
             // so that handler must not depend on FormClosingEventArgs members.
             MDIParent1_FormClosing(sender, e);
