@@ -120,7 +120,7 @@ namespace tt.Tests
         }
 
         [Fact]
-        public void ReceivingPartOfALineRaisesTheStockAndAverageCostAndAReceiptNeedsAQuantity()
+        public void ReceivingPartOfALineRaisesTheStockAndAverageCostAndAReceiptNeedsAQuantityAndAPrice()
         {
             TestDb db = new TestDb();
             db.WriteSettings();
@@ -149,6 +149,9 @@ namespace tt.Tests
             Assert.Contains("quantity", strError);
             Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tblConsumableReceipts")));
             Assert.Equal("15:2.5:3.5", db.Scalar("SELECT CONCAT_WS(':', QtyInStock, AverageCost, LastCost) FROM tblConsumables WHERE ItemID = 1"));
+            // So is one with a quantity and no price.
+            Assert.Contains("price", Receive(form, "2", null));
+            Assert.Equal(1, Convert.ToInt32(db.Scalar("SELECT COUNT(*) FROM tblConsumableReceipts")));
             form.Close();
             main.Close();
         }
@@ -168,7 +171,8 @@ namespace tt.Tests
                 int intRow = dgv.Rows.Count - 1;
                 if (strQty != null)
                     Type(dgv, intRow, "QtyReceived", strQty);
-                Type(dgv, intRow, "Price", strPrice);
+                if (strPrice != null)
+                    Type(dgv, intRow, "Price", strPrice);
                 try
                 {
                     Ui.Press(f, "OK");

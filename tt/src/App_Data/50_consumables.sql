@@ -228,15 +228,15 @@ BEGIN
   SELECT vID AS MaxID;
 END$$
 
--- A receipt without a quantity is refused, so that nothing is saved for it (the code then fails
--- on the same missing quantity when it adds the receipt to the stock).
+-- A receipt without a quantity or a price is refused, so that nothing is saved for it (the code
+-- then fails on the same missing value when it adds the receipt to the stock).
 DROP PROCEDURE IF EXISTS InsertConsumableReceipt$$
 CREATE PROCEDURE InsertConsumableReceipt(IN OrderID INT, IN OrderLineID INT, IN DateReceived VARCHAR(64),
   IN QtyReceived INT, IN Price FLOAT, IN ReceiptID INT, IN CreatedDate VARCHAR(64), IN CreatedBy VARCHAR(100),
   IN Location INT)
 BEGIN
-  IF QtyReceived IS NULL THEN
-    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'A receipt needs the quantity received.';
+  IF QtyReceived IS NULL OR Price IS NULL THEN
+    SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = 'A receipt needs the quantity received and the price.';
   END IF;
   INSERT INTO tblConsumableReceipts (ReceiptID, OrderID, OrderLineID, DateReceived, QtyReceived, Price,
     CreatedDate, CreatedBy, Location)
