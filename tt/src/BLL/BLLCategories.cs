@@ -120,6 +120,8 @@ namespace tt.BLL
              // The connection is opened once and shared by every call in the loop. The using block
              // closes and disposes it at the end, including when a call throws.
              cnn.Open();
+             var transaction = cnn.BeginTransaction();
+             cmd.Transaction = transaction;
              using (cnn)
              {
 
@@ -274,6 +276,7 @@ namespace tt.BLL
 
             // Clears the row states so a second save does not repeat the same calls, and removes
             // the Deleted rows from the table. This only runs if every call in the loop succeeded.
+            transaction.Commit();
             dtCategories.AcceptChanges();
              }
             return true;
@@ -300,6 +303,8 @@ namespace tt.BLL
                 // The connection is opened once and shared by every call in the loop. The using
                 // block disposes it at the end, including when a call throws.
                 cnn.Open();
+                var transaction = cnn.BeginTransaction();
+                cmd.Transaction = transaction;
             using (cnn)
             {
                 // Deleted rows are still counted here and reach the DeleteSubCategory branch.
@@ -449,6 +454,7 @@ namespace tt.BLL
                     }
 
                 }
+                transaction.Commit();
                 dtCategories.AcceptChanges();
             }
             return true;

@@ -87,8 +87,8 @@ namespace tt.BLL
         /// <summary>
         /// Walks every row and sends inserts, updates and deletes in row order over one open
         /// connection. intNewID ends as the ID given to the last added row and is left unchanged
-        /// when no row was added. No transaction wraps the loop, so a failure partway leaves
-        /// earlier rows written while the table keeps all its pending changes.
+        /// when no row was added. One transaction wraps the loop, so a failure partway writes
+        /// nothing and the table keeps all its pending changes.
         /// </summary>
         public bool UpdateClothingPurchaseRequests( string strCurrentUser, ref int intNewID )
         {
@@ -109,6 +109,8 @@ namespace tt.BLL
             // The connection is opened before the using block, so if Open throws it is never
             // disposed. Each stored procedure call then reuses this one open connection.
             conn.Open();
+            DbTransaction transaction = conn.BeginTransaction();
+            dbcmdSelect.Transaction = transaction;
             using( conn )
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -360,6 +362,7 @@ namespace tt.BLL
                 // Runs only after every row has been sent. This clears Added and Modified states
                 // and removes deleted rows, so the same changes are not sent twice on the next
                 // save.
+                transaction.Commit();
                 dt.AcceptChanges();
             }
 

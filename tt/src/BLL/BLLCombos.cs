@@ -632,6 +632,7 @@ namespace tt.BLL
                 connection.ConnectionString = Globals.strCurrentConnectionString;
 
                 connection.Open();
+                System.Data.Common.DbTransaction transaction = connection.BeginTransaction();
                 // Deleted rows stay in Rows until AcceptChanges, so indexes stay stable while this
                 // loop runs.
                 for (Int32 a = 0; a < MyTable.Rows.Count; a++)
@@ -640,6 +641,7 @@ namespace tt.BLL
                     System.Data.Common.DbCommand command = factory.CreateCommand();
                     command.CommandType = CommandType.StoredProcedure;
                     command.Connection = connection;
+                    command.Transaction = transaction;
 
                     System.Data.Common.DbDataAdapter myDbDataAdapter =
                         factory.CreateDataAdapter();
@@ -966,8 +968,9 @@ namespace tt.BLL
                 }
                 // AcceptChanges clears the row states, so a second call sends nothing again, and
                 // deleted rows leave the table. If any command throws first, this line is skipped
-                // and every row stays pending. Rows already written earlier in the loop would then
-                // be sent again on the next call.
+                // and every row stays pending; the transaction is not committed, so rows sent
+                // earlier in the loop are not written twice by the next call.
+                transaction.Commit();
                 MyTable.AcceptChanges();
             }
 
@@ -990,9 +993,11 @@ namespace tt.BLL
                 connection.ConnectionString = Globals.strCurrentConnectionString;
 
                 connection.Open();
+                System.Data.Common.DbTransaction transaction = connection.BeginTransaction();
                 System.Data.Common.DbCommand command = factory.CreateCommand();
                 command.CommandType = CommandType.StoredProcedure;
                 command.Connection = connection;
+                command.Transaction = transaction;
 
                 System.Data.Common.DbDataAdapter myDbDataAdapter = factory.CreateDataAdapter();
                 myDbDataAdapter.SelectCommand = command;
@@ -1270,6 +1275,7 @@ namespace tt.BLL
 
                     }
                 }
+                transaction.Commit();
                 MyTable.AcceptChanges();
             }
 

@@ -104,6 +104,8 @@ namespace tt.BLL
             // Create A Data Adapter		
             System.Data.Common.DbDataAdapter daDB = factory.CreateDataAdapter();
             conDBCons.Open();
+            System.Data.Common.DbTransaction transaction = conDBCons.BeginTransaction();
+            cmDB.Transaction = transaction;
             try
             {
                 // Rows are visited by index and each row's state is checked separately, so a
@@ -246,8 +248,9 @@ namespace tt.BLL
                 }
                 // AcceptChanges runs only after every row has been sent; it turns Added and
                 // Modified rows into Unchanged and removes Deleted rows, so a second save does not
-                // send them again. If any command throws, this line is skipped and the table keeps
-                // its pending changes.
+                // send them again. If any command throws, nothing is committed, this line is
+                // skipped and the table keeps its pending changes.
+                transaction.Commit();
                 table.AcceptChanges();
             }
             finally

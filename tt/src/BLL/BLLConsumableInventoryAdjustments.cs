@@ -113,6 +113,8 @@ namespace tt.BLL
             // The connection is opened before the using block, so a failed Open leaves nothing to
             // dispose.
             connection.Open();
+            DbTransaction transaction = connection.BeginTransaction();
+            command.Transaction = transaction;
             using (connection)
             {
                 for (int i = 0; i < dt.Rows.Count; i++)
@@ -322,6 +324,7 @@ namespace tt.BLL
                 }
                 // Rows that were written become Unchanged and deleted rows are removed, so a
                 // second save does not repeat them.
+                transaction.Commit();
                 dt.AcceptChanges();
             }
             return true;

@@ -364,6 +364,8 @@ namespace tt.BLL
             // The connection is opened before the using block. The using block still disposes of
             // it, which also closes it, even if a command throws.
             conn.Open();
+            DbTransaction transaction = conn.BeginTransaction();
+            comm.Transaction = transaction;
 
             using (conn)
             {
@@ -904,12 +906,13 @@ namespace tt.BLL
             // AcceptChanges must run only after every row has been sent. It turns Added and
             // Modified rows into Unchanged and drops Deleted rows, so a second save does not
             // resend them. If it ran earlier, rows still to be sent would lose their state and be
-            // skipped. An exception before this point leaves every row state untouched, including
-            // rows whose command already ran.
+            // skipped. An exception before this point leaves every row state untouched, and the
+            // uncommitted transaction writes none of them.
+            transaction.Commit();
             dt.AcceptChanges();
             }
             // Always returns true. A failed command throws out of this method rather than
-            // returning false, and any statement that already ran stays committed because no
+            // returning false, and no statement that already ran is committed, because one
             // transaction wraps the loop.
             return(true);
 		}

@@ -100,6 +100,8 @@ namespace tt.BLL
 
             DbDataAdapter myAdapter = factory.CreateDataAdapter();
             connection.Open();
+            DbTransaction transaction = connection.BeginTransaction();
+            command.Transaction = transaction;
 
             // The connection is opened before this block, so it is closed on both success and
             // exceptions.
@@ -278,8 +280,9 @@ namespace tt.BLL
 
                     }
                 }
-                // Runs only after every row has been sent, so an exception partway leaves the
-                // table's changes pending; rows already sent would then be sent again on a retry.
+                // Runs only after every row has been sent and committed, so an exception partway
+                // saves nothing and leaves the table's changes pending for a retry.
+                transaction.Commit();
                 dt.AcceptChanges();
             }
             return true;

@@ -118,6 +118,8 @@ namespace tt.BLL
             // The connection is opened before the using block. No exception is caught here, so a
             // failure in any stored procedure reaches the caller.
             conn.Open();
+            DbTransaction transaction = conn.BeginTransaction();
+            cmd.Transaction = transaction;
 
             using (conn)
             {
@@ -263,8 +265,9 @@ namespace tt.BLL
 
                 // This runs only after every row has been sent. It turns Added and Modified rows
                 // into Unchanged and removes Deleted rows, so a second save does not resend them.
-                // If an exception is thrown earlier, no row is accepted, including rows already
-                // written.
+                // If an exception is thrown earlier, the transaction is not committed, so no row
+                // is written or accepted.
+                transaction.Commit();
                 tblInput.AcceptChanges();
             }
             return true;

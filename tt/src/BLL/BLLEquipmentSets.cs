@@ -154,6 +154,8 @@ namespace tt.BLL
 
             //Open connection
             cnn.Open();
+            DbTransaction transaction = cnn.BeginTransaction();
+            cmd.Transaction = transaction;
 
             // The connection is opened before the using block, so an exception from Open is raised
             // before disposal is guaranteed.
@@ -542,6 +544,7 @@ namespace tt.BLL
                 }
 
                 //Update the Dataset
+                transaction.Commit();
                 dtEquipmentSets.AcceptChanges();
             }
 

@@ -144,6 +144,8 @@ namespace tt.BLL
                     // The connection must be open before the loop, because ExecuteNonQuery, unlike
                     // Fill, does not open it.
                     conn.Open();
+                    DbTransaction transaction = conn.BeginTransaction();
+                    cmdSuppliers.Transaction = transaction;
 
                     // The row count does not change inside the loop: no rows are removed before
                     // AcceptChanges, so an index-based loop is safe here.
@@ -508,11 +510,12 @@ namespace tt.BLL
 
                     }
 
+                    transaction.Commit();
                 }
 
-                // AcceptChanges runs only after every row has saved. If a command throws partway
-                // through, rows saved earlier stay in the database but keep their pending states
-                // in memory, so a retry sends them again.
+                // AcceptChanges runs only after every row has saved and been committed. If a
+                // command throws partway through, nothing is saved and the rows keep their pending
+                // states in memory, so a retry sends them all again.
                 dataTable.AcceptChanges();
                 // A failure ends in an exception, so this method never returns false.
                 return true;

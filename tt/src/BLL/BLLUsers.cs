@@ -146,6 +146,8 @@ namespace tt.BLL
             sc.Connection = conn;
             DbDataAdapter myDataAdapter = dataFactory.CreateDataAdapter();
             conn.Open();
+            DbTransaction transaction = conn.BeginTransaction();
+            sc.Transaction = transaction;
             using (conn)
             {
 
@@ -338,6 +340,7 @@ namespace tt.BLL
                     }
                 }
 
+                transaction.Commit();
                 dt.AcceptChanges();
             }
 
